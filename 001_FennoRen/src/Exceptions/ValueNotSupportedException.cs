@@ -1,0 +1,11 @@
+using System;
+
+namespace FennoRen.Exceptions
+{
+    public class ValueNotSupportedException : Exception
+    {
+        #region Constructors
+        public ValueNotSupportedException() : base() { }
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace FennoRen.Sizing.Engines
+{
+    /// <summary>
+    /// Derated from rule tables; only the manufacturer code differs.
+    /// </summary>
+    public class OriginEngine : RangedDeratedEngine
+    {
+        public override EngineManufacturersCode EngineManufacturersCode => EngineManufacturersCode.O;
+    }
+}

@@ -1,0 +1,10 @@
+namespace FennoRen.Sizing.Engines
+{
+    /// <summary>
+    /// Derated from rule tables; only the manufacturer code differs.
+    /// </summary>
+    public class WeichaiEngine : RangedDeratedEngine
+    {
+        public override EngineManufacturersCode EngineManufacturersCode => EngineManufacturersCode.W;
+    }
+}

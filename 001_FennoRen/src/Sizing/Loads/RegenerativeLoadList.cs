@@ -1,0 +1,10 @@
+using Encompass.INotify;
+using FennoRen.Sizing.Loads;
+
+namespace FennoRen.Sizing.Loads
+{
+    /// <hidden />
+    internal class RegenerativeLoadList : NotifyingList<IRegenerativeLoad>
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using BelveNix.SizingApp;
+using System;
+using System.Windows;
+using BelveNix.Specifying;
+using System.Windows.Controls;
+
+namespace Psspec.Controls
+{
+    /// <summary>
+    /// Cancel starts false. A handler sets it to true.
+    /// </summary>
+    public class BestFitCheckEventArgs: EventArgs
+    {
+        public BestFitCheckEventArgs()
+        {
+            Cancel = false;
+        }
+
+        public bool Cancel { get; set; }
+    }
+}

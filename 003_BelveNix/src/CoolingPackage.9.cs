@@ -1,0 +1,4 @@
+using BelveNix;
+public partial class CoolingPackage
+{
+}

@@ -1,0 +1,65 @@
+using Telerik.OpenAccess;
+using Telerik.OpenAccess.Metadata;
+
+namespace BelveNix
+{
+    public partial class EntitiesModelFluentMetadataSource
+    {
+        /// <summary>
+        /// Each association maps the collection side of a one-to-many link through the child's
+        /// VoltageId column, and WithOpposite ties it to the child's Voltage reference so both
+        /// sides stay one relationship.
+        /// </summary>
+        public void PrepareVoltageAssociationConfigurations(Telerik.OpenAccess.Metadata.Fluent.MappingConfiguration<Voltage> configuration)
+        {
+            // This mirrors the VoltageTempRise configuration below; the column name and constraint
+            // must match there or the two ends would map to separate foreign keys.
+            configuration.HasAssociation(x => x.VoltageTempRises).HasFieldName("_VoltageTempRises").WithOpposite(x => x.Voltage).ToColumn("VoltageId").HasConstraint((y, x) => x.VoltageId == y.VoltageId).WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasAssociation(x => x.Generators).HasFieldName("_Generators").WithOpposite(x => x.Voltage).ToColumn("VoltageId").HasConstraint((y, x) => x.VoltageId == y.VoltageId).WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasAssociation(x => x.Combos).HasFieldName("_Combos").WithOpposite(x => x.Voltage).ToColumn("VoltageId").HasConstraint((y, x) => x.VoltageId == y.VoltageId).WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+        }
+
+        /// <summary>
+        /// Column types, lengths and nullability here must match the database schema, since values
+        /// that exceed a length or are null in a non-nullable column fail on write.
+        /// </summary>
+        public void PrepareVoltagePropertyConfigurations(Telerik.OpenAccess.Metadata.Fluent.MappingConfiguration<Voltage> configuration)
+        {
+            configuration.HasProperty(x => x.Frequency).ToColumn("Frequency").HasColumnType("int").HasPrecision(0).HasScale(0).IsNotNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.Name).ToColumn("Name").HasColumnType("nvarchar").HasLength(50).IsNotNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.RangeDescription).ToColumn("RangeDescription").HasColumnType("nvarchar").HasLength(20).IsNotNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.Phase).ToColumn("Phase").HasColumnType("int").HasPrecision(0).HasScale(0).IsNotNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            // Precision 18 with scale 4 keeps four decimal places, so a power factor such as 0.8
+            // is stored as 0.8000 and any fifth decimal is lost.
+            configuration.HasProperty(x => x.PowerFactor).ToColumn("PowerFactor").HasColumnType("numeric").HasPrecision(18).HasScale(4).IsNotNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.Connection).ToColumn("Connection").HasColumnType("nvarchar").HasLength(20).IsNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            // HasDefaultValue leaves the value to the column's database default when a row is
+            // inserted, so these flags and counts may not reflect the in-memory value until
+            // reloaded.
+            configuration.HasProperty(x => x.Ul2200).ToColumn("Ul2200").HasColumnType("bit").HasPrecision(0).HasScale(0).IsNotNullable().HasDefaultValue().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.Value).ToColumn("Value").HasColumnType("int").HasPrecision(0).HasScale(0).IsNotNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.V3Value).ToColumn("V3Value").HasColumnType("int").HasPrecision(0).HasScale(0).IsNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.Default).ToColumn("Default").HasColumnType("bit").HasPrecision(0).HasScale(0).IsNotNullable().HasDefaultValue().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.PhaseDefault).ToColumn("PhaseDefault").HasColumnType("bit").HasPrecision(0).HasScale(0).IsNotNullable().HasDefaultValue().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.Active).ToColumn("Active").HasColumnType("bit").HasPrecision(0).HasScale(0).IsNotNullable().HasDefaultValue().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            // VoltageId is the identity key that every association in this file joins on, so it is
+            // generated by the database on insert.
+            configuration.HasProperty(x => x.VoltageId).IsIdentity().ToColumn("VoltageId").HasColumnType("int").HasPrecision(0).HasScale(0).IsNotNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.VoltageCode).ToColumn("VoltageCode").HasColumnType("nvarchar").HasLength(50).IsNotNullable().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasProperty(x => x.DisplayOrder).ToColumn("DisplayOrder").HasColumnType("int").HasPrecision(0).HasScale(0).IsNotNullable().HasDefaultValue().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);  
+            configuration.HasProperty(x => x.Leads).ToColumn("Leads").HasColumnType("int").HasPrecision(0).HasScale(0).IsNotNullable().HasDefaultValue().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);            
+        }
+
+        /// <summary>
+        /// Both references are required, so a VoltageTempRise cannot be saved without a Voltage and
+        /// a TempRise.
+        /// </summary>
+        public void PrepareVoltageTempRiseAssociationConfigurations(Telerik.OpenAccess.Metadata.Fluent.MappingConfiguration<VoltageTempRise> configuration)
+        {
+            // The constraint lambda reverses its parameter order from the Voltage side because
+            // here the child entity is the one being configured.
+            configuration.HasAssociation(x => x.Voltage).WithOpposite(x => x.VoltageTempRises).ToColumn("VoltageId").HasConstraint((x, y) => x.VoltageId == y.VoltageId).IsRequired().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+            configuration.HasAssociation(x => x.TempRise).WithOpposite(x => x.VoltageTempRises).ToColumn("TempRiseId").HasConstraint((x, y) => x.TempRiseId == y.TempRiseId).IsRequired().WithDataAccessKind(Telerik.OpenAccess.DataAccessKind.ReadWrite);
+        }
+    }
+}

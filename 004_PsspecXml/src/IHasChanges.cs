@@ -1,0 +1,10 @@
+namespace PsspecXml
+{
+    /// <summary>
+    /// Reports whether an object differs from what is stored.
+    /// </summary>
+    public interface IHasChanges
+    {
+        bool HasChanges(object obj);
+    }
+}
