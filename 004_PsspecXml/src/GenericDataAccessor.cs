@@ -195,7 +195,7 @@ namespace PsspecXml
                 throw new ArgumentNullException(nameof(directory), ExceptionMessages.StringEmptyExceptionMessage);
             }
 
-            if (string.IsNullOrWhiteSpace(directory))
+            if (string.IsNullOrWhiteSpace(file))
             {
                 throw new ArgumentNullException(nameof(file), ExceptionMessages.StringEmptyExceptionMessage);
             }
