@@ -143,6 +143,53 @@ namespace PsspecV3Interop
         }
 
         /// <summary>
+        /// Reads a load saved with PowerLoad as its root element. Each schema set is tried in turn
+        /// and the first that deserializes wins; null when none accepts the file. Every load type
+        /// overrides this to read its own root element.
+        /// </summary>
+        public virtual PowerLoad Load(string filePath)
+        {
+            PowerLoad loadedLoad = null;
+            XmlSchemaSetCollectionReader.Reset();
+            while (XmlSchemaSetCollectionReader.Read())
+            {
+                try
+                {
+                    loadedLoad = Serializer.DeserializeObject<PowerLoad>(FileReader.Read(filePath),
+                        XmlSchemaSetCollectionReader.XmlSchemaSet);
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+
+                break;
+            }
+
+            return loadedLoad;
+        }
+
+        /// <summary>
+        /// Derives the other values from the one entered last (LastPowerType). A plain PowerLoad
+        /// has no conversion rules of its own, so its values stay as they are.
+        /// </summary>
+        public virtual void Recalculate()
+        {
+        }
+
+        /// <summary>
+        /// Writes the load with PowerLoad as its root element; every load type overrides this to
+        /// write its own.
+        /// </summary>
+        public virtual void Save(string filePath)
+        {
+            XmlSerializer writer = new XmlSerializer(typeof(PowerLoad));
+            System.IO.StreamWriter file = new System.IO.StreamWriter(filePath);
+            writer.Serialize(file, this);
+            file.Close();
+        }
+
+        /// <summary>
         /// Builds an empty fourteen-column schema; GetLoadData fills exactly one row.
         /// </summary>
         private System.Data.DataTable CreateLoadDataTable()

@@ -237,9 +237,8 @@ namespace PsspecV3Interop
     }
 
     /// <summary>
-    /// The XmlType name UPSLoad makes the saved root element read UPSLoad rather than UpsLoad. That
-    /// differs in case from the UpsLoad enum member, so the name match in GenericLoad's lookup does
-    /// not select it.
+    /// The XmlType name UPSLoad makes the saved root element read UPSLoad rather than UpsLoad.
+    /// GenericLoad's lookup ignores case, so it still selects the UpsLoad enum member.
     /// </summary>
     [XmlType("UPSLoad")]
     [XmlInclude(typeof(PowerLoad))]
@@ -915,7 +914,7 @@ namespace PsspecV3Interop
 
         /// <summary>
         /// Maps the root element name to a LoadTypeEnum by comparing it with each enum member's
-        /// ToString. The match is exact and case-sensitive. Any name that matches nothing leaves
+        /// ToString, ignoring case (UPSLoad is written for UpsLoad). Any name that matches nothing leaves
         /// the result at LoadTypeEnum.None. A renamed enum member, or an XmlType override on the
         /// class, must stay equal to the element name written by Save.
         /// </summary>
@@ -928,7 +927,7 @@ namespace PsspecV3Interop
             {
                 for (var l = 0; l < Enum.GetValues(typeof(SystemState.LoadTypeEnum)).Length; l++)
                 {
-                    if (strLoad == Enum.GetValues(typeof(SystemState.LoadTypeEnum)).GetValue(l).ToString())
+                    if (string.Equals(strLoad, Enum.GetValues(typeof(SystemState.LoadTypeEnum)).GetValue(l).ToString(), StringComparison.OrdinalIgnoreCase))
                     {
                         lt = (SystemState.LoadTypeEnum) Enum.GetValues(typeof(SystemState.LoadTypeEnum)).GetValue(l);
                         break;
@@ -948,7 +947,7 @@ namespace PsspecV3Interop
             {
                 for (var l = 0; l < Enum.GetValues(typeof(SystemState.LoadTypeEnum)).Length; l++)
                 {
-                    if (strLoad == Enum.GetValues(typeof(SystemState.LoadTypeEnum)).GetValue(l).ToString())
+                    if (string.Equals(strLoad, Enum.GetValues(typeof(SystemState.LoadTypeEnum)).GetValue(l).ToString(), StringComparison.OrdinalIgnoreCase))
                     {
                         lt = (SystemState.LoadTypeEnum) Enum.GetValues(typeof(SystemState.LoadTypeEnum)).GetValue(l);
                         break;

@@ -159,7 +159,7 @@ namespace PsspecV3Interop
             {
                 // Only the US standard is converted. Any other unit standard or phase type returns
                 // 0 instead of raising an error.
-                if (passedinLocation == SystemState.UnitOfMeasurementStandardEnum.US)
+                if (passedinLocation == SystemState.UnitOfMeasurementStandardEnum.UnitedStates)
                 {
                     if (phaseType == SystemState.MotorPhaseEnum.ThreePhase)
                     {
@@ -199,7 +199,7 @@ namespace PsspecV3Interop
 
             try
             {
-                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.US)
+                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.UnitedStates)
                 {
                     if (phaseType == SystemState.MotorPhaseEnum.ThreePhase)
                     {
@@ -291,7 +291,7 @@ namespace PsspecV3Interop
         {
             double kilowatts = 0.0;
 
-            if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.US)
+            if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.UnitedStates)
             {
                 // Example: 10 hp × 0.7457 = 7.457 kW. Any standard other than US returns 0.
                 kilowatts = passedinHorsePower * .7457;
@@ -316,7 +316,7 @@ namespace PsspecV3Interop
 
             try
             {
-                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.US)
+                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.UnitedStates)
                 {
                     if (phaseType == SystemState.MotorPhaseEnum.ThreePhase)
                     {
@@ -353,7 +353,7 @@ namespace PsspecV3Interop
 
             try
             {
-                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.US)
+                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.UnitedStates)
                 {
                     returnValue = kVA * powerFactor;
                 }
@@ -381,7 +381,7 @@ namespace PsspecV3Interop
 
             try
             {
-                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.US)
+                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.UnitedStates)
                 {
                     if (phaseType == SystemState.MotorPhaseEnum.ThreePhase)
                     {
@@ -416,7 +416,7 @@ namespace PsspecV3Interop
         {
             double horsePower = 0.0;
 
-            if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.US)
+            if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.UnitedStates)
             {
                 // 1.341 is not the exact reciprocal of 0.7457, so converting hp to kW and back
                 // does not quite return the start value. Example: 10 hp becomes 7.457 kW, which
@@ -441,7 +441,7 @@ namespace PsspecV3Interop
 
             try
             {
-                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.US)
+                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.UnitedStates)
                 {
                     // A power factor of 0 gives Infinity rather than an exception.
                     returnValue = kW / powerFactor;
@@ -471,7 +471,7 @@ namespace PsspecV3Interop
 
             try
             {
-                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.US)
+                if (passedinLocalization == SystemState.UnitOfMeasurementStandardEnum.UnitedStates)
                 {
                     // Example: 20 running amperes with a conversion factor of 6 gives 120 starting
                     // amperes.
