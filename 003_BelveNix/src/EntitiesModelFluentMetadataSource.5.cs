@@ -7,7 +7,7 @@ namespace BelveNix
 {
     #region FluentMetadataSource
 
-    public class EntitiesModelFluentMetadataSource : FluentMetadataSource
+    public partial class EntitiesModelFluentMetadataSource : FluentMetadataSource
     {
         /// <summary>
         /// Configures every navigation link of GenApp. Each opposite collection named GenApps must

@@ -6,7 +6,6 @@ using Telerik.OpenAccess.Metadata.Fluent;
 using Telerik.OpenAccess.Metadata.Fluent.Advanced;
 using Telerik.OpenAccess.Metadata.Relational;
 using BelveNix;
-using EntitiesModel;
 
 
 
