@@ -23,6 +23,8 @@ namespace FennoRen
         V,
         [EnumDescription("EngineManufacturersCode_W")]
         W,
+        [EnumDescription("EngineManufacturersCode_X")]
+        DRALERIA = X,
     }
 
     /// <summary>
@@ -79,6 +81,16 @@ namespace FennoRen
         D,
         [EnumValueDataConversion("Prime Power Stationary Emerg")]
         E,
+        [EnumValueDataConversion("O")]
+        O,
+        [EnumValueDataConversion("Z")]
+        Z,
+        [EnumValueDataConversion("A")]
+        A,
+        [EnumValueDataConversion("F")]
+        F,
+        [EnumValueDataConversion("B")]
+        B,
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ using Telerik.Reporting.Drawing;
 using FennoRen;
 using System.Collections.Generic;
 using Encompass.INotify;
-using Telerik.Reporting.XmlSerialization;
 
 namespace PsspecReports
 {

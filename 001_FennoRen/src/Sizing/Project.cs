@@ -1,5 +1,4 @@
 using Encompass.INotify;
-using FennoRen.Notifiers;
 using FennoRen.Customers;
 using FennoRen.Extensions;
 using FennoRen.Sizing.Loads;
@@ -11,7 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using FennoRen.Delegates;
 using System.Xml.Serialization;
-using PsspecReports.Reports;
 
 namespace FennoRen.Sizing
 {
@@ -1150,7 +1148,7 @@ namespace FennoRen.Sizing
         {
             if (this.IntermittentLoadProcessingMethod != IntermittentLoadProcessingMethod.Custom)
             {
-                this.Steps.IntermittentLoads.ForEach(load => load.IsIntermittentSelected = load is ThreePhaseFirePumpLoad || load is SinglePhaseFirePumpLoad || load is ElevatorLoad);
+                this.Steps.IntermittentLoads.ForEach(load => load.IsIntermittentSelected = load is IntermittentSelectableThreePhaseFirePumpLoad || load is IntermittentSelectableSinglePhaseFirePumpLoad || load is IntermittentSelectableElevatorLoad);
 
                 switch (this.IntermittentLoadProcessingMethod)
                 {

@@ -1,4 +1,3 @@
-using FennoRen.Core;
 using System;
 using System.Linq.Expressions;
 using System.Xml.Serialization;

@@ -1,5 +1,4 @@
 using Encompass.INotify;
-using Encompass.INotify.Interfaces;
 using FennoRen.Extensions;
 using FennoRen.Resources;
 using FennoRen.Sizing.Loads;

@@ -1,6 +1,5 @@
 using Encompass.INotify;
 using FennoRen.Customers;
-using FennoRen.Utility;
 using MelvoNex;
 using System.Linq.Expressions;
 using System.Xml.Serialization;

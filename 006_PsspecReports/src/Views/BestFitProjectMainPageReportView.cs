@@ -8,7 +8,6 @@ using FennoRen.User;
 using FennoRen.Utilities;
 using static FennoRen.Utilities.MathUtilities;
 using FennoRen;
-using FennoRen.EngineData;
 using FennoRen.Sizing.CoolingPackages;
 
 namespace PsspecReports.Views
@@ -73,7 +72,7 @@ namespace PsspecReports.Views
 				{
 					sizing = BestFitReportViewResources.Sizing_Recommended_Text;
 				}
-				else if ( ( Project.FuelType.FuelTypeCode.Equals( FuelTypeCode.Dual ) && genset.ProjectGensetAssessment.DualFuelAssessmentPass ) || ( !Project.FuelType.FuelTypeCode.Equals( FuelTypeCode.Dual ) && genset.ProjectGensetAssessment.AssessmentPass ) )
+				else if ( ( Project.FuelType.FuelTypeCode.Equals( FuelTypeCode.V ) && genset.ProjectGensetAssessment.DualFuelAssessmentPass ) || ( !Project.FuelType.FuelTypeCode.Equals( FuelTypeCode.V ) && genset.ProjectGensetAssessment.AssessmentPass ) )
 				{
 					sizing = BestFitReportViewResources.Sizing_Meets_Text;
 				}
@@ -211,9 +210,9 @@ namespace PsspecReports.Views
 			// Technical Data
 			var tempDesc = Trim( BestFitReportViewResources.TempRiseDescription_Text );
 
-			// A standby temperature rise in the project, or none at all, falls back to the
+			// A project temperature rise of code X, or none at all, falls back to the
 			// genset's own temperature rise. Any other project setting is used directly.
-			var tempRise = ( Project.TempRise != null && Project.TempRise.TempRiseCode != TempRiseCode.Standby ) ? Project.TempRise.Value : genset.TempRise.Value;
+			var tempRise = ( Project.TempRise != null && Project.TempRise.TempRiseCode != TempRiseCode.X ) ? Project.TempRise.Value : genset.TempRise.Value;
 
 			TempRiseDescription = Trim( string.Format( tempDesc, tempRise ) );
 			Voltage = Trim( Project.Voltage.RangeDescription );
@@ -223,7 +222,7 @@ namespace PsspecReports.Views
 			FuelTypeDescription = Trim( Project.FuelType.FuelTypeDescription );
 			// For dual fuel, the description also carries the genset's own fuel code next to the
 			// project's fuel description.
-			if ( Project.FuelType.FuelTypeCode == FuelTypeCode.Dual )
+			if ( Project.FuelType.FuelTypeCode == FuelTypeCode.V )
 				FuelTypeDescription = Trim( string.Format( Trim( BestFitReportViewResources.DualFuel_Text ), FuelTypeDescription, GenApp.FuelType.FuelTypeCode ) );
 			// Any phase count other than 1 is reported as three-phase.
 			Phase = ( Project.Voltage.Phase != 1 ) ? Trim( BestFitReportViewResources.Phase_ThreePhase_Text ) : Trim( BestFitReportViewResources.Phase_SinglePhase_Text );
@@ -258,13 +257,13 @@ namespace PsspecReports.Views
 			// FuelConsumption unset.
 			switch ( Project.FuelType.FuelTypeCode )
 			{
-			case FuelTypeCode.Diesel:
+			case FuelTypeCode.D:
 				FuelConsumption = Trim( string.Format( Trim( BestFitReportViewResources.FuelConsumptionDiesel_Text ), Engine.FuelConsumption, UnitsConversion.LitertoGallon( Engine.FuelConsumption ) ) );
 				break;
 
-			case FuelTypeCode.Natural_Gas:
-			case FuelTypeCode.LPG:
-			case FuelTypeCode.Dual:
+			case FuelTypeCode.NG:
+			case FuelTypeCode.LP:
+			case FuelTypeCode.V:
 				FuelConsumption = Trim( string.Format( Trim( BestFitReportViewResources.FuelConsumptionGas_Text ), UnitsConversion.LiterstoCubicMeters( Engine.FuelConsumption ), UnitsConversion.CubicMetertoCubicFoot( UnitsConversion.LiterstoCubicMeters( Engine.FuelConsumption ) ) ) );
 				break;
 			}

@@ -4,14 +4,12 @@ using FennoRen;
 using FennoRen.Customers;
 using FennoRen.Extensions;
 using FennoRen.Generators;
-using FennoRen.Logging;
 using FennoRen.Sizing;
 using FennoRen.Sizing.CoolingPackages;
 using FennoRen.Sizing.Engines;
 using FennoRen.Sizing.Loads;
 using FennoRen.User;
-using FennoRen.Utilities.MathUtilities;
-using PsspecReports.Extensions;
+using static FennoRen.Utilities.MathUtilities;
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;
 

@@ -4,14 +4,12 @@ using System.Linq;
 using System.Text;
 using FennoRen;
 using FennoRen.Extensions;
-using FennoRen.Logging;
 using FennoRen.Sizing;
 using FennoRen.Sizing.CoolingPackages;
 using FennoRen.Sizing.Engines;
 using FennoRen.Sizing.Loads;
 using FennoRen.User;
-using FennoRen.Utilities.MathUtilities;
-using PsspecReports.Extensions;
+using static FennoRen.Utilities.MathUtilities;
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;
 
@@ -34,8 +32,8 @@ namespace PsspecReports.Views
 			// by AssessmentPass.
 			Sizing = Trim(genset.ProjectGensetAssessment.BestFit
 							    ? BestFitReportViewResources.Sizing_Recommended_Text
-                                : ((Project.FuelType.FuelTypeCode == FuelTypeCode.DualFuel && genset.ProjectGensetAssessment.DualFuelAssessmentPass)
-                                    || (Project.FuelType.FuelTypeCode != FuelTypeCode.DualFuel && genset.ProjectGensetAssessment.AssessmentPass)
+                                : ((Project.FuelType.FuelTypeCode == FuelTypeCode.V && genset.ProjectGensetAssessment.DualFuelAssessmentPass)
+                                    || (Project.FuelType.FuelTypeCode != FuelTypeCode.V && genset.ProjectGensetAssessment.AssessmentPass)
                                        ? BestFitReportViewResources.Sizing_Meets_Text
                                        : BestFitReportViewResources.Sizing_DoesntMeet_Text));
 			OverrideStaticPressure = Project.OverrideDefaultStaticPressure;
@@ -52,10 +50,10 @@ namespace PsspecReports.Views
 			{
 				StaticPressure = BestFitReportViewResources.NullText;
 			}			
-			// Uses the project's temperature rise unless it is missing or has code N, in which
+			// Uses the project's temperature rise unless it is missing or has code X, in which
 			// case the genset's own value is shown.
 			TempRiseDescription = Trim(string.Format(Trim(BestFitReportViewResources.TempRiseDescription_Text),
-			                                         Project.TempRise != null && Project.TempRise.TempRiseCode != TempRiseCode.N
+			                                         Project.TempRise != null && Project.TempRise.TempRiseCode != TempRiseCode.X
 			                                         	? Project.TempRise.Value
 			                                         	: genset.TempRise.Value));
 			Voltage = Trim(Project.Voltage.RangeDescription);
@@ -63,7 +61,7 @@ namespace PsspecReports.Views
 			FuelTypeDescription = Trim(Project.FuelType.FuelTypeDescription);
 			// For dual-fuel projects the description is extended with the genset's own fuel type
 			// code.
-			if (Project.FuelType.FuelTypeCode == FuelTypeCode.DualFuel)
+			if (Project.FuelType.FuelTypeCode == FuelTypeCode.V)
 				FuelTypeDescription = Trim(string.Format(Trim(BestFitReportViewResources.DualFuel_Text), FuelTypeDescription, GenApp.FuelType.FuelTypeCode.ToString()));
 			// Any phase count other than 1 is reported as three phase.
 			Phase = Project.Voltage.Phase == 1 ? Trim(BestFitReportViewResources.Phase_SinglePhase_Text) : Trim(BestFitReportViewResources.Phase_ThreePhase_Text);
@@ -284,9 +282,9 @@ namespace PsspecReports.Views
 		    
             // Only the property chosen by PriorityProperty is printed, either tons or BTUs; any
             // other priority adds no capacity line.
-            if (load.PriorityProperty == PriorityProperty.Tons)
+            if (load.PriorityProperty == PriorityProperty.TONS)
                 loadDetails.AppendFormat("\n{0}{1}", TAB, string.Format(BestFitReportViewResources.Tons_Format, load.Tons));
-		    else if(load.PriorityProperty == PriorityProperty.BTUs)
+		    else if(load.PriorityProperty == PriorityProperty.BTUS)
                 loadDetails.AppendFormat("\n{0}{1}", TAB, string.Format(BestFitReportViewResources.BTUs_Format, load.BTUs));			
 		}
 
@@ -348,9 +346,9 @@ namespace PsspecReports.Views
 		{
 			GetThreePhaseMotorLoadDetails(load, loadDetails);
 
-            if (load.PriorityProperty == PriorityProperty.Tons)
+            if (load.PriorityProperty == PriorityProperty.TONS)
                 loadDetails.AppendFormat("\n{0}{1}", TAB, string.Format(BestFitReportViewResources.Tons_Format, load.Tons));
-            else if(load.PriorityProperty == PriorityProperty.BTUs)
+            else if(load.PriorityProperty == PriorityProperty.BTUS)
                 loadDetails.AppendFormat("\n{0}{1}", TAB, string.Format(BestFitReportViewResources.BTUs_Format, load.BTUs));
 		}
 

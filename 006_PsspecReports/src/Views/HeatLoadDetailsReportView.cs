@@ -29,7 +29,7 @@ namespace PsspecReports.Views
 			// check passes.
 			Sizing = genset.ProjectGensetAssessment.BestFit
 				? Trim(BestFitReportViewResources.Sizing_Recommended_Text)
-				: (((Project.FuelType.FuelTypeCode == FennoRen.FuelTypeCode.Dual || !genset.ProjectGensetAssessment.AssessmentPass) && (Project.FuelType.FuelTypeCode != FennoRen.FuelTypeCode.Dual || !genset.ProjectGensetAssessment.DualFuelAssessmentPass))
+				: (((Project.FuelType.FuelTypeCode == FennoRen.FuelTypeCode.V || !genset.ProjectGensetAssessment.AssessmentPass) && (Project.FuelType.FuelTypeCode != FennoRen.FuelTypeCode.V || !genset.ProjectGensetAssessment.DualFuelAssessmentPass))
 				? Trim(BestFitReportViewResources.Sizing_DoesntMeet_Text)
 				: Trim(BestFitReportViewResources.Sizing_Meets_Text));
 			OverrideStaticPressure = Project.OverrideDefaultStaticPressure;
@@ -39,13 +39,13 @@ namespace PsspecReports.Views
 			StaticPressure = Project.OverrideDefaultStaticPressure
 				? Trim(string.Format(Trim(BestFitReportViewResources.StaticPressure_Text), FennoRen.Utilities.MathUtilities.UnitsConversion.InchH2oToPascal(Project.StaticPressure), Project.StaticPressure))
 				: BestFitReportViewResources.NullText;
-			// When the project sets no temperature rise, or sets the None code, the genset's own
+			// When the project sets no temperature rise, or sets code X, the genset's own
 			// temperature rise is shown instead.
-			TempRiseDescription = Trim(string.Format(Trim(BestFitReportViewResources.TempRiseDescription_Text), (Project.TempRise == null || Project.TempRise.TempRiseCode == FennoRen.TempRiseCode.None) ? genset.TempRise.Value : Project.TempRise.Value));
+			TempRiseDescription = Trim(string.Format(Trim(BestFitReportViewResources.TempRiseDescription_Text), (Project.TempRise == null || Project.TempRise.TempRiseCode == FennoRen.TempRiseCode.X) ? genset.TempRise.Value : Project.TempRise.Value));
 			Voltage = Trim(Project.Voltage.RangeDescription);
 			Frequency = Trim(string.Format(Trim(BestFitReportViewResources.Frequency_Text), Project.Frequency));
 			FuelTypeDescription = Trim(Project.FuelType.FuelTypeDescription);
-			if (Project.FuelType.FuelTypeCode == FennoRen.FuelTypeCode.Dual)
+			if (Project.FuelType.FuelTypeCode == FennoRen.FuelTypeCode.V)
 			{
 				// Dual fuel appends the genset's own fuel type code to the project description, so
 				// the report names which fuel this genset was sized on.

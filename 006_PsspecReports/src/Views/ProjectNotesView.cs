@@ -4,9 +4,7 @@ using System.Linq;
 using System.Reflection;
 using FennoRen;
 using FennoRen.Extensions;
-using FennoRen.Logging;
 using FennoRen.Sizing;
-using PsspecReports.Extensions;
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;
 

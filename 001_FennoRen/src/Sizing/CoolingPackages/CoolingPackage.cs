@@ -1,7 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using FennoRen.Engines;
-using FennoRen.Sizing.Gensets;
 using FennoRen.Utilities;
 using FennoRen.Resources;
 using FennoRen.Extensions;

@@ -2,7 +2,8 @@
 
 using System;
 using FennoRen.Sizing.Engines;
-using FennoRen.Utilities.MathUtilities;
+using FennoRen.Utilities;
+using static FennoRen.Utilities.MathUtilities;
 
 #endregion
 

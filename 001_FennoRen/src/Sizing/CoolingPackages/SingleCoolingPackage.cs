@@ -1,5 +1,4 @@
 using FennoRen.Sizing.Engines;
-using MelvoNex.PsspecReport;
 
 namespace FennoRen.Sizing.CoolingPackages
 {

@@ -1,5 +1,4 @@
 using FennoRen.Sizing.Engines;
-using MelvoNex.PsspecReport;
 using System.Xml.Serialization;
 
 namespace FennoRen.Sizing.CoolingPackages

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 using FennoRen.Extensions;
 using FennoRen.Resources;
 using FennoRen.Utilities;
-using FennoRen.Utilities.MathUtilities;
+using static FennoRen.Utilities.MathUtilities;
 
 namespace FennoRen.Sizing.Engines
 {

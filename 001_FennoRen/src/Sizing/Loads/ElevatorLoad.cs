@@ -1,5 +1,4 @@
-using FennoRen.Sys;
-using FennoRen.Utilities.MathUtilities;
+using static FennoRen.Utilities.MathUtilities;
 using System;
 using System.Linq;
 using FennoRen.Resources;
@@ -8,7 +7,6 @@ using System.Xml.Serialization;
 using Telerik.Reporting;
 using System.Linq.Expressions;
 using System.Xml;
-using FennoRen.Sizing.Inputs.Calculables.Load;
 
 namespace FennoRen.Sizing.Loads
 {

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using FennoRen.Attributes;
-using FennoRen.Frequencies;
 
 namespace FennoRen.Sizing.Loads
 {

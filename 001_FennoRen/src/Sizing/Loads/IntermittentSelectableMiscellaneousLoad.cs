@@ -1,13 +1,5 @@
-using MelvoNex.Comparers;
-using FennoRen.Sizing.Cables;
 using MelvoNex.Attributes;
-using Encompass.PropertyChanged;
 using FennoRen.Resources;
-using FennoRen.Validation;
-using MelvoNex.Customs;
-using MelvoNex.Customs.GenericLists;
-using MelvoNex.Interfaces;
-using MelvoNex.Util;
 using System.Xml.Serialization;
 
 namespace FennoRen.Sizing.Loads

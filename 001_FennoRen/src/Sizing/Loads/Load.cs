@@ -8,8 +8,6 @@ namespace FennoRen.Sizing.Loads
 {
     using System.ComponentModel;
     using Attributes;
-    using Comparers;
-    using Enums;
     using Extensions;
     using static Utilities.MathUtilities;
     

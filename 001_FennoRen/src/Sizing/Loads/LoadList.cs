@@ -1,5 +1,4 @@
 using FennoRen.Attributes;
-using FennoRen.Interfaces;
 using MelvoNex;
 using MelvoNex.Attributes;
 using System;

@@ -7,10 +7,9 @@ using FennoRen.Attributes;
 using FennoRen.Extensions;
 using FennoRen.Resources;
 using FennoRen.Utilities;
-using FennoRen.Utilities.MathUtilities;
+using static FennoRen.Utilities.MathUtilities;
 using MelvoNex;
 using MelvoNex.Attributes;
-using SearchPropertyIgnore = MelvoNex.Attributes.SearchPropertyIgnoreAttribute;
 using UnitsConversion = FennoRen.Utilities.MathUtilities.UnitsConversion;
 
 namespace FennoRen.Sizing.Loads

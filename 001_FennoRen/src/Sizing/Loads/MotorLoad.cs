@@ -1,7 +1,7 @@
 using Encompass.INotify;
 using FennoRen.Extensions;
 using FennoRen.Utilities;
-using FennoRen.Utilities.MathUtilities;
+using static FennoRen.Utilities.MathUtilities;
 using MelvoNex;
 using MelvoNex.Attributes;
 using System;

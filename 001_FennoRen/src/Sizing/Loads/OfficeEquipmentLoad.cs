@@ -1,7 +1,7 @@
 using System.Linq.Expressions;
 using System.Xml.Serialization;
 using FennoRen.Resources;
-using FennoRen.Utilities.MathUtilities;
+using static FennoRen.Utilities.MathUtilities;
 using MelvoNex;
 using MelvoNex.Attributes;
 
@@ -37,7 +37,7 @@ namespace FennoRen.Sizing.Loads
             Constructor();
             // RestoreActions runs only after Constructor has seeded the defaults. The
             // parameterless path used for deserialization skips it.
-            RestoreActions();
+            ((IRestoreActions)this).RestoreActions();
         }
 
         #endregion

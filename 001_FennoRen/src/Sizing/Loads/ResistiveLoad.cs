@@ -36,7 +36,7 @@ namespace FennoRen.Sizing.Loads
             : base(voltage)
         {
             Constructor();
-            RestoreActions();
+            ((IRestoreActions)this).RestoreActions();
         }
 
         #endregion

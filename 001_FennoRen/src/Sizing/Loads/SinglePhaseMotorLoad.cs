@@ -2,7 +2,7 @@ using FennoRen.Attributes;
 using FennoRen.Extensions;
 using FennoRen.Resources;
 using FennoRen.Utilities;
-using FennoRen.Utilities.MathUtilities;
+using static FennoRen.Utilities.MathUtilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using FennoRen.Attributes;
 using FennoRen.Extensions;
-using FennoRen.Interfaces;
 using FennoRen.Resources;
-using FennoRen.Sizing.Loads.Base;
 using FennoRen.Utilities;
-using FennoRen.Utilities.MathUtilities;
+using static FennoRen.Utilities.MathUtilities;
 using MelvoNex;
 
 namespace FennoRen.Sizing.Loads

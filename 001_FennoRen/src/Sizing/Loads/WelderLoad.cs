@@ -9,7 +9,7 @@ using MelvoNex.Attributes;
 
 using FennoRen.Sizing.Loads;
 using FennoRen.Extensions;
-using FennoRen.Utilities.MathUtilities;
+using static FennoRen.Utilities.MathUtilities;
 using FennoRen.Resources;
 
 using System.Xml.Serialization;
@@ -41,7 +41,7 @@ namespace FennoRen.Sizing.Loads
         public WelderLoad(Voltage voltage) : base(voltage)
         {
             Constructor();
-            RestoreActions();
+            ((IRestoreActions)this).RestoreActions();
         }
         #endregion Constructors
 
