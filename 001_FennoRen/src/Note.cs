@@ -11,7 +11,7 @@ namespace FennoRen
         public Note(string subject, string content)
             : this()
         {
-            base.InitializeValue(subject, () => this.Subject);
+            base.InitializeValue(subject, () => this.Name);
             base.InitializeValue(content, () => this.Content);
         }
         public Note()
