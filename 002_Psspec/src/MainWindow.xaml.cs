@@ -1,10 +1,7 @@
 using Infralution.Localization.Wpf;
 using FennoRen;
 using FennoRen.Resources;
-using FennoRen.Resources.EcmRights;
 using FennoRen.Sizing;
-using FennoRen.Spec;
-using FennoRen.Spec.Interfaces;
 using MelvoNex;
 using PsspecXml;
 using Psspec.Controls;

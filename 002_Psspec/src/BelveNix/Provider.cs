@@ -9,7 +9,7 @@ using FennoRen.Sizing.Engines;
 using GenApp = FennoRen.GenApp;
 using GenAppData = BelveNix.GenApp;
 
-namespace BelveNix
+namespace Psspec.Data
 {
     /// <summary>
     /// Static gateway between the local database and the sizing model. Every public read opens its
@@ -18,6 +18,15 @@ namespace BelveNix
     /// </summary>
     static class Provider
     {
+        #region Constants
+
+        /// <summary>
+        /// Id the windows give their "Any" exhaust certification group; it filters nothing.
+        /// </summary>
+        const int ANY_EXHAUST_CERTIFICATION_GROUP_ID = 99;
+
+        #endregion
+
         #region Static Properties
 
         public static bool DataConnectionRefreshed { get; set; }
@@ -164,6 +173,213 @@ namespace BelveNix
             return voltage;
         }
 
+        /// <summary>
+        /// Handler of <see cref="Project.RequestGenApps"/>: fills the request with every genset
+        /// application that matches the project's choices. A choice left empty does not filter;
+        /// temp rise X and the "Any" exhaust group mean any; UL2200 keeps only UL2200 listed
+        /// voltages. The entity status is left to the caller's read filter.
+        /// </summary>
+        internal static void GetGenApps(object sender, GenAppsRequestEventArgs args)
+        {
+            var genApps = new List<GenApp>();
+            using (var model = GetModel())
+            {
+                var gensetTypeCode = args.GensetType != null ? args.GensetType.GensetTypeCode.ToString() : null;
+                var fuelTypeCode = args.FuelType != null ? args.FuelType.FuelTypeCode.ToString() : null;
+                var gensetRoleTypeCode = args.GensetRoleType != null ? args.GensetRoleType.GensetRoleTypeCode.ToString() : null;
+                var voltageCode = args.Voltage != null ? args.Voltage.VoltageCode.ToString() : null;
+                var tempRiseCode = args.TempRise != null && args.TempRise.TempRiseCode.HasValue && args.TempRise.TempRiseCode != TempRiseCode.X
+                    ? args.TempRise.TempRiseCode.ToString()
+                    : null;
+                var exhaustGroupId = args.ExhaustCertificationGroup != null
+                    && args.ExhaustCertificationGroup.EngineExhaustCertificationGroupId != ANY_EXHAUST_CERTIFICATION_GROUP_ID
+                    ? args.ExhaustCertificationGroup.EngineExhaustCertificationGroupId
+                    : 0;
+
+                var query = model.GenApps.Where(item =>
+                    (gensetTypeCode == null || item.GensetType.GensetTypeCode == gensetTypeCode)
+                    && (fuelTypeCode == null || item.FuelType.FuelTypeCode == fuelTypeCode)
+                    && (gensetRoleTypeCode == null || item.GensetRoleType.GensetRoleTypeCode == gensetRoleTypeCode)
+                    && (voltageCode == null || item.Generator.Voltage.VoltageCode == voltageCode)
+                    && (tempRiseCode == null || item.TempRise.TempRiseCode == tempRiseCode)
+                    && (args.RegionCode == null || item.GenAppRegions.Any(region => region.Region.RegionCode == args.RegionCode))
+                    && (exhaustGroupId == 0 || item.Engine.EngineExhaustCertificationGroupId == exhaustGroupId)
+                    && (!args.UL2200 || item.Generator.Voltage.Ul2200));
+
+                foreach (var item in query.ToList())
+                {
+                    genApps.Add(GetGenApp(item));
+                }
+            }
+            args.GenApps = genApps;
+        }
+
+        /// <summary>
+        /// Handler of <see cref="Project.RequestFreqValidity"/>: a frequency is valid when a
+        /// combination of the region offers it, among the entity statuses the user chose to see.
+        /// </summary>
+        internal static void IsValidFrequency(object sender, FreqValidRequestEventArgs args)
+        {
+            var preferences = GlobalApp.AppManager.Instance.UserPreferences;
+            args.IsFreqValid = GetFrequncies(args.RegionCode, args.UL2200, preferences.ShowActiveGenApps, preferences.ShowCustomGenApps,
+                preferences.ShowFutureGenApps, preferences.ShowDeactivatedGenApps).Contains(args.Frequency);
+        }
+
+        /// <summary>
+        /// True when at least one combination matches every choice made.
+        /// </summary>
+        internal static bool IsValidModel(int frequency, string regionCode, string gensetTypeCode, string voltageCode, string fuelTypeCode,
+            string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200, bool active, bool custom, bool future, bool obsolete)
+        {
+            using (var model = GetModel())
+            {
+                return GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode, gensetRoleTypeCode,
+                    exhaustGroupId, ul2200, active, custom, future, obsolete).Any();
+            }
+        }
+
+        /// <summary>
+        /// The frequencies of the region's combinations, ascending.
+        /// </summary>
+        internal static List<int> GetFrequncies(string regionCode, bool? ul2200, bool active, bool custom, bool future, bool obsolete)
+        {
+            using (var model = GetModel())
+            {
+                return GetCombos(model, 0, regionCode, null, null, null, null, null, 0, ul2200, active, custom, future, obsolete)
+                    .Select(item => item.Voltage.Frequency).Distinct().OrderBy(item => item).ToList();
+            }
+        }
+
+        internal static List<EngineExhaustCertificationGroup> GetExhaustCertificationGroups(int frequency, string regionCode, string gensetTypeCode,
+            string voltageCode, string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
+            bool active, bool custom, bool future, bool obsolete)
+        {
+            var groups = new List<EngineExhaustCertificationGroup>();
+            using (var model = GetModel())
+            {
+                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.EngineExhaustCertificationGroupId));
+                foreach (var item in model.EngineExhaustCertificationGroups.Where(item => ids.Contains(item.EngineExhaustCertificationGroupId)))
+                {
+                    groups.Add(GetExhaustCertificationGroup(item));
+                }
+            }
+            return groups;
+        }
+
+        internal static List<FuelType> GetFuelTypes(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
+            string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
+            bool active, bool custom, bool future, bool obsolete)
+        {
+            var fuels = new List<FuelType>();
+            using (var model = GetModel())
+            {
+                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.FuelTypeId));
+                foreach (var item in model.FuelTypes.Where(item => ids.Contains(item.FuelTypeId)))
+                {
+                    fuels.Add(GetFuelType(item));
+                }
+            }
+            return fuels;
+        }
+
+        internal static List<GensetRoleType> GetGensetRoleTypes(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
+            string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
+            bool active, bool custom, bool future, bool obsolete)
+        {
+            var types = new List<GensetRoleType>();
+            using (var model = GetModel())
+            {
+                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.GensetRoleTypeId));
+                foreach (var item in model.GensetRoleTypes.Where(item => ids.Contains(item.GensetRoleTypeId)))
+                {
+                    types.Add(GetGensetRoleType(item));
+                }
+            }
+            return types;
+        }
+
+        internal static List<GensetType> GetGensetTypes(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
+            string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
+            bool active, bool custom, bool future, bool obsolete)
+        {
+            var types = new List<GensetType>();
+            using (var model = GetModel())
+            {
+                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.GensetTypeId));
+                foreach (var item in model.GensetTypes.Where(item => ids.Contains(item.GensetTypeId)))
+                {
+                    types.Add(GetGensetType(item));
+                }
+            }
+            return types;
+        }
+
+        internal static List<TempRise> GetTempRises(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
+            string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
+            bool active, bool custom, bool future, bool obsolete)
+        {
+            var rises = new List<TempRise>();
+            using (var model = GetModel())
+            {
+                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.TempRiseId));
+                foreach (var item in model.TempRises.Where(item => ids.Contains(item.TempRiseId)).OrderBy(item => item.ValueOrder))
+                {
+                    rises.Add(GetTempRise(item));
+                }
+            }
+            return rises;
+        }
+
+        internal static List<Voltage> GetVoltages(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
+            string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
+            bool active, bool custom, bool future, bool obsolete)
+        {
+            var voltages = new List<Voltage>();
+            using (var model = GetModel())
+            {
+                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.VoltageId));
+                foreach (var item in model.Voltages.Where(item => ids.Contains(item.VoltageId)).OrderBy(item => item.DisplayOrder))
+                {
+                    voltages.Add(GetVoltage(item));
+                }
+            }
+            return voltages;
+        }
+
+        /// <summary>
+        /// The combinations that match every choice made. A null code, frequency 0 and exhaust
+        /// group 0 do not filter; UL2200 keeps only UL2200 listed voltages; the four
+        /// flags choose the entity statuses shown.
+        /// </summary>
+        static IEnumerable<BelveNix.Combo> GetCombos(BelveNix.EntitiesModel model, int frequency, string regionCode, string gensetTypeCode,
+            string voltageCode, string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
+            bool active, bool custom, bool future, bool obsolete)
+        {
+            var statuses = new List<string>();
+            if (active) { statuses.Add(EntityStatus.Active.ToString()); }
+            if (custom) { statuses.Add(EntityStatus.Custom.ToString()); }
+            if (future) { statuses.Add(EntityStatus.Future.ToString()); }
+            if (obsolete) { statuses.Add(EntityStatus.Deactivated.ToString()); }
+
+            return model.Combos.Where(item =>
+                statuses.Contains(item.EntityStatus)
+                && (frequency <= 0 || item.Voltage.Frequency == frequency)
+                && (regionCode == null || item.Region.RegionCode == regionCode)
+                && (gensetTypeCode == null || item.GensetType.GensetTypeCode == gensetTypeCode)
+                && (voltageCode == null || item.Voltage.VoltageCode == voltageCode)
+                && (fuelTypeCode == null || item.FuelType.FuelTypeCode == fuelTypeCode)
+                && (tempRiseCode == null || item.TempRise.TempRiseCode == tempRiseCode)
+                && (gensetRoleTypeCode == null || item.GensetRoleType.GensetRoleTypeCode == gensetRoleTypeCode)
+                && (exhaustGroupId == 0 || item.EngineExhaustCertificationGroupId == exhaustGroupId)
+                && (ul2200 != true || item.Voltage.Ul2200)).ToList();
+        }
+
         static CoolingPackage GetCoolingPackage(BelveNix.CoolingPackage data)
         {
             CoolingPackage coolingPackage = null;
@@ -172,35 +388,35 @@ namespace BelveNix
             // takes the jacket-water path. Virtual takes only air flow, ambient rating and name.
             switch (data.CoolingPackageTypeCode.Parse<CoolingPackageTypeCode>(false))
             {
-                case CoolingPackageTypeCode.Parallel:
+                case CoolingPackageTypeCode.P:
                 {
                     var item = new ParallelCoolingPackage();
                     TransferComplexCoolingPackage(item, data);
                     coolingPackage = item;
                     break;
                 }
-                case CoolingPackageTypeCode.Series:
+                case CoolingPackageTypeCode.S:
                 {
                     var item = new SeriesCoolingPackage();
                     TransferComplexCoolingPackage(item, data);
                     coolingPackage = item;
                     break;
                 }
-                case CoolingPackageTypeCode.SeriesModified:
+                case CoolingPackageTypeCode.SM:
                 {
                     var item = new SeriesModifiedCoolingPackage();
                     TransferComplexCoolingPackage(item, data);
                     coolingPackage = item;
                     break;
                 }
-                case CoolingPackageTypeCode.Single:
+                case CoolingPackageTypeCode.SI:
                 {
                     var item = new SingleCoolingPackage();
                     TransferSimpleCoolingPackage(item, data);
                     coolingPackage = item;
                     break;
                 }
-                case CoolingPackageTypeCode.Virtual:
+                case CoolingPackageTypeCode.V:
                 {
                     var item = new VirtualCoolingPackage();
                     TransferCoolingPackage(item, data);
@@ -220,7 +436,7 @@ namespace BelveNix
                 // The DRALERIA branch differs from the others. It does not call TransferEngine, so it
                 // gets no KWmNominal and no altitude or temperature derate rules. It carries a
                 // derate id and an approach temperature instead.
-                case EngineManufacturersCode.DRALERIA_DD:
+                case EngineManufacturersCode.X:
                 {
                     var item = new DraleriaEngine();
                     item.Name = data.Name;
@@ -229,7 +445,7 @@ namespace BelveNix
                     engine = item;
                     break;
                 }
-                case EngineManufacturersCode.JD:
+                case EngineManufacturersCode.J:
                 {
                     var item = new JDEngine();
                     item.Name = data.Name;
@@ -237,7 +453,7 @@ namespace BelveNix
                     engine = item; 
                     break;
                 }
-                case EngineManufacturersCode.Doosan:
+                case EngineManufacturersCode.D:
                 {
                     var item = new DoosanEngine();
                     item.Name = data.Name;
@@ -245,7 +461,7 @@ namespace BelveNix
                     engine = item; 
                     break;
                 }
-                case EngineManufacturersCode.GM:
+                case EngineManufacturersCode.G:
                 {
                     var item = new GMEngine();
                     item.Name = data.Name;
@@ -253,7 +469,7 @@ namespace BelveNix
                     engine = item; 
                     break;
                 }
-                case EngineManufacturersCode.Ford:
+                case EngineManufacturersCode.F:
                 {
                     var item = new FordEngine();
                     item.Name = data.Name;
@@ -261,7 +477,7 @@ namespace BelveNix
                     engine = item; 
                     break;
                 }
-                case EngineManufacturersCode.Mercedes:
+                case EngineManufacturersCode.M:
                 {
                     var item = new MercedesEngine();
                     item.Name = data.Name;
@@ -269,7 +485,7 @@ namespace BelveNix
                     engine = item; 
                     break;
                 }
-                case EngineManufacturersCode.Weichai:
+                case EngineManufacturersCode.W:
                 {
                     var item = new WeichaiEngine();
                     item.Name = data.Name;
@@ -277,7 +493,7 @@ namespace BelveNix
                     engine = item; 
                     break;
                 }
-                case EngineManufacturersCode.Origin:
+                case EngineManufacturersCode.O:
                 {
                     var item = new OriginEngine();
                     item.Name = data.Name;
@@ -285,7 +501,7 @@ namespace BelveNix
                     engine = item; 
                     break;
                 }
-                case EngineManufacturersCode.Volvo:
+                case EngineManufacturersCode.V:
                 {
                     var item = new VolvoEngine();
                     item.Name = data.Name;
@@ -409,19 +625,19 @@ namespace BelveNix
             FennoRen.Generators.Generator generator = null;
             switch (data.MfgCode.Parse<GeneratorMfgCode>(false))
             {
-                case GeneratorMfgCode.Marathon:
+                case GeneratorMfgCode.M:
                     generator = new FennoRen.Generators.MarathonGenerator();
                     break;
-                case GeneratorMfgCode.Kato:
+                case GeneratorMfgCode.K:
                     generator = new FennoRen.Generators.KatoGenerator();
                     break;
-                case GeneratorMfgCode.LeroySomer:
+                case GeneratorMfgCode.LS:
                     generator = new FennoRen.Generators.LeroySomerGenerator();
                     break;
-                case GeneratorMfgCode.Marelli:
+                case GeneratorMfgCode.ML:
                     generator = new FennoRen.Generators.MarelliGenerator();
                     break;
-                case GeneratorMfgCode.MeccAlte:
+                case GeneratorMfgCode.MA:
                     generator = new FennoRen.Generators.MeccAlteGenerator();
                     break;
             }

@@ -1,7 +1,5 @@
-using BelveNix.SizingApp;
 using System;
 using System.Windows;
-using BelveNix.Specifying;
 using System.Windows.Controls;
 
 namespace Psspec.Controls

@@ -11,12 +11,10 @@ using System.Windows.Input;
 using System.Windows.Data;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Controls.Navigation;
 using FennoRen;
 using FennoRen.Extensions;
 using FennoRen.Sizing;
 using Psspec.Extensions;
-using Psspec.Reference;
 
 namespace Psspec.Controls
 {
@@ -268,7 +266,7 @@ public BestFitControl()
                 if (a.Engine.Displacement != b.Engine.Displacement)
                     return a.Engine.Displacement < b.Engine.Displacement ? -1 : 1;
 
-                if (p.TempRise == null || p.TempRise.TempRiseCode == TempRiseCode.FXParticipating)
+                if (p.TempRise == null || p.TempRise.TempRiseCode == TempRiseCode.X)
                     if (a.TempRise.ValueOrder != b.TempRise.ValueOrder)
                         return (a.TempRise.ValueOrder > b.TempRise.ValueOrder) ? -1 : 1;
 
@@ -296,7 +294,7 @@ public BestFitControl()
                 if (a.Engine.Displacement != b.Engine.Displacement)
                     return a.Engine.Displacement > b.Engine.Displacement ? -1 : 1;
 
-                if (p.TempRise == null || p.TempRise.TempRiseCode == TempRiseCode.FXParticipating)
+                if (p.TempRise == null || p.TempRise.TempRiseCode == TempRiseCode.X)
                     if (a.TempRise.ValueOrder != b.TempRise.ValueOrder)
                         return (a.TempRise.ValueOrder < b.TempRise.ValueOrder) ? -1 : 1;
 

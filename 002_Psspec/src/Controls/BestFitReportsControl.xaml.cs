@@ -9,7 +9,6 @@ using Psspec.Reports;
 using System.Collections.Generic;
 using Psspec.Extensions;
 using System.Windows.Controls.Primitives;
-using Telerik.Windows.Data;
 using FennoRen.Sizing;
 using Telerik.Windows.Controls;
 

@@ -215,7 +215,7 @@ namespace Psspec.Controls
 
 		private void DisplayErrorMessageBox(string msgText, string captionText)
 		{
-			Extensions.Message.Show(this.GetWindow(), msgText, captionText, MessageBoxButton.OK, MessageBoxImage.Hand);
+			Message.Show(this.GetWindow(), msgText, captionText, MessageBoxButton.OK, MessageBoxImage.Hand);
 		}
 
 		/// <summary>
@@ -362,7 +362,7 @@ namespace Psspec.Controls
 			// Nothing is removed unless the user answers Yes.
 			if (obj != null)
 			{
-				var result = Extensions.Message.Show(
+				var result = Message.Show(
 					this.GetWindow(),
 					this.GetRemoveMessage(obj),
 					this.GetRemoveCaption(obj),

@@ -1,6 +1,6 @@
 using System;
 using System.Windows;
-using MessageBox = Microsoft.Windows.Controls.MessageBox;
+using MessageBox = System.Windows.MessageBox;
 using System.Windows.Input;
 
 namespace Psspec.Controls

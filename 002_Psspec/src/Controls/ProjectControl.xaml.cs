@@ -20,7 +20,7 @@ using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.TreeView;
 using Telerik.Windows.DragDrop;
-using static Psspec.GlobalApp;
+using Psspec.GlobalApp;
 using DragEventArgs = Telerik.Windows.DragDrop.DragEventArgs;
 using GiveFeedbackEventArgs = Telerik.Windows.DragDrop.GiveFeedbackEventArgs;
 using GridViewCellBase = Telerik.Windows.Controls.GridView.GridViewCellBase;
@@ -1486,7 +1486,7 @@ namespace Psspec.Controls
 
         private void SaveAs(Project project, bool asynchronous = true)
         {
-            var fileName = App.FM.SaveFileDialog(this, project.Name);
+            var fileName = App.FM.SaveFileDialog<Project>(this, project.Name);
 
             if (fileName != null)
             {

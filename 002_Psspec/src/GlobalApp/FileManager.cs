@@ -320,7 +320,7 @@ namespace Psspec.GlobalApp
                 Dispatcher.Invoke(() =>
                 {
                     EndWork();
-                    Message.Show(owner.GetWindow(), Psspec.Strings.Language.App_xaml.OpenFileFailedMessageBox_Text, string.Format(Psspec.Strings.Language.App_xaml.OpenFileFailedMessageBox_Caption, string.Format("{0}{1}", fileName, fileExt)), MessageBoxButton.OK, MessageBoxImage.Error);
+                    Message.Show(owner.GetWindow(), App_xaml.OpenFileFailedMessageBox_Text, string.Format(App_xaml.OpenFileFailedMessageBox_Caption, string.Format("{0}{1}", fileName, fileExt)), MessageBoxButton.OK, MessageBoxImage.Error);
                 });
             }
 
@@ -387,7 +387,7 @@ namespace Psspec.GlobalApp
             {
                 try
                 {
-                    Message.Show(owner.GetWindow(), Psspec.Strings.Language.App_xaml.OpenFileFailedMessageBox_Text, string.Format(Psspec.Strings.Language.App_xaml.OpenFileFailedMessageBox_Caption, string.Format("{0}{1}", fileName, fileExt)), MessageBoxButton.OK, MessageBoxImage.Error);
+                    Message.Show(owner.GetWindow(), App_xaml.OpenFileFailedMessageBox_Text, string.Format(App_xaml.OpenFileFailedMessageBox_Caption, string.Format("{0}{1}", fileName, fileExt)), MessageBoxButton.OK, MessageBoxImage.Error);
                     // The message is shown before logging. If showing it throws, the original
                     // exception is not logged by this line, only the display error in the catch
                     // below.
@@ -427,7 +427,7 @@ namespace Psspec.GlobalApp
                 Dispatcher.Invoke(() =>
                 {
                     EndWork();
-                    Message.Show(owner.GetWindow(), Psspec.Strings.Language.App_xaml.OpenFileFailedMessageBox_Text, string.Format(Psspec.Strings.Language.App_xaml.OpenFileFailedMessageBox_Caption, string.Format("{0}{1}", fileName, fileExt)), MessageBoxButton.OK, MessageBoxImage.Error);
+                    Message.Show(owner.GetWindow(), App_xaml.OpenFileFailedMessageBox_Text, string.Format(App_xaml.OpenFileFailedMessageBox_Caption, string.Format("{0}{1}", fileName, fileExt)), MessageBoxButton.OK, MessageBoxImage.Error);
                 });
             }
             finally
@@ -575,8 +575,8 @@ namespace Psspec.GlobalApp
         private void SetOpenFileDialogProperties()
         {
             _OpenFileDialogProperties = new List<FileDialogProperties>();
-            _OpenFileDialogProperties.Add(new FileDialogProperties(typeof(Project), App.AM.UserPreferences.ProjectsPath, Psspec.Strings.Language.App_xaml.ProjectsFileFilter, Psspec.Strings.Language.App_xaml.ProjectsFileDefaultExtension, Psspec.Strings.Language.App_xaml.OpenProjectsFileTitle));
-            _OpenFileDialogProperties.Add(new FileDialogProperties(typeof(Customer), App.AM.UserPreferences.CustomersPath, Psspec.Strings.Language.App_xaml.CustomersFileFilter, Psspec.Strings.Language.App_xaml.CustomersFileDefaultExtension, Psspec.Strings.Language.App_xaml.OpenCustomersFileTitle));
+            _OpenFileDialogProperties.Add(new FileDialogProperties(typeof(Project), App.AM.UserPreferences.ProjectsPath, App_xaml.ProjectsFileFilter, App_xaml.ProjectsFileDefaultExtension, App_xaml.OpenProjectsFileTitle));
+            _OpenFileDialogProperties.Add(new FileDialogProperties(typeof(Customer), App.AM.UserPreferences.CustomersPath, App_xaml.CustomersFileFilter, App_xaml.CustomersFileDefaultExtension, App_xaml.OpenCustomersFileTitle));
         }
 
         /// <summary>
@@ -585,8 +585,8 @@ namespace Psspec.GlobalApp
         private void SetSaveFileDialogProperties()
         {
             _SaveFileDialogProperties = new List<FileDialogProperties>();
-            _SaveFileDialogProperties.Add(new FileDialogProperties(typeof(Project), App.AM.UserPreferences.ProjectsPath, Psspec.Strings.Language.App_xaml.ProjectsFileFilter, Psspec.Strings.Language.App_xaml.ProjectsFileDefaultExtension, Psspec.Strings.Language.App_xaml.SaveProjectsFileTitle));
-            _SaveFileDialogProperties.Add(new FileDialogProperties(typeof(Customer), App.AM.UserPreferences.CustomersPath, Psspec.Strings.Language.App_xaml.CustomersFileFilter, Psspec.Strings.Language.App_xaml.CustomersFileDefaultExtension, Psspec.Strings.Language.App_xaml.SaveCustomersFileTitle));
+            _SaveFileDialogProperties.Add(new FileDialogProperties(typeof(Project), App.AM.UserPreferences.ProjectsPath, App_xaml.ProjectsFileFilter, App_xaml.ProjectsFileDefaultExtension, App_xaml.SaveProjectsFileTitle));
+            _SaveFileDialogProperties.Add(new FileDialogProperties(typeof(Customer), App.AM.UserPreferences.CustomersPath, App_xaml.CustomersFileFilter, App_xaml.CustomersFileDefaultExtension, App_xaml.SaveCustomersFileTitle));
         }
 
         /// <summary>
@@ -942,7 +942,7 @@ namespace Psspec.GlobalApp
             VistaFolderBrowserDialog vista_dlg = new VistaFolderBrowserDialog();
             vista_dlg.SelectedPath = path;
             vista_dlg.ShowNewFolderButton = true;
-            vista_dlg.Description = Psspec.Strings.Language.App_xaml.SelectFolderText;
+            vista_dlg.Description = App_xaml.SelectFolderText;
             vista_dlg.UseDescriptionForTitle = false;
 
             try

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Xml.Serialization;
 
-using FennoRen.Sizing.GenEval;
 using PsspecXml.Extensions;
 
 using FennoRen;
@@ -123,10 +122,10 @@ namespace Psspec.GlobalApp
         
                 // Statuses are added in this fixed order: Available, Custom, Pending, Unsupported.
                 // Each flag adds at most one entry, so the list never holds duplicates.
-                if (ShowActiveGenApps) { statuses.Add(EntityStatus.Available); }
+                if (ShowActiveGenApps) { statuses.Add(EntityStatus.Active); }
                 if (ShowCustomGenApps) { statuses.Add(EntityStatus.Custom); }
-                if (ShowFutureGenApps) { statuses.Add(EntityStatus.Pending); }
-                if (ShowDeactivatedGenApps) { statuses.Add(EntityStatus.Unsupported); }
+                if (ShowFutureGenApps) { statuses.Add(EntityStatus.Future); }
+                if (ShowDeactivatedGenApps) { statuses.Add(EntityStatus.Deactivated); }
 
                 return statuses;
             }); } }

@@ -1,20 +1,17 @@
 using Encompass.INotify;
 using Psspec;
-using BelveNix;
+using Psspec.Data;
 using Psspec.Extensions;
-using Psspec.Managers;
 using Psspec.V3.DataProviders;
 using Psspec.Validators;
 using FennoRen;
 using FennoRen.Delegates;
-using FennoRen.Properties;
 using FennoRen.Sizing;
 using FennoRen.Sizing.Loads;
 using FennoRen.Utilities;
 using MelvoNex;
 using MelvoNex.Extensions;
 using PsspecXml;
-using PsspecXml.DataProviders;
 using PsspecXml.Extensions;
 using System;
 using System.Collections.Generic;
@@ -618,24 +615,24 @@ namespace Psspec.SizingApp
                 if (_DefaultNames == null)
                 {
                     _DefaultNames = new Dictionary<Type, string>();
-                    _DefaultNames.Add(typeof(BatteryChargerLoad), Resources.DefaultBatteryChargerLoadName);
-                    _DefaultNames.Add(typeof(CapacitiveLoad), Resources.DefaultCapacitiveLoadName);
-                    _DefaultNames.Add(typeof(ElevatorLoad), Resources.DefaultElevatorLoadName);
-                    _DefaultNames.Add(typeof(InductionFurnaceLoad), Resources.DefaultInductionFurnaceLoadName);
-                    _DefaultNames.Add(typeof(LightingLoad), Resources.DefaultLightingLoadName);
-                    _DefaultNames.Add(typeof(OfficeEquipmentLoad), Resources.DefaultOfficeEquipmentLoadName);
-                    _DefaultNames.Add(typeof(Project), Resources.DefaultProjectName);
-                    _DefaultNames.Add(typeof(ResistiveLoad), Resources.DefaultResistiveLoadName);
-                    _DefaultNames.Add(typeof(MiscellaneousLoad), Resources.DefaultMiscellaneousLoadName);
-                    _DefaultNames.Add(typeof(SinglePhaseAirConditionerLoad), Resources.DefaultSinglePhaseAirConditionerLoadName);
-                    _DefaultNames.Add(typeof(SinglePhaseFirePumpLoad), Resources.DefaultSinglePhaseFirePumpLoadName);
-                    _DefaultNames.Add(typeof(SinglePhaseMotorLoad), Resources.DefaultSinglePhaseMotorLoadName);
-                    _DefaultNames.Add(typeof(Step), Resources.DefaultStepName);
-                    _DefaultNames.Add(typeof(ThreePhaseAirConditionerLoad), Resources.DefaultThreePhaseAirConditionerLoadName);
-                    _DefaultNames.Add(typeof(ThreePhaseFirePumpLoad), Resources.DefaultThreePhaseFirePumpLoadName);
-                    _DefaultNames.Add(typeof(ThreePhaseMotorLoad), Resources.DefaultThreePhaseMotorLoadName);
-                    _DefaultNames.Add(typeof(UpsLoad), Resources.DefaultUPSLoadName);
-                    _DefaultNames.Add(typeof(WelderLoad), Resources.DefaultWelderLoadName);
+                    _DefaultNames.Add(typeof(BatteryChargerLoad), App_xaml.DefaultBatteryChargerLoadName);
+                    _DefaultNames.Add(typeof(CapacitiveLoad), App_xaml.DefaultCapacitiveLoadName);
+                    _DefaultNames.Add(typeof(ElevatorLoad), App_xaml.DefaultElevatorLoadName);
+                    _DefaultNames.Add(typeof(InductionFurnaceLoad), App_xaml.DefaultInductionFurnaceLoadName);
+                    _DefaultNames.Add(typeof(LightingLoad), App_xaml.DefaultLightingLoadName);
+                    _DefaultNames.Add(typeof(OfficeEquipmentLoad), App_xaml.DefaultOfficeEquipmentLoadName);
+                    _DefaultNames.Add(typeof(Project), App_xaml.DefaultProjectName);
+                    _DefaultNames.Add(typeof(ResistiveLoad), App_xaml.DefaultResistiveLoadName);
+                    _DefaultNames.Add(typeof(MiscellaneousLoad), App_xaml.DefaultMiscellaneousLoadName);
+                    _DefaultNames.Add(typeof(SinglePhaseAirConditionerLoad), App_xaml.DefaultSinglePhaseAirConditionerLoadName);
+                    _DefaultNames.Add(typeof(SinglePhaseFirePumpLoad), App_xaml.DefaultSinglePhaseFirePumpLoadName);
+                    _DefaultNames.Add(typeof(SinglePhaseMotorLoad), App_xaml.DefaultSinglePhaseMotorLoadName);
+                    _DefaultNames.Add(typeof(Step), App_xaml.DefaultStepName);
+                    _DefaultNames.Add(typeof(ThreePhaseAirConditionerLoad), App_xaml.DefaultThreePhaseAirConditionerLoadName);
+                    _DefaultNames.Add(typeof(ThreePhaseFirePumpLoad), App_xaml.DefaultThreePhaseFirePumpLoadName);
+                    _DefaultNames.Add(typeof(ThreePhaseMotorLoad), App_xaml.DefaultThreePhaseMotorLoadName);
+                    _DefaultNames.Add(typeof(UpsLoad), App_xaml.DefaultUPSLoadName);
+                    _DefaultNames.Add(typeof(WelderLoad), App_xaml.DefaultWelderLoadName);
                 }
 
                 return _DefaultNames;
@@ -983,6 +980,17 @@ namespace Psspec.SizingApp
         }
 
         /// <summary>
+        /// Rectifiers a UPS load can be given.
+        /// </summary>
+        public List<Rectifier> Rectifiers
+        {
+            get
+            {
+                return EnumUtilities.ToList<Rectifier>();
+            }
+        }
+
+        /// <summary>
         /// List of available single phase
         /// frequencies loaded from the database.
         /// </summary>
@@ -1039,6 +1047,29 @@ namespace Psspec.SizingApp
             get
             {
                 return (ObservableCollection<TextDictionaryEntry>)GetValue(TextDictionaryProperty);
+            }
+        }
+
+        /// <summary>
+        /// Descriptions of the load types a text dictionary entry can be for, as the entries
+        /// show them; the text dictionary is filtered by them.
+        /// </summary>
+        public List<string> TextDictionaryDescriptions
+        {
+            get
+            {
+                return TextDictionaryTypes.ConvertAll(type => DefaultNames[type]);
+            }
+        }
+
+        /// <summary>
+        /// Load types a text dictionary entry can be for.
+        /// </summary>
+        public List<Type> TextDictionaryTypes
+        {
+            get
+            {
+                return DefaultNames.Keys.Where(type => type.IsSubclassOf(typeof(Load))).ToList();
             }
         }
 
@@ -1697,7 +1728,7 @@ namespace Psspec.SizingApp
             // Numbering starts at 1 and the first unused name is taken. If the names for 1 and 2
             // already exist, the project gets 3.
             int c = 0;
-            do { project.Name = string.Format(Resources.DefaultProjectFormat, ++c); }
+            do { project.Name = string.Format(App_xaml.DefaultProjectFormat, ++c); }
             while (Projects.Exists(savedProject => savedProject.Name.Equals(project.Name)));
 
             if (includeFirstStep)
@@ -3117,7 +3148,7 @@ namespace Psspec.SizingApp
                         {
                             // For dual fuel, the dual-fuel pass mirrors the genset's own
                             // assessment pass.
-                            if (project.FuelType.FuelTypeCode == FuelTypeCode.DualFuel)
+                            if (project.FuelType.FuelTypeCode == FuelTypeCode.V)
                             {
                                 gs.ProjectGensetAssessment.DualFuelAssessmentPass = gs.ProjectGensetAssessment.AssessmentPass;
                             }
@@ -3132,7 +3163,7 @@ namespace Psspec.SizingApp
                                 reports.Add(new PsspecReports.BestFitStepDetailsReport(new PsspecReports.Views.BestFitStepDetailsReportView(gs, App.AM.UserProfile)));
                             }
 
-                            if (project.FuelType.FuelTypeCode == FuelTypeCode.DualFuel)
+                            if (project.FuelType.FuelTypeCode == FuelTypeCode.V)
                             {
                                 // The other-fuel genset must match on genset name, generator,
                                 // cooling package and fan power, status, exhaust certification and
@@ -3157,7 +3188,7 @@ namespace Psspec.SizingApp
 
                             // The heat load details page is added only for this engine maker's
                             // V4000 gensets when virtual cooling is on.
-                            if (project.UseVirtualCooling && gs.Engine.EngineManufacturersCode == EngineManufacturersCode.Cat && gs.GenAppName.Contains("V4000"))
+                            if (project.UseVirtualCooling && gs.Engine.EngineManufacturersCode == EngineManufacturersCode.DRALERIA && gs.GenAppName.Contains("V4000"))
                             {
                                 reports.Add(new PsspecReports.HeatLoadDetailsReport(new PsspecReports.Views.HeatLoadDetailsReportView(gs, App.AM.UserProfile)));
                             }

@@ -19,7 +19,7 @@ namespace Psspec.Validators
         /// </summary>
         public override SinglePhaseMotorLoad RestoreValidData(SinglePhaseMotorLoad singlePhaseMotorLoad)
         {
-            if (singlePhaseMotorLoad.MotorStandard == MotorStandard.Inactive)
+            if (singlePhaseMotorLoad.MotorStandard == MotorStandard.UNDEFINED)
             {
                 if (singlePhaseMotorLoad.NemaMotorCode == null)
                 {

@@ -13,9 +13,9 @@ namespace Psspec.Validators
                 // DOE becomes Inactive first, because the single-phase pass below only acts on
                 // Inactive loads. That pass runs only when this instance is a
                 // SinglePhaseMotorLoad.
-                if (MotorStandard.DOE == standardizedMotorLoad.MotorStandard)
+                if (MotorStandard.UNDEFINED == standardizedMotorLoad.MotorStandard)
                 {
-                    standardizedMotorLoad.MotorStandard = MotorStandard.Inactive;
+                    standardizedMotorLoad.MotorStandard = MotorStandard.UNDEFINED;
                 }
 
                 RestoreValidData(new SinglePhaseMotorLoadValidator(), standardizedMotorLoad);

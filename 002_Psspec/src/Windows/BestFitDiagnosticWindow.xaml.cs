@@ -446,7 +446,7 @@ namespace Psspec.Windows
                         var tempRise = App.PM.CurrentSelectedProject.TempRise;
                         // Temp Rise is shown only when the project has no temp rise or uses the
                         // split temp rise code, so export and restore must apply the same test.
-                        if (tempRise == null || tempRise.TempRiseCode == TempRiseCode.NEW_SPLIT_TEMP_RISE)
+                        if (tempRise == null || tempRise.TempRiseCode == TempRiseCode.X)
                         {
                             radGridView.Columns[3].IsVisible = true;
                         }

@@ -2,10 +2,8 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using FennoRen;
-using FennoRen.Versioning;
 using Psspec.Controls;
 using Psspec.Extensions;
-using Version = FennoRen.Versioning.Version;
 
 namespace Psspec.Windows
 {

@@ -13,13 +13,8 @@ using Telerik.Windows.Controls;
 
 namespace Psspec.Windows
 {
-    public class ContactWindow : EditorWindow, IComponentConnector
+    public partial class ContactWindow : EditorWindow, IComponentConnector
     {
-        internal TextBox ContactFirstNameTextBox;
-        internal TextBox ContactLastNameTextBox;
-        internal IconButton SaveButton;
-        internal RadComboBox CountryComboBox;
-        private bool _contentLoaded;
         public ContactWindow()
           : this((DependencyObject)null, (Contact)null)
         {
@@ -71,54 +66,6 @@ namespace Psspec.Windows
         {
             this.Validations.Add(this.GetBindingExpression((FrameworkElement)this.ContactFirstNameTextBox, TextBox.TextProperty));
             this.Validations.Add(this.GetBindingExpression((FrameworkElement)this.ContactLastNameTextBox, TextBox.TextProperty));
-        }
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (this._contentLoaded)
-                return;
-            this._contentLoaded = true;
-            Application.LoadComponent((object)this, new Uri("/Psspec;component/windows/contactwindow.xaml", UriKind.Relative));
-        }
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        internal Delegate _CreateDelegate(Type delegateType, string handler)
-        {
-            return Delegate.CreateDelegate(delegateType, (object)this, handler);
-        }
-        [DebuggerNonUserCode]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        void IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(this.Accept_Executed);
-                    break;
-                case 2:
-                    ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(this.Cancel_Executed);
-                    break;
-                case 3:
-                    ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(this.Help_Executed);
-                    break;
-                case 4:
-                    this.ContactFirstNameTextBox = (TextBox)target;
-                    break;
-                case 5:
-                    this.ContactLastNameTextBox = (TextBox)target;
-                    break;
-                case 6:
-                    this.SaveButton = (IconButton)target;
-                    break;
-                case 7:
-                    this.CountryComboBox = (RadComboBox)target;
-                    break;
-                default:
-                    this._contentLoaded = true;
-                    break;
-            }
         }
     }
 }

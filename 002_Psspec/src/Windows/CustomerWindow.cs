@@ -13,14 +13,10 @@ using Telerik.Windows.Controls;
 
 namespace Psspec.Windows
 {
-    public class CustomerWindow : EditorWindow, IComponentConnector
+    public partial class CustomerWindow : EditorWindow, IComponentConnector
     {
         #region Fields
 
-        internal TextBox CustomerNameTextBox;
-        internal IconButton SaveButton;
-        internal RadComboBox CountryComboBox;
-        private bool _contentLoaded;
 
         #endregion // Fields
 
@@ -99,53 +95,6 @@ namespace Psspec.Windows
             this.Validations.Add(this.GetBindingExpression((FrameworkElement)this.CustomerNameTextBox, TextBox.TextProperty));
         }
 
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (this._contentLoaded)
-                return;
-            this._contentLoaded = true;
-            Application.LoadComponent((object)this, new Uri("/Psspec;component/windows/customerwindow.xaml", UriKind.Relative));
-        }
-
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        internal Delegate _CreateDelegate(Type delegateType, string handler)
-        {
-            return Delegate.CreateDelegate(delegateType, (object)this, handler);
-        }
-        
-        [DebuggerNonUserCode]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        void IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(this.Accept_Executed);
-                    break;
-                case 2:
-                    ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(this.Cancel_Executed);
-                    break;
-                case 3:
-                    ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(this.Help_Executed);
-                    break;
-                case 4:
-                    this.CustomerNameTextBox = (TextBox)target;
-                    break;
-                case 5:
-                    this.SaveButton = (IconButton)target;
-                    break;
-                case 6:
-                    this.CountryComboBox = (RadComboBox)target;
-                    break;
-                default:
-                    this._contentLoaded = true;
-                    break;
-            }
-        }
         #endregion // Methods
     }
 }

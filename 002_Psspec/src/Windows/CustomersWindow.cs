@@ -10,11 +10,10 @@ using System.Windows.Markup;
 
 namespace Psspec.Windows
 {
-    public class CustomersWindow : DraleriaWindow, IComponentConnector
+    public partial class CustomersWindow : DraleriaWindow, IComponentConnector
     {
         #region Fields
 
-        private bool _contentLoaded;
 
         #endregion // Fields
 
@@ -52,39 +51,6 @@ namespace Psspec.Windows
         #endregion // Event Handlers
 
         #region Methods
-
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (this._contentLoaded)
-                return;
-            this._contentLoaded = true;
-            Application.LoadComponent((object)this, new Uri("/Psspec;component/windows/customerswindow.xaml", UriKind.Relative));
-        }
-
-        [DebuggerNonUserCode]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        internal Delegate _CreateDelegate(Type delegateType, string handler)
-        {
-            return Delegate.CreateDelegate(delegateType, (object)this, handler);
-        }
-
-        [DebuggerNonUserCode]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        void IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    ((CommandBinding)target).Executed += new ExecutedRoutedEventHandler(this.Close_Executed);
-                    break;
-                default:
-                    this._contentLoaded = true;
-                    break;
-            }
-        }
 
         #endregion // Methods
     }

@@ -54,7 +54,7 @@ namespace Psspec.Windows
 			ShowTempRise = project.TempRise == null;
 			// The fuel filter is offered only for natural-gas projects. The temperature-rise
 			// filter is offered only when the project has no temperature rise set.
-			ShowFuelType = project.FuelType.FuelTypeCode == FennoRen.FuelTypeCode.NaturalGas;
+			ShowFuelType = project.FuelType.FuelTypeCode == FennoRen.FuelTypeCode.NG;
 
 			// Each list holds the distinct, sorted values found among the best-fit gensets. An
 			// empty BestFitGensets gives empty lists.

@@ -1,6 +1,5 @@
 using Ookii.Dialogs.Wpf;
 using Psspec.Extensions;
-using Psspec.Services;
 using FennoRen;
 using FennoRen.Sizing;
 using System;
@@ -13,7 +12,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Data;
 
 namespace Psspec.Windows
 {

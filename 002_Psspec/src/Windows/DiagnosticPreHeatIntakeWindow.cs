@@ -1,5 +1,4 @@
 using Psspec.Extensions;
-using Psspec.Services;
 using FennoRen;
 using FennoRen.Sizing;
 using FennoRen.Sizing.CoolingPackages;
@@ -36,7 +35,7 @@ namespace Psspec.Windows
 
             // Only non air-to-air packages are cast to SimpleCoolingPackage. Any other type in
             // that branch throws InvalidCastException. Air-to-air adds no preheat.
-            var engPreHeatDegrees = (GenApp.CoolingPackage.CoolingPackageTypeCode != CoolingPackageTypeCode.AirToAir) ?
+            var engPreHeatDegrees = (GenApp.CoolingPackage.CoolingPackageTypeCode != CoolingPackageTypeCode.V) ?
                 ((SimpleCoolingPackage)GenApp.CoolingPackage).EnginePreheat : 0.0;
 
             // Air-to-air packages give the plain ambient temperature here.

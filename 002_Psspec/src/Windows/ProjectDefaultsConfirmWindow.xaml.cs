@@ -1,5 +1,4 @@
 using FennoRen;
-using FennoRen.Serialization;
 using FennoRen.Sizing;
 using Psspec.Controls;
 using Psspec.Extensions;

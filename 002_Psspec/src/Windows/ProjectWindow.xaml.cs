@@ -2,7 +2,7 @@
 
 using Psspec.Controls;
 using Psspec.Converters;
-using BelveNix;
+using Psspec.Data;
 using Psspec.Extensions;
 using Psspec.GlobalApp;
 using FennoRen;
@@ -142,8 +142,8 @@ namespace Psspec.Windows
 						((Project)EditorWindowDataContext).Country = defaults.Country;
 					// An "Any" default gets a local instance that matches the entry added to the
 					// lists.
-					if (defaults.TempRise?.TempRiseCode == TempRiseCode.Any)
-						((Project)EditorWindowDataContext).TempRise = new TempRise { TempRiseCode = TempRiseCode.Any, Description = "Any" };
+					if (defaults.TempRise?.TempRiseCode == TempRiseCode.X)
+						((Project)EditorWindowDataContext).TempRise = new TempRise { TempRiseCode = TempRiseCode.X, Description = "Any" };
 					if (defaults.ExhaustCertificationGroup?.EngineExhaustCertificationGroupId == AnyExhaustCertificationGroupId)
 						((Project)EditorWindowDataContext).ExhaustCertificationGroup = new EngineExhaustCertificationGroup
 						{ EngineExhaustCertificationGroupId = AnyExhaustCertificationGroupId, Description = "Any" };
@@ -192,7 +192,7 @@ namespace Psspec.Windows
 				if (projectDataContext.TempRise == null)
 				{
 					TempRise tempRise = new TempRise();
-					tempRise.TempRiseCode = FennoRen.TempRiseCode.Any;
+					tempRise.TempRiseCode = FennoRen.TempRiseCode.X;
 					tempRise.Description = "Any";
 					projectDataContext.TempRise = tempRise;
 				}
@@ -328,8 +328,8 @@ namespace Psspec.Windows
 			var selectedIndex = InsideTabControl.SelectedIndex;
 			if (selectedIndex == -1)
 				selectedIndex = 0;
-			var tabItem = InsideTabControl[selectedIndex];
-			tabItem.Control.Focus();
+			var tabItem = (Telerik.Windows.Controls.RadTabItem)InsideTabControl.Items[selectedIndex];
+			tabItem.Focus();
 			Validations.Clear();
 			Validations.Add(GetBindingExpression(ProjNameTextBox, TextBox.TextProperty));
 			Validations.Add(GetBindingExpression(AltitudeFtTextBox, TextBox.TextProperty));
@@ -344,7 +344,7 @@ namespace Psspec.Windows
 			Validations.Add(GetBindingExpression(ExhaustCertificationGroupComboBox, Selector.SelectedValueProperty));
 			Validations.Add(GetBindingExpression(StaticPressureInchH2oTextBox, TextBox.TextProperty));
 			Validations.Add(GetBindingExpression(StaticPressurePascalTextBox, TextBox.TextProperty));
-			if ((IntermittentLoadProcessingMethod)IntermittentLoadProcessingMethodComboBox.SelectedValue != IntermittentLoadProcessingMethod.NoProcessing)
+			if ((IntermittentLoadProcessingMethod)IntermittentLoadProcessingMethodComboBox.SelectedValue != IntermittentLoadProcessingMethod.Custom)
 				Validations.Add(GetBindingExpression(IntermittentPercentageTextBox, TextBox.TextProperty));
 			Voltage selectedVoltage = (Voltage)VoltageComboBox.SelectedValue;
 			// A single-phase voltage is refused while the project has three-phase loads. The
@@ -367,7 +367,7 @@ namespace Psspec.Windows
 				Project projectDataContext = (Project)EditorWindowDataContext;
 				// The "Any" sentinels go back to their stored forms, null and 0, before the
 				// comparison.
-				if (projectDataContext.TempRise.TempRiseCode == TempRiseCode.Any)
+				if (projectDataContext.TempRise.TempRiseCode == TempRiseCode.X)
 					projectDataContext.TempRise = null;
 				if (projectDataContext.ExhaustCertificationGroup.EngineExhaustCertificationGroupId == AnyExhaustCertificationGroupId)
 					projectDataContext.ExhaustCertificationGroup.EngineExhaustCertificationGroupId = 0;
@@ -501,7 +501,7 @@ namespace Psspec.Windows
 		{
 			ResettingCombos = true;
 			Project projectDataContext = (Project)EditorWindowDataContext;
-			if (projectDataContext.TempRise?.TempRiseCode == TempRiseCode.Any)
+			if (projectDataContext.TempRise?.TempRiseCode == TempRiseCode.X)
 				projectDataContext.TempRise = null;
 			Cancel();
 			e.Handled = true;
@@ -740,7 +740,7 @@ namespace Psspec.Windows
 			var productType = proj.GensetType != null ? proj.GensetType.GensetTypeCode.ToString() : null;
 			var voltageCode = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
 			var fuelType = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
-			var tempRise = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.Any
+			var tempRise = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.X
 				? proj.TempRise.TempRiseCode.ToString()
 				: null;
 			var gensetRoleType = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
@@ -1050,7 +1050,7 @@ namespace Psspec.Windows
 				var gensetType = proj.GensetType != null ? proj.GensetType.GensetTypeCode.ToString() : null;
 				var voltage = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
 				string fuelType = null;
-				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.Any
+				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.X
 					? proj.TempRise.TempRiseCode.ToString()
 					: null;
 				var gensetRoleType = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
@@ -1103,7 +1103,7 @@ namespace Psspec.Windows
 				var countryCode = proj.Country != null ? proj.Country.RegionCode : null;
 				var gensetType = proj.GensetType != null ? proj.GensetType.GensetTypeCode.ToString() : null;
 				var voltage = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
-				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.Any
+				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.X
 					? proj.TempRise.TempRiseCode.ToString()
 					: null;
 				var gensetRoleType = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
@@ -1126,7 +1126,7 @@ namespace Psspec.Windows
 				var gensetType = proj.GensetType != null ? proj.GensetType.GensetTypeCode.ToString() : null;
 				var voltage = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
 				var fuelType = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
-				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.Any
+				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.X
 					? proj.TempRise.TempRiseCode.ToString()
 					: null;
 				var excertGroupId = proj.ExhaustCertificationGroup != null
@@ -1148,7 +1148,7 @@ namespace Psspec.Windows
 				string gensetType = null;
 				var voltage = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
 				var fuelType = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
-				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.Any
+				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.X
 					? proj.TempRise.TempRiseCode.ToString()
 					: null;
 				var gensetRoleType = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
@@ -1183,11 +1183,11 @@ namespace Psspec.Windows
 					: 0;
 				var names = Provider.GetTempRises(freq, countryCode, gensetType, voltage, fuelType, null, gensetRoleType,
 					excertGroupId, proj.UL2200, Active, Custom, Future, Obsolete);
-				// "Any" is added locally and uses TempRiseCode.Any. Every query sends it as null,
+				// "Any" is added locally and uses TempRiseCode.X. Every query sends it as null,
 				// so it never narrows the catalogue.
 				var anyTemperatureRise = new TempRise();
 				anyTemperatureRise.Description = "Any";
-				anyTemperatureRise.TempRiseCode = FennoRen.TempRiseCode.Any;
+				anyTemperatureRise.TempRiseCode = FennoRen.TempRiseCode.X;
 				names.Add(anyTemperatureRise);
 				TempRises = new ObservableCollection<TempRise>(names);
 				Dispatcher.BeginInvoke(new Action(() => { TempRisesComboBox.ItemsSource = TempRises; }));
@@ -1202,7 +1202,7 @@ namespace Psspec.Windows
 				var gensetType = proj.GensetType != null ? proj.GensetType.GensetTypeCode.ToString() : null;
 				string voltage = null;
 				var fuelType = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
-				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.Any
+				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.X
 					? proj.TempRise.TempRiseCode.ToString()
 					: null;
 				var gensetRoleType = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;

@@ -680,9 +680,9 @@ namespace Psspec.Windows
             string gensetTypeCode = proj.GensetType != null ? proj.GensetType.GensetTypeCode.ToString() : null;
             string voltageCode = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
             string fuelTypeCode = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
-            // A temperature rise of TempRiseCode.Any is sent as null, the same as no selection, so
+            // A temperature rise of TempRiseCode.X is sent as null, the same as no selection, so
             // the "Any" entry never filters the query.
-            string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.Any ? null : proj.TempRise.TempRiseCode.ToString() : null;
+            string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.X ? null : proj.TempRise.TempRiseCode.ToString() : null;
             string gensetRoleTypeCode = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
             // A selection of the synthetic "Any" group (id AnyExhaustCertificationGroupId) is sent
             // as 0, the same value as no selection, so the query applies no exhaust filter. For
@@ -1053,7 +1053,7 @@ namespace Psspec.Windows
                 // not narrowed by the current fuel selection. The group's own id, however, is
                 // still passed.
                 string fuelTypeCode = null;
-                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.Any ? null : proj.TempRise.TempRiseCode.ToString() : null;
+                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.X ? null : proj.TempRise.TempRiseCode.ToString() : null;
                 string gensetRoleTypeCode = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
                 int engineExhaustCertificationGroupId = proj.ExhaustCertificationGroup != null && proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId != AnyExhaustCertificationGroupId ? proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId : 0;
 
@@ -1120,7 +1120,7 @@ namespace Psspec.Windows
                 // The combo's own code is null, so the list offers every fuel compatible with the
                 // other selections, not only the current one.
                 string fuelTypeCode = null;
-                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.Any ? null : proj.TempRise.TempRiseCode.ToString() : null;
+                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.X ? null : proj.TempRise.TempRiseCode.ToString() : null;
                 string gensetRoleTypeCode = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
                 int engineExhaustCertificationGroupId = proj.ExhaustCertificationGroup != null && proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId != AnyExhaustCertificationGroupId ? proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId : 0;
                 bool? UL2200 = proj.UL2200;
@@ -1151,7 +1151,7 @@ namespace Psspec.Windows
                 string gensetTypeCode = proj.GensetType != null ? proj.GensetType.GensetTypeCode.ToString() : null;
                 string voltageCode = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
                 string fuelTypeCode = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
-                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.Any ? null : proj.TempRise.TempRiseCode.ToString() : null;
+                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.X ? null : proj.TempRise.TempRiseCode.ToString() : null;
                 // The role type's own code is null, so the list offers every role compatible with
                 // the other selections.
                 string gensetRoleTypeCode = null;
@@ -1184,7 +1184,7 @@ namespace Psspec.Windows
                 string gensetTypeCode = null;
                 string voltageCode = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
                 string fuelTypeCode = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
-                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.Any ? null : proj.TempRise.TempRiseCode.ToString() : null;
+                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.X ? null : proj.TempRise.TempRiseCode.ToString() : null;
                 string gensetRoleTypeCode = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
                 int engineExhaustCertificationGroupId = proj.ExhaustCertificationGroup != null && proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId != AnyExhaustCertificationGroupId ? proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId : 0;
                 bool? UL2200 = proj.UL2200;
@@ -1234,7 +1234,7 @@ namespace Psspec.Windows
 
                 FennoRen.TempRise anyTempRise = new FennoRen.TempRise();
                 anyTempRise.Description = "Any";
-                anyTempRise.TempRiseCode = FennoRen.TempRiseCode.Any;
+                anyTempRise.TempRiseCode = FennoRen.TempRiseCode.X;
                 // An "Any" entry is always appended last. It maps to a null code in every query.
                 results.Add(anyTempRise);
 
@@ -1262,7 +1262,7 @@ namespace Psspec.Windows
                 // the other selections.
                 string voltageCode = null;
                 string fuelTypeCode = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
-                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.Any ? null : proj.TempRise.TempRiseCode.ToString() : null;
+                string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.X ? null : proj.TempRise.TempRiseCode.ToString() : null;
                 string gensetRoleTypeCode = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
                 int engineExhaustCertificationGroupId = proj.ExhaustCertificationGroup != null && proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId != AnyExhaustCertificationGroupId ? proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId : 0;
                 bool? UL2200 = proj.UL2200;

@@ -82,7 +82,7 @@ namespace Psspec.V3.DataConverters
             }
         }
 
-        public event Delegates.DataConversionFailedEventHandler DataConversionFailed;
-        public event Delegates.DataConvertedEventHandler<To, From> DataConverted;
+        public event PsspecXml.Delegates.DataConversionFailedEventHandler DataConversionFailed;
+        public event PsspecXml.Delegates.DataConvertedEventHandler<To, From> DataConverted;
     }
 }

@@ -60,20 +60,20 @@ namespace Psspec.V3.DataConverters
 					{
 						// Each V3 light type maps one to one onto the lighting type of the same
 						// name, so a new V3 value needs its own case.
-						case PsspecV3Interop.LightingLoad.LightTypeEnum.ELECTRONICBALLAST:
-							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.ELECTRONICBALLAST;
+						case PsspecV3Interop.LightingLoad.LightTypeEnum.Ultraviolet:
+							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.Ultraviolet;
 							break;
-						case PsspecV3Interop.LightingLoad.LightTypeEnum.FLUORESCENT:
-							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.FLUORESCENT;
+						case PsspecV3Interop.LightingLoad.LightTypeEnum.Fluorescent:
+							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.Florescent;
 							break;
-						case PsspecV3Interop.LightingLoad.LightTypeEnum.INCANDESCENT:
-							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.INCANDESCENT;
+						case PsspecV3Interop.LightingLoad.LightTypeEnum.Incandescent:
+							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.Incandescent;
 							break;
-						case PsspecV3Interop.LightingLoad.LightTypeEnum.METALHALIDE:
-							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.METALHALIDE;
+						case PsspecV3Interop.LightingLoad.LightTypeEnum.Discharge:
+							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.HighIntensityDischarge;
 							break;
-						case PsspecV3Interop.LightingLoad.LightTypeEnum.MAGNETICBALLAST:
-							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.MAGNETICBALLAST;
+						case PsspecV3Interop.LightingLoad.LightTypeEnum.TransformerBallast:
+							load.LightingLoadType = FennoRen.Sizing.Loads.LightingLoadType.TransformerBallast;
 							break;
 						default:
 							// A light type with no case aborts the whole load instead of leaving

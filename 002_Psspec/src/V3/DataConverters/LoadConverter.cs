@@ -119,7 +119,7 @@ namespace Psspec.V3.DataConverters
 			{
 				// LastPowerType picks which single value carries over and becomes the load's
 				// priority property; the other power values are not copied.
-				case SystemState.UnitOfMeasurementEnum.KILOVOLTAMPERES:
+				case SystemState.UnitOfMeasurementEnum.Kilovoltamperes:
 
 					// convert the priority property value
 					load.PriorityProperty = PriorityProperty.KVA;
@@ -139,7 +139,7 @@ namespace Psspec.V3.DataConverters
 					// from its priority property.
 					break;
 
-				case SystemState.UnitOfMeasurementEnum.KILOWATTS:
+				case SystemState.UnitOfMeasurementEnum.Kilowatts:
 
 					// convert the priority property value
 					load.PriorityProperty = PriorityProperty.KW;
@@ -157,7 +157,7 @@ namespace Psspec.V3.DataConverters
 
 					break;
 
-				case SystemState.UnitOfMeasurementEnum.AMPERES:
+				case SystemState.UnitOfMeasurementEnum.Amperes:
 
 					// convert the priority property value
 					load.PriorityProperty = PriorityProperty.AMPS;
@@ -177,21 +177,21 @@ namespace Psspec.V3.DataConverters
 
 				// BTU, HP and tons set only the priority property here; subtype converters such as
 				// the motor and air conditioner ones copy the value itself.
-				case SystemState.UnitOfMeasurementEnum.BTU:
+				case SystemState.UnitOfMeasurementEnum.Btu:
 
 					// convert the priority property value
 					load.PriorityProperty = PriorityProperty.BTUS;
 
 					break;
 
-				case SystemState.UnitOfMeasurementEnum.HP:
+				case SystemState.UnitOfMeasurementEnum.HorsePower:
 
 					// convert the priority property value
 					load.PriorityProperty = PriorityProperty.HP;
 
 					break;
 
-				case SystemState.UnitOfMeasurementEnum.TONS:
+				case SystemState.UnitOfMeasurementEnum.Ton:
 
 					// convert the priority property value
 					load.PriorityProperty = PriorityProperty.TONS;

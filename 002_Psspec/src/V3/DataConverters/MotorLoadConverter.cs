@@ -48,7 +48,7 @@ namespace Psspec.V3.DataConverters
 			LoadConverter.Convert(v3Load, load);
 
 			// convert k/kw based on priority
-			if (v3Load.LastPowerType == PsspecV3Interop.SystemState.UnitOfMeasurementEnum.KILOWATTS)
+			if (v3Load.LastPowerType == PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilowatts)
 			{
 				// convert the priority property
 				load.PriorityProperty = PriorityProperty.KWm;
@@ -127,7 +127,7 @@ namespace Psspec.V3.DataConverters
 				if (from != null)
 				{
 					// convert the three phase motor load
-					if (from.PhaseType == PsspecV3Interop.SystemState.MotorPhaseEnum.THREE_PHASE)
+					if (from.PhaseType == PsspecV3Interop.SystemState.MotorPhaseEnum.ThreePhase)
 					{
 						// convert the three phase three phase air conditioner load
 						if (type == typeof(PsspecV3Interop.AirConditioningLoad))
@@ -159,7 +159,7 @@ namespace Psspec.V3.DataConverters
 					}
 
 					// convert the single phase load
-					else if (from.PhaseType == PsspecV3Interop.SystemState.MotorPhaseEnum.SINGLE_PHASE)
+					else if (from.PhaseType == PsspecV3Interop.SystemState.MotorPhaseEnum.SinglePhase)
 					{
 						// convert the single phase air conditioner load
 						if (type == typeof(PsspecV3Interop.AirConditioningLoad))

@@ -33,8 +33,8 @@ namespace Psspec.V3.DataConverters
             SinglePhaseMotorLoadConverter.Convert(v3Load, load);
             switch (v3Load.LastPowerType)
             {
-                case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.KW:
-                    load.PriorityProperty = PriorityProperty.KWBased;
+                case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilowatts:
+                    load.PriorityProperty = PriorityProperty.KW;
                     try
                     {
                         // Picks the smallest listed kW rating at or above the old running kW; when
@@ -48,7 +48,7 @@ namespace Psspec.V3.DataConverters
                     }
                     break;
                 case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.HorsePower:
-                    load.PriorityProperty = PriorityProperty.HPBased;
+                    load.PriorityProperty = PriorityProperty.HP;
                     try
                     {
                         // Rounds horsepower up to the first listed value that is not smaller than
@@ -61,7 +61,7 @@ namespace Psspec.V3.DataConverters
                     }
                     break;
                 case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Ton:
-                    load.PriorityProperty = PriorityProperty.TonBased;
+                    load.PriorityProperty = PriorityProperty.TONS;
                     try
                     {
                         // Rounds tons up to the first listed value that is not smaller than the
@@ -73,8 +73,8 @@ namespace Psspec.V3.DataConverters
                         throw new DataConverterException(new MotorLoadConverter(), String.Format(Psspec.Resources.ExceptionMessages.HPDataConversionException, v3Load.ShaftHorsepower), e);
                     }
                     break;
-                case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.BTUh:
-                    load.PriorityProperty = PriorityProperty.BTUBased;
+                case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Btu:
+                    load.PriorityProperty = PriorityProperty.BTUS;
                     try
                     {
                         // Rounds BTU/h up to the first listed value that is not smaller than the

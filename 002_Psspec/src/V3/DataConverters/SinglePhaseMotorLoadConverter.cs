@@ -34,31 +34,31 @@ namespace Psspec.V3.DataConverters
             //Getting Motor Design
             if(v3Load.SinglePhaseRepulsionInduction == true)
             {
-                load.MotorDesignBindable = SinglePhaseMotorDesign.Repulsion;
+                load.MotorDesignBindable = SinglePhaseMotorDesign.RepulsionInduction;
             }
             else
             {
                 switch (v3Load.SinglePhaseMotorType)
                 {
-                    case MotorLoadV3.SinglePhaseMotorTypeEnum.CapacitorStart:
-                        load.MotorDesignBindable = SinglePhaseMotorDesign.CapacitorStart;
+                    case MotorLoadV3.SinglePhaseMotorTypeEnum.CapacitorStartInductionRun:
+                        load.MotorDesignBindable = SinglePhaseMotorDesign.CapStrtIndRun;
                         break;
-                    case MotorLoadV3.SinglePhaseMotorTypeEnum.Induction:
-                        load.MotorDesignBindable = SinglePhaseMotorDesign.Induction;
+                    case MotorLoadV3.SinglePhaseMotorTypeEnum.SplitPhase:
+                        load.MotorDesignBindable = SinglePhaseMotorDesign.SplitPhase;
                         break;
-                    case MotorLoadV3.SinglePhaseMotorTypeEnum.Universal:
-                        load.MotorDesignBindable = SinglePhaseMotorDesign.Universal;
+                    case MotorLoadV3.SinglePhaseMotorTypeEnum.CapacitorStartCapacitorRun:
+                        load.MotorDesignBindable = SinglePhaseMotorDesign.CapStrtCapRun;
                         break;
                     // An unspecified or unknown motor type falls back to capacitor start.
                     default: //Not specified
-                        load.MotorDesignBindable = SinglePhaseMotorDesign.CapacitorStart;
+                        load.MotorDesignBindable = SinglePhaseMotorDesign.CapStrtIndRun;
                         break;
 
                 }
             }
 
             //Getting Motor Starting Method
-            load.MotorStartingMethodBindable = SinglePhaseMotorStartingMethod.DOLNormalTorque;
+            load.MotorStartingMethodBindable = SinglePhaseMotorStartingMethod.AcrossTheLine;
 
             //Getting Run KVA per HP
             try

@@ -52,7 +52,7 @@ namespace Psspec.V3.DataConverters
 			{
 				// This switch replaces the priority property and value set by the motor converter,
 				// which read every unit other than kilowatts as horsepower.
-				case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.KILOWATTS:
+				case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilowatts:
 					{
 						// convert the priority property
 						load.PriorityProperty = PriorityProperty.KWm;
@@ -73,7 +73,7 @@ namespace Psspec.V3.DataConverters
 					}
 
 				// Horsepower is set again here so that HP stays the priority property.
-				case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.HP:
+				case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.HorsePower:
 					{
 						// convert the priority property
 						load.PriorityProperty = PriorityProperty.HP;
@@ -97,7 +97,7 @@ namespace Psspec.V3.DataConverters
 
 				// Tons are copied only by this converter; LoadConverter sets the priority property
 				// alone.
-				case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.TONS:
+				case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Ton:
 					{
 						// convert the priority property
 						load.PriorityProperty = PriorityProperty.TONS;
@@ -120,7 +120,7 @@ namespace Psspec.V3.DataConverters
 					}
 
 				// BTUs are also copied only here.
-				case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.BTU:
+				case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Btu:
 					{
 						// convert the priority property
 						load.PriorityProperty = PriorityProperty.BTUS;

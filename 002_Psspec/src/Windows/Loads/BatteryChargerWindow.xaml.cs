@@ -8,7 +8,6 @@ using System.Windows.Input;
 using Telerik.Windows.Controls;
 using Psspec.SizingApp;
 using FennoRen;
-using FennoRen.Classifications;
 using FennoRen.Sizing;
 using FennoRen.Sizing.Loads;
 
@@ -45,9 +44,9 @@ namespace Psspec.Windows.Loads
             // The kW, kVA and FLA priorities map to their tabs so SetTab can open the tab matching
             // the load's priority.
             this.SetTabPriorities(
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.kW, this.KWTab),
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.kVA, this.KVATab),
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.FLA, this.AmpsTab)
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KW, this.KWTab),
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KVA, this.KVATab),
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.AMPS, this.AmpsTab)
                 );
             
             this.SetTab();

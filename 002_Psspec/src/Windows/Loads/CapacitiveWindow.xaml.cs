@@ -66,7 +66,7 @@ namespace Psspec.Windows.Loads
             // Set tabs
             SetTabPriorities(new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KW, KWTab),
                              new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KVA, KVATab),
-                             new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Amps, AmpsTab));
+                             new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.AMPS, AmpsTab));
             // Runs after SetTabPriorities so the tab chosen follows the priority map just
             // registered.
             SetTab();

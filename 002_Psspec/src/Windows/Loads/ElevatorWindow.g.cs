@@ -6,233 +6,8 @@ namespace Psspec.Windows.Loads {
     /// <summary>
     /// ElevatorWindow
     /// </summary>
-    public class ElevatorWindow : Psspec.Controls.LoadWindow, System.Windows.Markup.IComponentConnector {
+    public partial class ElevatorWindow : Psspec.Controls.LoadWindow, System.Windows.Markup.IComponentConnector {
         
-        
-        #line 60 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.ComboBox LoadNameComboBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 65 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox QuantityTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 69 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBlock FrequencyTextBlock;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 73 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadComboBox FrequencyComboBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 78 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBlock VoltageTextBlock;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 82 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadComboBox VoltageComboBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 91 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.RadioButton NEMARadioButton;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 92 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.RadioButton IECRadioButton;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 106 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Psspec.Controls.IconButton SaveButton;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 131 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadTabItem HPTab;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 137 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox HPTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 153 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadTabItem KWmTab;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 159 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox KWmTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 170 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox EfficiencyTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 175 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox RunningPowerFactorTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 180 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox StartingPowerFactorTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 184 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox LoadFactorTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 196 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadComboBox MotorCodeComboBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 200 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadComboBox SKVAPerHPComboBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 205 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox SKVAPerKWmTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 209 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox LockedRotorAmpsTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 217 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadComboBox RectifierComboBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 220 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox ThidTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 248 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadTabItem RegenKWTab;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 254 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox RegenKWTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 266 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox RegenKWPowerFactorTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 274 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadTabItem RegenKVATab;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 280 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox RegenKVATextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 292 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox RegenKVAPowerFactorTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 300 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal Telerik.Windows.Controls.RadTabItem RegenAmpsTab;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 306 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox RegenAmpsTextBox;
-        
-        #line default
-        #line hidden
-        
-        
-        #line 318 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-        internal System.Windows.Controls.TextBox RegenAmpPowerFactorTextBox;
-        
-        #line default
-        #line hidden
-        
-        private bool _contentLoaded;
         
         /// <summary>
         /// ElevatorWindow Constructor
@@ -269,9 +44,9 @@ namespace Psspec.Windows.Loads {
                 this.VoltageTextBlock.Visibility = System.Windows.Visibility.Collapsed;
                 this.VoltageComboBox.Visibility = System.Windows.Visibility.Collapsed;
             }
-            this.SetTabPriorities(new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.Power, this.HPTab), new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.WorkingPower, this.KWmTab));
+            this.SetTabPriorities(new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.HP, this.HPTab), new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.KWm, this.KWmTab));
             this.SetTab();
-            this.SetRegenerativeTabPriorities(new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.RegenKw, this.RegenKWTab), new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.RegenKva, this.RegenKVATab), new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.RegenAmps, this.RegenAmpsTab));
+            this.SetRegenerativeTabPriorities(new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.KW, this.RegenKWTab), new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.KVA, this.RegenKVATab), new System.Collections.Generic.KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, Telerik.Windows.Controls.RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.AMPS, this.RegenAmpsTab));
             this.SetRegenerativeTab();
             this.LoadNameComboBox.Focus();
         }
@@ -312,7 +87,7 @@ namespace Psspec.Windows.Loads {
             this.SaveButton.Focus();
             FennoRen.Sizing.Loads.ElevatorLoad load = ((FennoRen.Sizing.Loads.ElevatorLoad)(this.EditorWindowDataContext));
             FennoRen.Sizing.Loads.ElevatorLoad referencedload = ((FennoRen.Sizing.Loads.ElevatorLoad)(this.ReferencedLoad));
-            if ((load.MotorStandard == FennoRen.Sizing.Loads.MotorStandard.NotAssigned)) {
+            if ((load.MotorStandard == FennoRen.Sizing.Loads.MotorStandard.UNDEFINED)) {
                 Psspec.Controls.Message.Show(this, Psspec.Windows.Loads.ElevatorWindow_xaml.UnselectedMotorStandard_Message, Psspec.Controls.EditorWindow_xaml.ValidationErrorsMessageBoxHeader, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                 e.Handled = true;
                 return;
@@ -361,20 +136,20 @@ namespace Psspec.Windows.Loads {
                 this.Validations.Add(this.GetBindingExpression(this.RegenAmpsTextBox, System.Windows.Controls.TextBox.TextProperty));
                 this.Validations.Add(this.GetBindingExpression(this.RegenAmpPowerFactorTextBox, System.Windows.Controls.TextBox.TextProperty));
             }
-            if (((load.MotorStartingMethod != FennoRen.Sizing.Loads.ThreePhaseMotorStartingMethod.SolidStateStarterLimited) 
-                        && (load.MotorStartingMethod != FennoRen.Sizing.Loads.ThreePhaseMotorStartingMethod.Rectifier))) {
+            if (((load.MotorStartingMethod != FennoRen.Sizing.Loads.ThreePhaseMotorStartingMethod.SolidStateStarter) 
+                        && (load.MotorStartingMethod != FennoRen.Sizing.Loads.ThreePhaseMotorStartingMethod.VariableFrequencyDrive))) {
                 switch (load.MotorLraEntryType) {
-                    case FennoRen.Sizing.Loads.MotorLraEntryType.SKVA:
-                        if ((load.MotorStandard == FennoRen.Sizing.Loads.MotorStandard.Nema)) {
+                    case FennoRen.Sizing.Loads.MotorLraEntryType.Calculated:
+                        if ((load.MotorStandard == FennoRen.Sizing.Loads.MotorStandard.NEMA)) {
                             this.Validations.Add(this.GetBindingExpression(this.SKVAPerHPComboBox, System.Windows.Controls.Primitives.Selector.SelectedValueProperty));
                         }
                         else {
-                            if ((load.MotorStandard == FennoRen.Sizing.Loads.MotorStandard.Iec)) {
+                            if ((load.MotorStandard == FennoRen.Sizing.Loads.MotorStandard.IEC)) {
                                 this.Validations.Add(this.GetBindingExpression(this.SKVAPerKWmTextBox, System.Windows.Controls.TextBox.TextProperty));
                             }
                         }
                         break;
-                    case FennoRen.Sizing.Loads.MotorLraEntryType.Lra:
+                    case FennoRen.Sizing.Loads.MotorLraEntryType.Direct:
                         this.Validations.Add(this.GetBindingExpression(this.LockedRotorAmpsTextBox, System.Windows.Controls.TextBox.TextProperty));
                         break;
                 }
@@ -409,16 +184,16 @@ namespace Psspec.Windows.Loads {
                             || (referencedload.RegenPriorityProperty != load.RegenPriorityProperty)) 
                             || (referencedload.RegenKva != load.RegenKva)))));
                         }
-                        if ((load.MotorStandard == FennoRen.Sizing.Loads.MotorStandard.Nema)) {
+                        if ((load.MotorStandard == FennoRen.Sizing.Loads.MotorStandard.NEMA)) {
                             if ((saveResult == false)) {
                                 saveResult = (referencedload.NemaMotorCode != load.NemaMotorCode);
                             }
                         }
-                        if ((load.MotorStartingMethod == FennoRen.Sizing.Loads.ThreePhaseMotorStartingMethod.SolidStateStarterLimited)) {
+                        if ((load.MotorStartingMethod == FennoRen.Sizing.Loads.ThreePhaseMotorStartingMethod.SolidStateStarter)) {
                             saveResult = (saveResult 
                                         || (referencedload.SolidStateStarterPercent != load.SolidStateStarterPercent));
                         }
-                        if ((load.MotorStartingMethod == FennoRen.Sizing.Loads.ThreePhaseMotorStartingMethod.Rectifier)) {
+                        if ((load.MotorStartingMethod == FennoRen.Sizing.Loads.ThreePhaseMotorStartingMethod.VariableFrequencyDrive)) {
                             if ((saveResult == false)) {
                                 saveResult = (referencedload.Rectifier != load.Rectifier);
                             }
@@ -570,12 +345,12 @@ namespace Psspec.Windows.Loads {
                 if (((this.IECRadioButton.IsChecked.HasValue == false) 
                             || (this.IECRadioButton.IsChecked.Value == false))) {
                     FennoRen.Sizing.Loads.MotorStandard motorStandard = new MotorStandardWindow().SetOwner(this).ShowMotorStandardDialog().MotorStandard;
-                    if ((motorStandard == FennoRen.Sizing.Loads.MotorStandard.Iec)) {
+                    if ((motorStandard == FennoRen.Sizing.Loads.MotorStandard.IEC)) {
                         this.IECRadioButton.IsChecked = true;
                     }
                     else {
-                        if (((motorStandard == FennoRen.Sizing.Loads.MotorStandard.Nema) 
-                                    || (motorStandard == FennoRen.Sizing.Loads.MotorStandard.NotAssigned))) {
+                        if (((motorStandard == FennoRen.Sizing.Loads.MotorStandard.NEMA) 
+                                    || (motorStandard == FennoRen.Sizing.Loads.MotorStandard.UNDEFINED))) {
                             this.NEMARadioButton.IsChecked = true;
                         }
                     }
@@ -583,193 +358,6 @@ namespace Psspec.Windows.Loads {
             }
         }
         
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/Psspec;component/windows/loads/elevatorwindow.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes")]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily")]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-            
-            #line 120 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-            ((System.Windows.Data.CollectionViewSource)(target)).Filter += new System.Windows.Data.FilterEventHandler(this.Voltages_Filter);
-            
-            #line default
-            #line hidden
-            return;
-            case 2:
-            
-            #line 111 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-            ((System.Windows.Input.CommandBinding)(target)).Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.Accept_Executed);
-            
-            #line default
-            #line hidden
-            return;
-            case 3:
-            
-            #line 114 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-            ((System.Windows.Input.CommandBinding)(target)).Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.Cancel_Executed);
-            
-            #line default
-            #line hidden
-            return;
-            case 4:
-            
-            #line 117 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-            ((System.Windows.Input.CommandBinding)(target)).Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.Help_Executed);
-            
-            #line default
-            #line hidden
-            return;
-            case 5:
-            this.LoadNameComboBox = ((System.Windows.Controls.ComboBox)(target));
-            return;
-            case 6:
-            this.QuantityTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 7:
-            this.FrequencyTextBlock = ((System.Windows.Controls.TextBlock)(target));
-            return;
-            case 8:
-            this.FrequencyComboBox = ((Telerik.Windows.Controls.RadComboBox)(target));
-            
-            #line 73 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-            this.FrequencyComboBox.Loaded += new System.Windows.RoutedEventHandler(this.Frequencies_Loaded);
-            
-            #line default
-            #line hidden
-            
-            #line 74 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-            this.FrequencyComboBox.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.Frequencies_SelectionChanged);
-            
-            #line default
-            #line hidden
-            return;
-            case 9:
-            this.VoltageTextBlock = ((System.Windows.Controls.TextBlock)(target));
-            return;
-            case 10:
-            this.VoltageComboBox = ((Telerik.Windows.Controls.RadComboBox)(target));
-            return;
-            case 11:
-            this.NEMARadioButton = ((System.Windows.Controls.RadioButton)(target));
-            return;
-            case 12:
-            this.IECRadioButton = ((System.Windows.Controls.RadioButton)(target));
-            return;
-            case 13:
-            this.SaveButton = ((Psspec.Controls.IconButton)(target));
-            return;
-            case 14:
-            
-            #line 134 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-            ((Telerik.Windows.Controls.TabControl.RadTabControlBase)(target)).SelectionChanged += new Telerik.Windows.Controls.RadSelectionChangedEventHandler(this.PowerTypes_SelectionChanged);
-            
-            #line default
-            #line hidden
-            return;
-            case 15:
-            this.HPTab = ((Telerik.Windows.Controls.RadTabItem)(target));
-            return;
-            case 16:
-            this.HPTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 17:
-            this.KWmTab = ((Telerik.Windows.Controls.RadTabItem)(target));
-            return;
-            case 18:
-            this.KWmTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 19:
-            this.EfficiencyTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 20:
-            this.RunningPowerFactorTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 21:
-            this.StartingPowerFactorTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 22:
-            this.LoadFactorTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 23:
-            this.MotorCodeComboBox = ((Telerik.Windows.Controls.RadComboBox)(target));
-            return;
-            case 24:
-            this.SKVAPerHPComboBox = ((Telerik.Windows.Controls.RadComboBox)(target));
-            return;
-            case 25:
-            this.SKVAPerKWmTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 26:
-            this.LockedRotorAmpsTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 27:
-            this.RectifierComboBox = ((Telerik.Windows.Controls.RadComboBox)(target));
-            return;
-            case 28:
-            this.ThidTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 29:
-            
-            #line 250 "..\..\..\..\..\Windows\Loads\ElevatorWindow.xaml"
-            ((Telerik.Windows.Controls.TabControl.RadTabControlBase)(target)).SelectionChanged += new Telerik.Windows.Controls.RadSelectionChangedEventHandler(this.RegenerativePowerTypes_SelectionChanged);
-            
-            #line default
-            #line hidden
-            return;
-            case 30:
-            this.RegenKWTab = ((Telerik.Windows.Controls.RadTabItem)(target));
-            return;
-            case 31:
-            this.RegenKWTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 32:
-            this.RegenKWPowerFactorTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 33:
-            this.RegenKVATab = ((Telerik.Windows.Controls.RadTabItem)(target));
-            return;
-            case 34:
-            this.RegenKVATextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 35:
-            this.RegenKVAPowerFactorTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 36:
-            this.RegenAmpsTab = ((Telerik.Windows.Controls.RadTabItem)(target));
-            return;
-            case 37:
-            this.RegenAmpsTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 38:
-            this.RegenAmpPowerFactorTextBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            }
-            this._contentLoaded = true;
-        }
     }
 }
 

@@ -42,7 +42,7 @@ namespace Psspec.Windows.Loads
                 VoltageComboBox.Visibility = Visibility.Collapsed;
             }
 
-            SetTabPriorities(new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KW, KWTab), new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KVA, KVATab), new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Amps, AmpsTab));
+            SetTabPriorities(new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KW, KWTab), new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KVA, KVATab), new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.AMPS, AmpsTab));
             SetTab();
             LoadNameComboBox.Focus();
         }

@@ -11,26 +11,7 @@ namespace Psspec.Windows.Loads {
 	/// <summary>
 	/// LightingWindow.xaml에 대한 상호 작용 논리
 	/// </summary>
-	public class LightingWindow : Psspec.Controls.LoadWindow, System.Windows.Markup.IComponentConnector {
-		internal System.Windows.Controls.ComboBox LoadNameComboBox;
-		internal System.Windows.Controls.TextBox QuantityTextBox;
-		internal System.Windows.Controls.TextBlock FrequencyTextBlock;
-		internal Telerik.Windows.Controls.RadComboBox FrequencyComboBox;
-		internal System.Windows.Controls.TextBlock VoltageTextBlock;
-		internal Telerik.Windows.Controls.RadComboBox VoltageComboBox;
-		internal Psspec.Controls.IconButton SaveButton;
-		internal Telerik.Windows.Controls.RadTabItem KWTab;
-		internal System.Windows.Controls.TextBox KWTextBox;
-		internal Telerik.Windows.Controls.RadTabItem KVATab;
-		internal System.Windows.Controls.TextBox KVATextBox;
-		internal Telerik.Windows.Controls.RadTabItem AmpsTab;
-		internal System.Windows.Controls.TextBox AmpsTextBox;
-		internal System.Windows.Controls.TextBox RunningPowerFactorTextBox;
-		internal System.Windows.Controls.TextBox RunningPowerFactorLedTextBox;
-		internal System.Windows.Controls.TextBox StartingPowerFactorTextBox;
-		internal System.Windows.Controls.TextBox StartingPowerFactorLedTextBox;
-		internal System.Windows.Controls.TextBox ThidTextBox;
-		private bool _contentLoaded;
+	public partial class LightingWindow : Psspec.Controls.LoadWindow, System.Windows.Markup.IComponentConnector {
 
 		public LightingWindow()
 			: this(null, null, null) {
@@ -59,9 +40,9 @@ namespace Psspec.Windows.Loads {
 				VoltageComboBox.Visibility = Visibility.Collapsed;
 			}
 			this.SetTabPriorities(
-				new KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.Kw, KWTab),
-				new KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.Kva, KVATab),
-				new KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.Amps, AmpsTab));
+				new KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.KW, KWTab),
+				new KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.KVA, KVATab),
+				new KeyValuePair<FennoRen.Sizing.Loads.PriorityProperty, RadTabItem>(FennoRen.Sizing.Loads.PriorityProperty.AMPS, AmpsTab));
 			SetTab();
 			LoadNameComboBox.Focus();
 		}
@@ -229,150 +210,5 @@ namespace Psspec.Windows.Loads {
 
 		#endregion eventhandlers
 
-		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		[System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-		public void InitializeComponent() {
-			if(this._contentLoaded) {
-				return;
-			}
-			this._contentLoaded = true;
-			System.Uri resourceLocater = new System.Uri("/Psspec;component/windows/loads/lightingwindow.xaml", System.UriKind.Relative);
-
-#line 5 "..\..\..\..\Windows\Loads\LightingWindow.xaml"
-			System.Windows.Application.LoadComponent(this, resourceLocater);
-
-#line default
-#line hidden
-		}
-
-		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		[System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes")]
-		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily")]
-		void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-			switch(connectionId) {
-				case 1:
-					System.Windows.Data.CollectionViewSource CollectionView = ((System.Windows.Data.CollectionViewSource)(target));
-
-#line 12 "..\..\..\..\Windows\Loads\LightingWindow.xaml"
-					CollectionView.Filter += new System.Windows.Data.FilterEventHandler(this.Voltages_Filter);
-
-#line default
-#line hidden
-					return;
-				case 2:
-					System.Windows.Input.CommandBinding CommandBindingAccept = ((System.Windows.Input.CommandBinding)(target));
-
-#line 13 "..\..\..\..\Windows\Loads\LightingWindow.xaml"
-					CommandBindingAccept.Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.Accept_Executed);
-
-#line default
-#line hidden
-					return;
-				case 3:
-					System.Windows.Input.CommandBinding CommandBindingCancel = ((System.Windows.Input.CommandBinding)(target));
-
-#line 14 "..\..\..\..\Windows\Loads\LightingWindow.xaml"
-					CommandBindingCancel.Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.Cancel_Executed);
-
-#line default
-#line hidden
-					return;
-				case 4:
-					System.Windows.Input.CommandBinding CommandBindingHelp = ((System.Windows.Input.CommandBinding)(target));
-
-#line 15 "..\..\..\..\Windows\Loads\LightingWindow.xaml"
-					CommandBindingHelp.Executed += new System.Windows.Input.ExecutedRoutedEventHandler(this.Help_Executed);
-
-#line default
-#line hidden
-					return;
-				case 5:
-					this.LoadNameComboBox = ((System.Windows.Controls.ComboBox)(target));
-					return;
-				case 6:
-					this.QuantityTextBox = ((System.Windows.Controls.TextBox)(target));
-					return;
-				case 7:
-					this.FrequencyTextBlock = ((System.Windows.Controls.TextBlock)(target));
-					return;
-				case 8:
-					this.FrequencyComboBox = ((Telerik.Windows.Controls.RadComboBox)(target));
-
-#line 207 "..\..\..\..\Windows\Loads\LightingWindow.xaml"
-					this.FrequencyComboBox.Loaded += new System.Windows.RoutedEventHandler(this.Frequencies_Loaded);
-
-#line default
-#line hidden
-
-#line 208 "..\..\..\..\Windows\Loads\LightingWindow.xaml"
-					this.FrequencyComboBox.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.Frequencies_SelectionChanged);
-
-#line default
-#line hidden
-					return;
-				case 9:
-					this.VoltageTextBlock = ((System.Windows.Controls.TextBlock)(target));
-					return;
-				case 10:
-					this.VoltageComboBox = ((Telerik.Windows.Controls.RadComboBox)(target));
-					return;
-				case 11:
-					this.SaveButton = ((Psspec.Controls.IconButton)(target));
-					return;
-				case 12:
-
-#line 250 "..\..\..\..\Windows\Loads\LightingWindow.xaml"
-					((Telerik.Windows.Controls.TabControl.RadTabControlBase)(target)).SelectionChanged += new Telerik.Windows.Controls.RadSelectionChangedEventHandler(this.PowerTypes_SelectionChanged);
-
-#line default
-#line hidden
-					return;
-				case 13:
-					this.KWTab = ((Telerik.Windows.Controls.RadTabItem)(target));
-					return;
-				case 14:
-					this.KWTextBox = ((System.Windows.Controls.TextBox)(target));
-					return;
-				case 15:
-					this.KVATab = ((Telerik.Windows.Controls.RadTabItem)(target));
-					return;
-				case 16:
-					this.KVATextBox = ((System.Windows.Controls.TextBox)(target));
-					return;
-				case 17:
-					this.AmpsTab = ((Telerik.Windows.Controls.RadTabItem)(target));
-					return;
-				case 18:
-					this.AmpsTextBox = ((System.Windows.Controls.TextBox)(target));
-					return;
-				case 19:
-
-#line 312 "..\..\..\..\Windows\Loads\LightingWindow.xaml"
-					((Telerik.Windows.Controls.RadComboBox)(target)).SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.LightType_SelectionChanged);
-
-#line default
-#line hidden
-					return;
-				case 20:
-					this.RunningPowerFactorTextBox = ((System.Windows.Controls.TextBox)(target));
-					return;
-				case 21:
-					this.RunningPowerFactorLedTextBox = ((System.Windows.Controls.TextBox)(target));
-					return;
-				case 22:
-					this.StartingPowerFactorTextBox = ((System.Windows.Controls.TextBox)(target));
-					return;
-				case 23:
-					this.StartingPowerFactorLedTextBox = ((System.Windows.Controls.TextBox)(target));
-					return;
-				case 24:
-					this.ThidTextBox = ((System.Windows.Controls.TextBox)(target));
-					return;
-			}
-			this._contentLoaded = true;
-		}
 	}
 }

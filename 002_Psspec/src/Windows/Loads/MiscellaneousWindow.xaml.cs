@@ -51,14 +51,14 @@ namespace Psspec.Windows.Loads
 
 			SetTabPriorities(new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KW, KWTab),
 							 new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KVA, KVATab),
-							 new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Amps, AmpsTab));
+							 new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.AMPS, AmpsTab));
 
 			// The tab list must be filled before SetTab or no tab matches the load's priority.
 			SetTab();
 
 			SetStartTabPriorities(new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KW, SKWTab),
 								  new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KVA, SKVATab),
-								  new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Amps, SAmpsTab));
+								  new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.AMPS, SAmpsTab));
 
 			// Same order rule for the starting tabs: SetStartTabPriorities must run first.
 			SetStartTab();

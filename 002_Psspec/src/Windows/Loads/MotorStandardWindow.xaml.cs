@@ -30,7 +30,7 @@ namespace Psspec.Windows.Loads
             InitializeComponent();
             // Starts as None so a caller can tell a confirmed choice from a dialog closed without
             // picking IEC or NEMA.
-            _MotorStandard = MotorStandard.None;
+            _MotorStandard = MotorStandard.UNDEFINED;
         }
 
         internal MotorStandardWindow SetOwner(DependencyObject owner)
@@ -53,13 +53,13 @@ namespace Psspec.Windows.Loads
         {
             // The standard is set only inside Validate's callback, so a failed validation leaves
             // the previous value unchanged.
-            this.Validate((obj) => { _MotorStandard = MotorStandard.Iec; });
+            this.Validate((obj) => { _MotorStandard = MotorStandard.IEC; });
             e.Handled = true;
         }
 
         private void NemaCommand_Executed(object sender, ExecutedRoutedEventArgs e)
         {
-            this.Validate((obj) => { _MotorStandard = MotorStandard.Nema; });
+            this.Validate((obj) => { _MotorStandard = MotorStandard.NEMA; });
             e.Handled = true;
         }
     }

@@ -8,7 +8,6 @@ using FennoRen.Sizing;
 using FennoRen.Sizing.Loads;
 using Psspec.Extensions;
 using Psspec.SizingApp;
-using Psspec.Views;
 
 namespace Psspec.Windows.Loads
 {
@@ -47,9 +46,9 @@ namespace Psspec.Windows.Loads
 
             // Maps each PriorityProperty to its tab so SetTab can open the tab matching the load's
             // priority.
-            SetTabPriorities(new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.Kw, KWTab),
-                             new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.Kva, KVATab),
-                             new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.Amps, AmpsTab));
+            SetTabPriorities(new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.KW, KWTab),
+                             new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.KVA, KVATab),
+                             new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.AMPS, AmpsTab));
 
             SetTab();
 

@@ -33,7 +33,7 @@ namespace Psspec.Windows.Loads
             }
             SetTabPriorities(new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KW, KWTab),
                 new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KVA, KVATab),
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Amps, AmpsTab));
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.AMPS, AmpsTab));
             SetTab();
             LoadNameComboBox.Focus();
         }
@@ -101,7 +101,7 @@ namespace Psspec.Windows.Loads
 
         protected override Load GetNewLoad()
         {
-            return App.PM.NewLoad<ResistiveLoad>(null, (Voltage)null);
+            return App.PM.NewLoad<ResistiveLoad>((Voltage)null, null);
         }
 
         protected override void Help_Executed(object sender, ExecutedRoutedEventArgs e)

@@ -1,5 +1,4 @@
 using Psspec.Extensions;
-using Psspec.MiscellaneousObjects;
 using Psspec.SizingApp;
 using FennoRen;
 using FennoRen.Sizing;
@@ -41,10 +40,10 @@ namespace Psspec.Windows.Loads
             // This maps each priority property to its tab. SetTab then picks the tab that matches
             // the load's priority property.
             SetTabPriorities(
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Hp, HPTab),
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.HP, HPTab),
                 new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KWm, KWmTab),
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Tons, TonsTab),
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Btu, BTUsTab));
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.TONS, TonsTab),
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.BTUS, BTUsTab));
             SetTab();
 
             LoadNameComboBox.Focus();
@@ -81,7 +80,7 @@ namespace Psspec.Windows.Loads
 
             // A missing motor standard is checked first and ends the command with an error box,
             // before any bindings are collected or validated.
-            if (la.MotorStandard == MotorStandard.None)
+            if (la.MotorStandard == MotorStandard.UNDEFINED)
             {
                 Controls.Message.Show(this,
                     SinglePhaseAirConditionerWindow_xaml.UnselectedMotorStandard_Message,
@@ -166,21 +165,21 @@ namespace Psspec.Windows.Loads
             // Starting data is validated only when there is capacitor assist. The field depends on
             // the entry type and, for SKVA entry, on the standard: NEMA uses the per-HP combo box
             // and IEC the per-kWm text box.
-            if (la.MotorStartingMethod != SinglePhaseMotorStartingMethod.WithoutCapacitorAssist)
+            if (la.MotorStartingMethod != SinglePhaseMotorStartingMethod.VariableSpeedDrive)
             {
                 switch (la.MotorLraEntryType)
                 {
-                    case MotorLraEntryType.Skvaph:
-                        if (la.MotorStandard == MotorStandard.Nema)
+                    case MotorLraEntryType.Calculated:
+                        if (la.MotorStandard == MotorStandard.NEMA)
                         {
                             Validations.Add(GetBindingExpression(SKVAPerHPComboBox, ComboBox.SelectedValueProperty));
                         }
-                        else if (la.MotorStandard == MotorStandard.Iec)
+                        else if (la.MotorStandard == MotorStandard.IEC)
                         {
                             Validations.Add(GetBindingExpression(SKVAPerKWmTextBox, TextBox.TextProperty));
                         }
                         break;
-                    case MotorLraEntryType.Lra:
+                    case MotorLraEntryType.Direct:
                         Validations.Add(GetBindingExpression(LockedRotorAmpsTextBox, TextBox.TextProperty));
                         break;
                 }
@@ -217,11 +216,11 @@ namespace Psspec.Windows.Loads
 
                 // For NEMA motors the code letter is compared again here. For motors without
                 // capacitor assist the rectifier setting also counts as a change.
-                if (ma.MotorStandard == MotorStandard.Nema)
+                if (ma.MotorStandard == MotorStandard.NEMA)
                 {
                     isChanged = isChanged || (ram.NemaMotorCode != ma.NemaMotorCode);
                 }
-                if (ma.MotorStartingMethod == SinglePhaseMotorStartingMethod.WithoutCapacitorAssist)
+                if (ma.MotorStartingMethod == SinglePhaseMotorStartingMethod.VariableSpeedDrive)
                 {
                     isChanged = isChanged || (ram.Rectifier != ma.Rectifier);
                 }
@@ -320,11 +319,11 @@ namespace Psspec.Windows.Loads
             {
                 switch (new MotorStandardWindow().SetOwner(this).ShowMotorStandardDialog().MotorStandard)
                 {
-                    case MotorStandard.Iec:
+                    case MotorStandard.IEC:
                         IECRadioButton.IsChecked = true;
                         break;
-                    case MotorStandard.Nema:
-                    case MotorStandard.None:
+                    case MotorStandard.NEMA:
+                    case MotorStandard.UNDEFINED:
                         NEMARadioButton.IsChecked = true;
                         break;
                 }

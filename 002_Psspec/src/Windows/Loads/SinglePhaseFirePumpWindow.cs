@@ -42,8 +42,8 @@ namespace Psspec.Windows.Loads
 
             // Binds each priority setting to the tab that edits it; SetTab then selects the tab
             // for the load's current priority.
-            SetTabPriorities(new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.HPorKW, HPTab),
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KWmorHP, KWmTab));
+            SetTabPriorities(new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.HP, HPTab),
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KWm, KWmTab));
             SetTab();
 
             LoadNameComboBox.Focus();
@@ -79,7 +79,7 @@ namespace Psspec.Windows.Loads
 
             // Validation stops here because the SKVA inputs below depend on a chosen standard; the
             // message box returns without saving.
-            if (currentLoad.MotorStandard == MotorStandard.Unselected)
+            if (currentLoad.MotorStandard == MotorStandard.UNDEFINED)
             {
                 Message.Show(this, Windows.Loads.SinglePhaseFirePumpWindow_xaml.UnselectedMotorStandard_Message,
                         EditorWindow_xaml.ValidationErrorsMessageBoxHeader, MessageBoxButton.OK,
@@ -106,7 +106,7 @@ namespace Psspec.Windows.Loads
                 // to 7.5, so a box showing 7.5 is not revalidated.
                 var currentLoadValue = Math.Round(currentLoad.HP != 0 ? currentLoad.HP : -1, 2);
                 double valueInTextBox;
-                if (!HPTextBox.Text.TryParse(out valueInTextBox)) valueInTextBox = 0;
+                if (!DoubleParser.TryParse(HPTextBox.Text, out valueInTextBox)) valueInTextBox = 0;
 
                 if (currentLoadValue != valueInTextBox)
                     Validations.Add(GetBindingExpression(HPTextBox, TextBox.TextProperty));
@@ -118,7 +118,7 @@ namespace Psspec.Windows.Loads
                 // is always validated.
                 var currentLoadValue = Math.Round(currentLoad.KWm != 0 ? currentLoad.KWm : -1, 2);
                 double valueInTextBox;
-                if (!KWmTextBox.Text.TryParse(out valueInTextBox)) valueInTextBox = 0;
+                if (!DoubleParser.TryParse(KWmTextBox.Text, out valueInTextBox)) valueInTextBox = 0;
 
                 if (currentLoadValue != valueInTextBox)
                     Validations.Add(GetBindingExpression(KWmTextBox, TextBox.TextProperty));
@@ -135,17 +135,17 @@ namespace Psspec.Windows.Loads
             // Locked-rotor inputs are validated only for non-soft-start loads, and only the one
             // box matching the entry type and motor standard, since the others may hold stale or
             // empty text.
-            if (currentLoad.MotorStartingMethod != SinglePhaseMotorStartingMethod.LoadMotorSoftStart)
+            if (currentLoad.MotorStartingMethod != SinglePhaseMotorStartingMethod.VariableSpeedDrive)
             {
                 switch (currentLoad.MotorLraEntryType)
                 {
-                    case MotorLraEntryType.SkVa:
+                    case MotorLraEntryType.Calculated:
                         if (currentLoad.MotorStandard == MotorStandard.NEMA)
                             Validations.Add(GetBindingExpression(SKVAPerHPComboBox, Selector.SelectedValueProperty));
                         else if (currentLoad.MotorStandard == MotorStandard.IEC)
                             Validations.Add(GetBindingExpression(SKVAPerKWmTextBox, TextBox.TextProperty));
                         break;
-                    case MotorLraEntryType.LRA:
+                    case MotorLraEntryType.Direct:
                         Validations.Add(GetBindingExpression(LockedRotorAmpsTextBox, TextBox.TextProperty));
                         break;
                     default:
@@ -185,7 +185,7 @@ namespace Psspec.Windows.Loads
                 || referencedload.IsFiltered != currentLoad.IsFiltered
                 || referencedload.Thid != currentLoad.Thid)
                 || (currentLoad.MotorStandard == MotorStandard.NEMA && referencedload.NemaMotorCode != currentLoad.NemaMotorCode)
-                || (currentLoad.MotorStartingMethod == SinglePhaseMotorStartingMethod.LoadMotorSoftStart &&
+                || (currentLoad.MotorStartingMethod == SinglePhaseMotorStartingMethod.VariableSpeedDrive &&
                     referencedload.Rectifier != currentLoad.Rectifier)
                 || SaveLoad)
                 {
@@ -320,7 +320,7 @@ namespace Psspec.Windows.Loads
                     switch (new MotorStandardWindow().SetOwner(this).ShowMotorStandardDialog().MotorStandard)
                     {
                         case MotorStandard.NEMA:
-                        case MotorStandard.Unselected:
+                        case MotorStandard.UNDEFINED:
                             NEMARadioButton.IsChecked = true;
                             break;
                         case MotorStandard.IEC:

@@ -5,12 +5,10 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using Psspec.Controls;
-using BelveNix.PsMicroDatabaseTableAdapters;
 using Psspec.Extensions;
 using FennoRen;
 using FennoRen.Sizing;
 using FennoRen.Sizing.Loads;
-using PsspecExtensions.BindingValidation;
 using Telerik.Windows.Controls;
 
 namespace Psspec.Windows.Loads
@@ -73,8 +71,8 @@ namespace Psspec.Windows.Loads
             // Each priority property maps to its tab, so SetTab can open whichever of HP or kWm
             // the load is entered by.
             this.SetTabPriorities(
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.MotorHp, this.HPTab),
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.MotorKwm, this.KWmTab)
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.HP, this.HPTab),
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KWm, this.KWmTab)
             );
 
             this.SetTab();
@@ -144,7 +142,7 @@ namespace Psspec.Windows.Loads
 
             // Checked before any binding validation because the standard decides which
             // locked-rotor controls apply; the command is marked handled so the dialog stays open.
-            if (load.MotorStandard == MotorStandard.Unspecified)
+            if (load.MotorStandard == MotorStandard.UNDEFINED)
             {
                 Message.Show(
                     this,
@@ -213,26 +211,26 @@ namespace Psspec.Windows.Loads
 
             // With the rectifier starting method no locked-rotor data is entered, so none of those
             // fields are validated.
-            if (load.MotorStartingMethod != SinglePhaseMotorStartingMethod.Rectifier)
+            if (load.MotorStartingMethod != SinglePhaseMotorStartingMethod.VariableSpeedDrive)
             {
                 switch (load.MotorLraEntryType)
                 {
                     // Which control holds the starting kVA depends on the standard: NEMA picks
                     // from a combo box, IEC takes free text; any other standard adds neither.
-                    case MotorLraEntryType.SkvaPerKwm:
-                        if (load.MotorStandard == MotorStandard.Nema)
+                    case MotorLraEntryType.Calculated:
+                        if (load.MotorStandard == MotorStandard.NEMA)
                         {
                             this.Validations.Add(this.GetBindingExpression(
                                 SKVAPerHPComboBox, ComboBox.SelectedValueProperty));
                         }
-                        else if (load.MotorStandard == MotorStandard.Iec)
+                        else if (load.MotorStandard == MotorStandard.IEC)
                         {
                             this.Validations.Add(this.GetBindingExpression(
                                 SKVAPerKWmTextBox, TextBox.TextProperty));
                         }
                         break;
 
-                    case MotorLraEntryType.LockedRotor:
+                    case MotorLraEntryType.Direct:
                         this.Validations.Add(this.GetBindingExpression(
                             LockedRotorAmpsTextBox, TextBox.TextProperty));
                         break;
@@ -272,13 +270,13 @@ namespace Psspec.Windows.Loads
 
                 // The NEMA code is already in the general comparison, so this adds nothing to the
                 // result.
-                if (load.MotorStandard == MotorStandard.Nema)
+                if (load.MotorStandard == MotorStandard.NEMA)
                 {
                     changed = changed || referencedload.NemaMotorCode != load.NemaMotorCode;
                 }
                 // The rectifier is compared only when it is the starting method, since otherwise
                 // its value is not in use.
-                if (load.MotorStartingMethod == SinglePhaseMotorStartingMethod.Rectifier)
+                if (load.MotorStartingMethod == SinglePhaseMotorStartingMethod.VariableSpeedDrive)
                 {
                     changed = changed || referencedload.Rectifier != load.Rectifier;
                 }
@@ -421,14 +419,14 @@ namespace Psspec.Windows.Loads
                 var motorStandard = msw.SetOwner(this).ShowMotorStandardDialog().MotorStandard;
                 switch (motorStandard)
                 {
-                    case MotorStandard.Iec:
+                    case MotorStandard.IEC:
                         this.IECRadioButton.IsChecked = true;
                         break;
 
-                    case MotorStandard.Nema:
+                    case MotorStandard.NEMA:
                     // An unspecified answer from the standard dialog falls back to NEMA, so a
                     // standard is always chosen after opening.
-                    case MotorStandard.Unspecified:
+                    case MotorStandard.UNDEFINED:
                         this.NEMARadioButton.IsChecked = true;
                         break;
                 }

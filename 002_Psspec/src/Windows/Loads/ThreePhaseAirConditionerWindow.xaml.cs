@@ -39,12 +39,12 @@ namespace Psspec.Windows.Loads
             SetTabPriorities(new PriorityProperty[]
             {
                 PriorityProperty.HP,
-                PriorityProperty.KWM,
-                PriorityProperty.Tons,
-                PriorityProperty.Btus
+                PriorityProperty.KWm,
+                PriorityProperty.TONS,
+                PriorityProperty.BTUS
             }.Select(p => new System.Collections.Generic.KeyValuePair<PriorityProperty, RadTabItem>(p, p == PriorityProperty.HP ? HPTab :
-                                                                                                        p == PriorityProperty.KWM ? KWmTab :
-                                                                                                        p == PriorityProperty.Tons ? TonsTab :
+                                                                                                        p == PriorityProperty.KWm ? KWmTab :
+                                                                                                        p == PriorityProperty.TONS ? TonsTab :
                                                                                                         BTUsTab)).ToArray());
             SetTab();
             // Focus is given last, after the tab is selected, so the name field gets it.
@@ -69,7 +69,7 @@ namespace Psspec.Windows.Loads
 
             // Checked before any binding is pushed, so a load without a standard is never
             // validated or saved.
-            if (load.MotorStandard == MotorStandard.None)
+            if (load.MotorStandard == MotorStandard.UNDEFINED)
             {
                 Message.Show(this, ThreePhaseAirConditionerWindow_xaml.UnselectedMotorStandard_Message, EditorWindow_xaml.ValidationErrorsMessageBoxHeader, MessageBoxButton.OK, MessageBoxImage.Error);
                 e.Handled = true;
@@ -120,17 +120,17 @@ namespace Psspec.Windows.Loads
             Validations.Add(GetBindingExpression(ThidTextBox, TextBox.TextProperty));
             // Solid-state starter and rectifier starting take no locked-rotor entry, so none of
             // those boxes are validated for them.
-            if (load.MotorStartingMethod != ThreePhaseMotorStartingMethod.SolidStateStarter && load.MotorStartingMethod != ThreePhaseMotorStartingMethod.Rectifier)
+            if (load.MotorStartingMethod != ThreePhaseMotorStartingMethod.SolidStateStarter && load.MotorStartingMethod != ThreePhaseMotorStartingMethod.VariableFrequencyDrive)
             {
                 switch (load.MotorLraEntryType)
                 {
-                    case MotorLraEntryType.AutoCalculated: // auto calculated
+                    case MotorLraEntryType.Calculated: // auto calculated
                         // The starting kVA field differs by standard: a per-HP selection for NEMA,
                         // a per-kWm number for IEC.
                         if (load.MotorStandard == MotorStandard.NEMA) { Validations.Add(GetBindingExpression(SKVAPerHPComboBox, Selector.SelectedValueProperty)); }
                         else if (load.MotorStandard == MotorStandard.IEC) { Validations.Add(GetBindingExpression(SKVAPerKWmTextBox, TextBox.TextProperty)); }
                         break;
-                    case MotorLraEntryType.UserDefined: // user defined
+                    case MotorLraEntryType.Direct: // user defined
                         Validations.Add(GetBindingExpression(LockedRotorAmpsTextBox, TextBox.TextProperty));
                         break;
                 }
@@ -161,7 +161,7 @@ namespace Psspec.Windows.Loads
                 // Starter percent and rectifier are compared only for the starting method that
                 // uses them, so stale values left under another method never force a save.
                 if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.SolidStateStarter) { saveload = saveload || (referencedload.SolidStateStarterPercent != load.SolidStateStarterPercent); }
-                if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.Rectifier) { saveload = saveload || referencedload.Rectifier != load.Rectifier; }
+                if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.VariableFrequencyDrive) { saveload = saveload || referencedload.Rectifier != load.Rectifier; }
 
                 // NOTE: using TextDictionaryEntry here is NOT optimal
                 App.PM.TextDictionaryAdd(new Psspec.SizingApp.TextDictionaryEntry(LoadNameComboBox.Text, typeof(ThreePhaseAirConditionerLoad)));
@@ -287,7 +287,7 @@ namespace Psspec.Windows.Loads
                     case MotorStandard.NEMA:
                     // Closing the standard prompt without choosing falls back to NEMA, so the load
                     // always ends with a standard.
-                    case MotorStandard.None:
+                    case MotorStandard.UNDEFINED:
                         NEMARadioButton.IsChecked = true; break;
                 }
             }

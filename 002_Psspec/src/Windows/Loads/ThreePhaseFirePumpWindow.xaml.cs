@@ -73,7 +73,7 @@ namespace Psspec.Windows.Loads
 
             // A motor standard must be chosen before validation runs; the command is marked
             // handled so nothing else saves the load.
-            if (load.MotorStandard == MotorStandard.Unselected)
+            if (load.MotorStandard == MotorStandard.UNDEFINED)
             {
                 Controls.Message.Show(this,
                     ThreePhaseFirePumpWindow_xaml.UnselectedMotorStandard_Message,
@@ -99,7 +99,7 @@ namespace Psspec.Windows.Loads
                     // and add it.
                     var hpLoadValue = Math.Round(load.HP != 0 ? load.HP : -1, 2);
                     double hpTextBoxValue;
-                    if (!HPTextBox.Text.TryParse(out hpTextBoxValue))
+                    if (!DoubleParser.TryParse(HPTextBox.Text, out hpTextBoxValue))
                     {
                         hpTextBoxValue = 0;
                     }
@@ -117,7 +117,7 @@ namespace Psspec.Windows.Loads
                     // equals the typed number.
                     var kwmLoadValue = Math.Round(load.KWm != 0 ? load.KWm : -1, 2);
                     double kwmTextBoxValue;
-                    if (!KWmTextBox.Text.TryParse(out kwmTextBoxValue))
+                    if (!DoubleParser.TryParse(KWmTextBox.Text, out kwmTextBoxValue))
                     {
                         kwmTextBoxValue = 0;
                     }
@@ -135,12 +135,12 @@ namespace Psspec.Windows.Loads
 
                 // Solid-state and ASD starters take no locked-rotor entry, so only other starting
                 // methods validate SKVA or locked-rotor amps.
-                if (load.MotorStartingMethod != ThreePhaseMotorStartingMethod.SolidState &&
-                    load.MotorStartingMethod != ThreePhaseMotorStartingMethod.ASD)
+                if (load.MotorStartingMethod != ThreePhaseMotorStartingMethod.SolidStateStarter &&
+                    load.MotorStartingMethod != ThreePhaseMotorStartingMethod.VariableFrequencyDrive)
                 {
                     switch (load.MotorLraEntryType)
                     {
-                        case MotorLraEntryType.MotorSizeAndCode:
+                        case MotorLraEntryType.Calculated:
                             // SKVA/HP comes from the combo box for NEMA and SKVA/kWm from the text
                             // box for IEC; any other standard adds neither.
                             if (load.MotorStandard == MotorStandard.NEMA)
@@ -153,7 +153,7 @@ namespace Psspec.Windows.Loads
                             }
 
                             break;
-                        case MotorLraEntryType.MotorSizeAndLockedRotorAmps:
+                        case MotorLraEntryType.Direct:
                             Validations.Add(GetBindingExpression(LockedRotorAmpsTextBox, TextBox.TextProperty));
                             break;
                     }
@@ -201,13 +201,13 @@ namespace Psspec.Windows.Loads
                     }
 
                     // Solid state starters also compare the starter percent
-                    if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.SolidState)
+                    if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.SolidStateStarter)
                     {
                         isModified = isModified || referencedload.SolidStateStarterPercent != load.SolidStateStarterPercent;
                     }
 
                     // ASD starters also compare the rectifier
-                    if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.ASD)
+                    if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.VariableFrequencyDrive)
                     {
                         isModified = isModified || referencedload.Rectifier != load.Rectifier;
                     }
@@ -331,10 +331,10 @@ namespace Psspec.Windows.Loads
             {
                 // None leaves both buttons unchecked, so Save will report the missing standard;
                 // Unselected falls back to NEMA.
-                case MotorStandard.None: break;
+                case MotorStandard.UNDEFINED: break;
                 case MotorStandard.IEC: IECRadioButton.IsChecked = true; break;
                 case MotorStandard.NEMA:
-                case MotorStandard.Unselected: NEMARadioButton.IsChecked = true; break;
+                    NEMARadioButton.IsChecked = true; break;
             }
         }
     }

@@ -1,10 +1,7 @@
 using Psspec.Controls;
-using Psspec.Enumerations;
 using Psspec.Extensions;
 using Psspec.SizingApp;
-using Psspec.Windows.Catalog;
 using FennoRen;
-using FennoRen.Catalog;
 using FennoRen.Extensions;
 using FennoRen.Sizing;
 using FennoRen.Sizing.Loads;
@@ -53,8 +50,8 @@ namespace Psspec.Windows.Loads
 
             SetTabPriorities(new[]
                 {
-                    new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Hp, HPTab),
-                    new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Kwm, KWmTab)
+                    new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.HP, HPTab),
+                    new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KWm, KWmTab)
                 });
 
             SetTab();
@@ -78,7 +75,7 @@ namespace Psspec.Windows.Loads
             var referencedload = (ThreePhaseMotorLoad)ReferencedLoad;
 
             // validate motor standard
-            if (load.MotorStandard == MotorStandard.None)
+            if (load.MotorStandard == MotorStandard.UNDEFINED)
             {
                 Message.Show(this, Psspec.Windows.Loads.ThreePhaseMotorWindow_xaml.UnselectedMotorStandard_Message, EditorWindow_xaml.ValidationErrorsMessageBoxHeader, MessageBoxButton.OK, MessageBoxImage.Hand);
                 e.Handled = true;
@@ -131,27 +128,27 @@ namespace Psspec.Windows.Loads
 
             // Solid-state and rectifier starting do not use the locked-rotor entry, so neither the
             // sKVA nor the LRA field is validated for them.
-            if (load.MotorStartingMethod != ThreePhaseMotorStartingMethod.SolidState && 
-                load.MotorStartingMethod != ThreePhaseMotorStartingMethod.Rectifier)
+            if (load.MotorStartingMethod != ThreePhaseMotorStartingMethod.SolidStateStarter && 
+                load.MotorStartingMethod != ThreePhaseMotorStartingMethod.VariableFrequencyDrive)
             {
                 // Only the field matching the entry type and motor standard is validated; NEMA
                 // uses the sKVA/HP combo box and IEC the sKVA/kWm text box, both bound to
                 // SkvaPerHP.
                 switch (load.MotorLraEntryType)
                 {
-                    case MotorLraEntryType.SkvaPerHp:
-                        if (load.MotorStandard == MotorStandard.Nema)
+                    case MotorLraEntryType.Calculated:
+                        if (load.MotorStandard == MotorStandard.NEMA)
                         {
                             Validations.Add(GetBindingExpression(SKVAPerHPComboBox, Selector.SelectedValueProperty));
                         }
                         else
-                            if (load.MotorStandard == MotorStandard.Iec)
+                            if (load.MotorStandard == MotorStandard.IEC)
                         {
                             Validations.Add(GetBindingExpression(SKVAPerKWmTextBox, TextBox.TextProperty));
                         }
                         break;
 
-                    case MotorLraEntryType.EntryMode:
+                    case MotorLraEntryType.Direct:
                         Validations.Add(GetBindingExpression(LockedRotorAmpsTextBox, TextBox.TextProperty));
                         break;
                 }
@@ -190,19 +187,19 @@ namespace Psspec.Windows.Loads
 
                 // The motor code is compared only for NEMA motors, so an IEC load ignores a stale
                 // NemaMotorCode.
-                if (load.MotorStandard == MotorStandard.Nema)
+                if (load.MotorStandard == MotorStandard.NEMA)
                 {
                     saveLoad = saveLoad || referencedload.NemaMotorCode != load.NemaMotorCode;
                 }
 
                 // The starter percent and rectifier setting count as changes only under the
                 // starting method that uses them.
-                if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.SolidState)
+                if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.SolidStateStarter)
                 {
                     saveLoad = saveLoad || referencedload.SolidStateStarterPercent != load.SolidStateStarterPercent;
                 }
 
-                if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.Rectifier)
+                if (load.MotorStartingMethod == ThreePhaseMotorStartingMethod.VariableFrequencyDrive)
                 {
                     saveLoad = saveLoad || referencedload.Rectifier != load.Rectifier;
                 }
@@ -336,14 +333,14 @@ namespace Psspec.Windows.Loads
             {
                 switch (new MotorStandardWindow().SetOwner(this).ShowMotorStandardDialog().MotorStandard)
                 {
-                    case MotorStandard.Iec:
+                    case MotorStandard.IEC:
                         IECRadioButton.IsChecked = true;
                         break;
 
-                    case MotorStandard.Nema:
+                    case MotorStandard.NEMA:
                     // Closing the dialog without a choice falls back to NEMA, so the save-time
                     // check for no standard is not reached from this path.
-                    case MotorStandard.None:     //Fall thru
+                    case MotorStandard.UNDEFINED:     //Fall thru
                         NEMARadioButton.IsChecked = true;
                         break;
                 }

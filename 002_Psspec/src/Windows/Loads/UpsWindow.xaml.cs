@@ -45,7 +45,7 @@ namespace Psspec.Windows.Loads
             {
                 new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KW, KWTab),
                 new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.KVA, KVATab),
-                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.Amps, AmpsTab)
+                new KeyValuePair<PriorityProperty, RadTabItem>(PriorityProperty.AMPS, AmpsTab)
             });
 
             SetTab();

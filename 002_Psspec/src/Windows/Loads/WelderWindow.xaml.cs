@@ -36,9 +36,9 @@ namespace Psspec.Windows.Loads
             // priority property.
             SetTabPriorities(new[]
             {
-                new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.Kw, KWTab),
-                new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.Kva, KVATab),
-                new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.Amps, AmpsTab)
+                new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.KW, KWTab),
+                new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.KVA, KVATab),
+                new KeyValuePair<PriorityProperty, Telerik.Windows.Controls.RadTabItem>(PriorityProperty.AMPS, AmpsTab)
             });
 
             SetTab();
