@@ -2,7 +2,11 @@
 -- sample data. The build makes Data.sdf, an SQLite file, from this script (see BelveNix.csproj).
 -- Stored codes are the member names of FennoRen's enums. Every figure is invented: engines,
 -- generators, cooling packages and gensets are consistent with each other, so that a best fit
--- passes the larger gensets for a load and fails the smaller ones.
+-- passes the larger gensets for a load and fails the smaller ones. Units are those FennoRen and
+-- the reports read: engine heat in kW, flows in m3/min, stack temperature in C, fuel in L/hr;
+-- radiator heat loads in Btu/min, temperatures in F, sizes in inches (face area in ft2), the fan
+-- curve in cfm; dip curves take the block load in percent and give percent. The radiators are
+-- rated for 50 C; SD150 and SD150P are cooled virtually, so both best-fit paths have gensets.
 
 CREATE TABLE "Regions" (
     "RegionId" INTEGER PRIMARY KEY,
@@ -400,11 +404,11 @@ INSERT INTO "EngineExhaustCertificationGroups" ("EngineExhaustCertificationGroup
     (2, 'EU Stage II', 0);
 
 INSERT INTO "Engines" ("EngineId", "Name", "MfgCode", "DerateId", "ApproachTemp", "Model", "Aspiration", "CylinderConfig", "ExhaustCertification", "Governor", "Displacement", "RatedRpm", "FuelConsumption", "AspirationAirflow", "HeatRejectionToCoolant", "KWmNominal", "HeatRejectionToCac", "HeatRejectionToFuel", "HeatRadiatedToAmbient", "ExhaustStackTemp", "ExhaustFlowRate", "DefaultIntakePressure", "IntakePressureMin", "IntakePressureMax", "DefaultExhaustPressure", "ExhaustPressureMin", "ExhaustPressureMax", "Cylinders", "EngineExhaustCertificationGroupId") VALUES
-    (1, 'J45-62', 'J', 0, 0, '4045TF', 'Turbocharged', 'Inline 4', 'EPA Tier 3', 'Electronic', 4.5, 1800, 4.9, 190, '1650', 62, 'NA', 'NA', '310', 930, 480, 25, 10, 50, 40, 10, 100, 4, 1),
-    (2, 'G81-125', 'G', 0, 0, '8.1L NG', 'Naturally Aspirated', 'V 8', 'EPA Certified SI', 'Electronic', 8.1, 1800, 1560, 330, '3950', 125, 'NA', 'NA', '640', 1150, 900, 25, 10, 50, 40, 10, 45, 8, 1),
-    (3, 'D86-185', 'D', 0, 0, 'DP086TA', 'Turbocharged Aftercooled', 'Inline 6', 'EPA Tier 3', 'Electronic', 8.1, 1800, 13.2, 520, '5200', 185, '1900', 'NA', '880', 960, 1350, 25, 10, 50, 40, 10, 100, 6, 1),
-    (4, 'V13-345', 'V', 0, 0, 'TAD1345GE', 'Turbocharged Aftercooled', 'Inline 6', 'EPA Tier 2', 'Electronic', 12.8, 1800, 24.5, 960, '9800', 345, '3700', '290', '1500', 1010, 2600, 25, 10, 50, 40, 10, 100, 6, 1),
-    (5, 'W6-155', 'W', 0, 0, 'WP6D167E', 'Turbocharged Aftercooled', 'Inline 6', 'EU Stage II', 'Electronic', 6.7, 1500, 10.8, 430, '4300', 155, '1500', 'NA', '720', 940, 1100, 25, 10, 50, 40, 10, 100, 6, 2);
+    (1, 'J45-62', 'J', 0, 0, '4045TF', 'Turbocharged', 'Inline 4', 'EPA Tier 3', 'Electronic', 4.5, 1800, 18.5, 5.4, '29.1', 62, 'NA', 'NA', '5.5', 499, 13.6, 25, 10, 50, 40, 10, 100, 4, 1),
+    (2, 'G81-125', 'G', 0, 0, '8.1L NG', 'Naturally Aspirated', 'V 8', 'EPA Certified SI', 'Electronic', 8.1, 1800, 44170, 9.3, '68.8', 125, 'NA', 'NA', '11.3', 621, 25.5, 25, 10, 50, 40, 10, 45, 8, 1),
+    (3, 'D86-185', 'D', 0, 0, 'DP086TA', 'Turbocharged Aftercooled', 'Inline 6', 'EPA Tier 3', 'Electronic', 8.1, 1800, 50, 14.7, '91.4', 185, '33.4', 'NA', '15.5', 516, 38.2, 25, 10, 50, 40, 10, 100, 6, 1),
+    (4, 'V13-345', 'V', 0, 0, 'TAD1345GE', 'Turbocharged Aftercooled', 'Inline 6', 'EPA Tier 2', 'Electronic', 12.8, 1800, 92.7, 27.2, '172.5', 345, '65.1', '5.1', '26.4', 543, 73.6, 25, 10, 50, 40, 10, 100, 6, 1),
+    (5, 'W6-155', 'W', 0, 0, 'WP6D167E', 'Turbocharged Aftercooled', 'Inline 6', 'EU Stage II', 'Electronic', 6.7, 1500, 40.9, 12.2, '76', 155, '26.4', 'NA', '12.7', 504, 31.1, 25, 10, 50, 40, 10, 100, 6, 2);
 
 INSERT INTO "EngineAltitudeDerates" ("EngineAltitudeDerateId", "EngineId", "RangeLowerBound", "RangeUpperBound", "Interval", "Rate") VALUES
     (1, 1, 1000, 5000, 1000, 2),
@@ -431,7 +435,7 @@ INSERT INTO "EngineTemperatureDerates" ("EngineTemperatureDerateId", "EngineId",
     (10, 5, 104, 140, 10, 2);
 
 INSERT INTO "Generators" ("GeneratorId", "MfgCode", "Model", "Description", "Default", "GeneratorKW", "EffCo1", "EffCo2", "EffCo3", "EffCo4", "EffCo5", "Reg1DipCo1", "Reg1DipCo2", "Reg1DipCo3", "Reg2DipCo1", "Reg2DipCo2", "Reg2DipCo3", "Rrb80", "LadCo1", "LadCo2", "LadCo3", "LadCo4", "VoltageId", "InsulationName", "MaxTempLimit", "IntakeFilter", "SubTranReactance", "BaseKW", "ElectricalDesign") VALUES
-    (1, 'M', 'M281-60', '60 kW 120/240 3 Phase', 1, 60, 0.9, 0, 0, 0, 0, 0, 0.001333333333, 0, 0, 0.0008, 0, 48, 0, 0.0025, 0, 0, 2, 'Class H', 180, 0, 16, 60, 'Shunt'),
+    (1, 'M', 'M281-60', '60 kW 120/240 3 Phase', 1, 60, 0.9, 0, 0, 0, 0, 0, 0.001333333333, 0, 0, 0.0008, 0, 48, 0, 0.0025, 0, 0, 2, 'Class H', 180, 0, 16, 60, 'PMG'),
     (2, 'ML', 'ML180-36', '36 kW 120/240 1 Phase', 0, 36, 0.89, 0, 0, 0, 0, 0, 0.002777777778, 0, 0, 0, 0, 28.8, 0, 0.004166666667, 0, 0, 4, 'Class H', 180, 0, 17.5, 36, 'Shunt'),
     (3, 'K', 'K361-165', '165 kW 120/240 3 Phase', 0, 165, 0.92, 0, 0, 0, 0, 0, 0.0004848484848, 0, 0, 0.0002909090909, 0, 132, 0, 0.0009090909091, 0, 0, 2, 'Class H', 180, 1, 14.5, 165, 'PMG'),
     (4, 'K', 'K361-165P', '165 kW 277/480 3 Phase', 0, 165, 0.92, 0, 0, 0, 0, 0, 0.0004848484848, 0, 0, 0.0002909090909, 0, 132, 0, 0.0009090909091, 0, 0, 3, 'Class H', 180, 1, 14.5, 165, 'PMG'),
@@ -464,16 +468,19 @@ INSERT INTO "GeneratorTempRiseRatings" ("GeneratorTempRiseRatingId", "GeneratorI
 
 INSERT INTO "CoolingPackages" ("CoolingPackageId", "CoolingPackageTypeCode", "TestTemperature", "TestAltitude", "JwTubeSpacing", "JwTubeRows", "JwTestHeatLoad", "JwTestFluidOut", "JwTestFluidIn", "JwTestAirOut", "JwTestAirIn", "JwtCoeff3", "JwtCoeff2", "JwtCoeff1", "JwtCoeff0", "JwSingleTubeWidth", "JwRequiredHeatLoad", "Jwp1Coeff3", "Jwp1Coeff2", "Jwp1Coeff1", "Jwp1Coeff0", "JwNumberOfTubes", "JwMaxTopTankTemp", "JwiCoeff3", "JwiCoeff2", "JwiCoeff1", "JwiCoeff0", "JwFinsPerInch", "JwFaceArea", "JweCoeff3", "JweCoeff2", "JweCoeff1", "JweCoeff0", "JwCoreHeight", "JwCoreDepth", "JwaCoeff3", "JwaCoeff2", "JwaCoeff1", "JwaCoeff0", "FanPower", "EnginePreheat", "AmbientRating", "AirFlow", "CatCoeff3", "CatCoeff2", "CatCoeff1", "CatCoeff0", "Cap1Coeff3", "Cap1Coeff2", "Cap1Coeff1", "Cap1Coeff0", "CaiCoeff3", "CaiCoeff2", "CaiCoeff1", "CaiCoeff0", "CaeCoeff3", "CaeCoeff2", "CaeCoeff1", "CaeCoeff0", "CacTubeSpacing", "CacTubeRows", "CacTestHeatLoad", "CacTestFluidOut", "CacTestFluidIn", "CacTestAirOut", "CacTestAirIn", "CacSingleTubeWidth", "CacRequiredHeatLoad", "CacPreheatToIntake", "CacNumberOfTubes", "CacMinTempDifference", "CacMaxTopTankTemp", "CacMaxTempDifference", "CacFinsPerInch", "CacFaceArea", "CacCoreHeight", "CacCoreDepth", "CaaCoeff3", "CaaCoeff2", "CaaCoeff1", "CaaCoeff0", "Name", "FanCoreConstant", "FanCo4", "FanCo3", "FanCo2", "FanCo1", "FanCo0") VALUES
     (1, 'V', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 50, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 'Virtual Cooling', 0, 0, 0, 0, 0, 0),
-    (2, 'SI', 122, 0, 0.45, 2, 4000, 196, 210, 165, 122, 0, 0, 0, 1, 0.08, 3910, 0, 0, 0.55, 0, 40, 221, 0, 0, 0, 0, 12, 3.75, 0, 0, 0, 0, 30, 2, 0, 0, 0, 0, 5, 0, 50, 5890, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 'Radiator 50C 125 kWm', 4.16363807e-07, 0, 0, -2.77575871e-07, 0, 24.1);
+    (2, 'SI', 122, 0, 0.45, 2, 4000, 196, 210, 165, 122, 0, 0, 0, 1, 0.08, 3909.7, 0, 0, 0.55, 0, 40, 221, 0, 0, 0, 0, 12, 3.75, 0, 0, 0, 0, 30, 2, 0, 0, 0, 0, 5, 0, 50, 160.9, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 'Radiator 50C 125 kWm', 4.45869e-07, 0, 0, -2.97246e-07, 0, 24),
+    (3, 'SI', 122, 0, 0.45, 2, 1700, 196, 210, 165, 122, 0, 0, 0, 1, 0.08, 1657.2, 0, 0, 0.47, 0, 26, 221, 0, 0, 0, 0, 12, 1.625, 0, 0, 0, 0, 20, 2, 0, 0, 0, 0, 2, 0, 50, 68.4, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 'Radiator 50C 62 kWm', 2.46904e-06, 0, 0, -1.64603e-06, 0, 24),
+    (4, 'SI', 122, 0, 0.45, 2, 10000, 196, 210, 165, 122, 0, 0, 0, 1, 0.08, 9809.9, 0, 0, 0.5, 0, 67, 221, 0, 0, 0, 0, 12, 9.421875, 0, 0, 0, 0, 45, 2, 0, 0, 0, 0, 12, 0, 50, 402.3, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 'Radiator 50C 345 kWm', 7.1334e-08, 0, 0, -4.7556e-08, 0, 24),
+    (5, 'SI', 122, 0, 0.45, 2, 4400, 196, 210, 165, 122, 0, 0, 0, 1, 0.08, 4319.2, 0, 0, 0.49, 0, 44, 221, 0, 0, 0, 0, 12, 4.125, 0, 0, 0, 0, 30, 2, 0, 0, 0, 0, 5.5, 0, 50, 177, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 'Radiator 50C 155 kWm', 3.68522e-07, 0, 0, -2.45681e-07, 0, 24);
 
 INSERT INTO "GenApps" ("GenAppId", "Name", "AppName", "SpecLink", "MfgCode", "GensetKW", "ModelKW", "FreqCo1", "FreqCo2", "FreqCo3", "VDipCo1", "VDipCo2", "VDipCo3", "RecoveryTime25", "RecoveryTime50", "RecoveryTime75", "RecoveryTime100", "EntityStatus", "Ecco0", "Ecco1", "Ecco2", "Ecco3", "TempRiseId", "GensetRoleTypeId", "FuelTypeId", "GeneratorId", "EngineId", "CoolingPackageId", "GensetTypeId", "GensetGeneratorRatedKW", "SkipVoltageDip") VALUES
-    (1, 'SD030', 'SD030 1 Phase', NULL, 'GS', 30, 30, 0, 0.05, 0.0002, 0, 0.15, 0.0005, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 2, 1, 1, 1, 30, 0),
-    (2, 'SD050', 'SD050', NULL, 'GS', 50, 50, 0, 0.05, 0.0002, 0, 0.15, 0.0005, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 1, 1, 1, 1, 50, 0),
-    (3, 'SG100', 'SG100 Natural Gas', NULL, 'GS', 100, 100, 0, 0.05, 0.0002, 0, 0.15, 0.0005, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 2, 5, 2, 2, 1, 100, 0),
-    (4, 'SD150', 'SD150', NULL, 'GS', 150, 150, 0, 0.05, 0.0002, 0, 0.15, 0.0005, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 3, 3, 1, 1, 150, 0),
-    (5, 'SD150P', 'SD150 480V', NULL, 'GS', 150, 150, 0, 0.05, 0.0002, 0, 0.15, 0.0005, 1.5, 2.5, 3.5, 5, 'Future', 0, 0, 0, 0, 5, 1, 1, 4, 3, 1, 1, 150, 0),
-    (6, 'SD300', 'SD300', NULL, 'GS', 300, 300, 0, 0.05, 0.0002, 0, 0.15, 0.0005, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 6, 4, 1, 1, 300, 0),
-    (7, 'PD130', 'PD130 50Hz', NULL, 'GS', 130, 130, 0, 0.05, 0.0002, 0, 0.15, 0.0005, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 2, 2, 1, 7, 5, 1, 1, 130, 0);
+    (1, 'SD030', 'SD030 1 Phase', NULL, 'GS', 30, 30, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 2, 1, 3, 1, 30, 0),
+    (2, 'SD050', 'SD050', NULL, 'GS', 50, 50, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 1, 1, 3, 1, 50, 0),
+    (3, 'SG100', 'SG100 Natural Gas', NULL, 'GS', 100, 100, 0.1, 0.0008, 0, 0.25, 0.0012, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 2, 5, 2, 2, 1, 100, 0),
+    (4, 'SD150', 'SD150', NULL, 'GS', 150, 150, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 3, 3, 1, 1, 150, 0),
+    (5, 'SD150P', 'SD150 480V', NULL, 'GS', 150, 150, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Future', 0, 0, 0, 0, 5, 1, 1, 4, 3, 1, 1, 150, 0),
+    (6, 'SD300', 'SD300', NULL, 'GS', 300, 300, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 6, 4, 4, 1, 300, 0),
+    (7, 'PD130', 'PD130 50Hz', NULL, 'GS', 130, 130, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 2, 2, 1, 7, 5, 5, 1, 130, 0);
 
 INSERT INTO "GenAppRegions" ("GenAppRegionId", "RegionId", "GenAppId") VALUES
     (1, 1, 1),

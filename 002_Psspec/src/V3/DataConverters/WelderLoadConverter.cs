@@ -3,6 +3,8 @@ using System.Windows.Threading;
 
 using MelvoNex;
 
+using PsspecXml.Exceptions;
+
 using WelderLoadV3 = PsspecV3Interop.WelderLoad;
 
 namespace Psspec.V3.DataConverters
@@ -31,7 +33,8 @@ namespace Psspec.V3.DataConverters
 		#region Protected Methods
 
 		/// <summary>
-		/// Performs the conversion. Welders carry only the common load fields.
+		/// Performs the conversion. Welders carry the common load fields; their size is the
+		/// starting value, from which both V3 and PsSpec derive the running one.
 		/// </summary>
 		/// <param name="from">The source <see cref="WelderLoadV3"/> to convert.</param>
 		/// <returns>A new <see cref="FennoRen.Sizing.Loads.WelderLoad"/>, or null if the conversion could not be completed.</returns>
@@ -44,6 +47,38 @@ namespace Psspec.V3.DataConverters
 
 				// convert the load using the base converter
 				LoadConverter.Convert(from, load);
+
+				// convert the starting value, which replaces the running value (1.7 times the
+				// starting one) the base converter took
+				switch (from.LastPowerType)
+				{
+					case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilovoltamperes:
+						try { load.Kva = from.StartingKiloVoltAmperes; }
+						catch (Exception ex)
+						{
+							throw new DataConverterException(this, String.Format(
+								Psspec.Resources.ExceptionMessages.KVADataConversionException, from.StartingKiloVoltAmperes), ex);
+						}
+						break;
+
+					case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilowatts:
+						try { load.KW = from.StartingKiloWatts; }
+						catch (Exception ex)
+						{
+							throw new DataConverterException(this, String.Format(
+								Psspec.Resources.ExceptionMessages.KWDataConversionException, from.StartingKiloWatts), ex);
+						}
+						break;
+
+					case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Amperes:
+						try { load.Amps = from.StartingAmperes; }
+						catch (Exception ex)
+						{
+							throw new DataConverterException(this, String.Format(
+								Psspec.Resources.ExceptionMessages.AMPSDataConversionException, from.StartingAmperes), ex);
+						}
+						break;
+				}
 
 				// restore actions
 				((IRestoreActions)load).RestoreActions();
