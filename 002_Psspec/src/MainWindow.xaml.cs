@@ -103,6 +103,15 @@ namespace Psspec
 
             //Events
             SizingBestFitControl.OnBestFitCheck += BestFitCheck;
+
+            App.AM.OnBeginWork += BeginWork;
+            App.AM.OnEndWork += EndWork;
+            App.PM.OnBeginWork += BeginWork;
+            App.PM.OnEndWork += EndWork;
+            App.SM.OnBeginWork += BeginWork;
+            App.SM.OnEndWork += EndWork;
+            App.FM.OnBeginWork += BeginWork;
+            App.FM.OnEndWork += EndWork;
         }
 
         #endregion Constructors
@@ -428,6 +437,47 @@ namespace Psspec
                     case "ExitClick":
                         {
                             this.Exit();
+
+                            e.Handled = true;
+                            break;
+                        }
+                    case "PreferencesClick":
+                        {
+                            UserPreferencesWindow upw = new UserPreferencesWindow(this, App.AM.UserPreferences);
+                            upw.ShowDialog();
+
+                            if (upw.Result != null)
+                            {
+                                // The product data is read at start, so another data file takes
+                                // effect only after a restart.
+                                bool restart = upw.Result.AlternateData != App.AM.DataFileName;
+                                App.AM.UserPreferences = upw.Result;
+
+                                if (restart)
+                                {
+                                    CloseWindowToRestart();
+                                }
+                            }
+
+                            e.Handled = true;
+                            break;
+                        }
+                    case "ProfileClick":
+                        {
+                            UserProfileWindow upw = new UserProfileWindow(this, App.AM.UserProfile);
+                            upw.ShowDialog();
+
+                            if (upw.Result != null)
+                            {
+                                App.AM.UserProfile = upw.Result;
+                            }
+
+                            e.Handled = true;
+                            break;
+                        }
+                    case "AboutClick":
+                        {
+                            new AboutWindow(this);
 
                             e.Handled = true;
                             break;
