@@ -7,6 +7,9 @@
 -- radiator heat loads in Btu/min, temperatures in F, sizes in inches (face area in ft2), the fan
 -- curve in cfm; dip curves take the block load in percent and give percent. The radiators are
 -- rated for 50 C; SD150 and SD150P are cooled virtually, so both best-fit paths have gensets.
+-- SD400 is cooled virtually too; its engine of maker X carries no derate tables: the native
+-- derate library reads its DerateId as the nominal kWm, and ApproachTemp is added to the ambient
+-- temperature in C to give the coolant temperature.
 
 CREATE TABLE "Regions" (
     "RegionId" INTEGER PRIMARY KEY,
@@ -408,7 +411,8 @@ INSERT INTO "Engines" ("EngineId", "Name", "MfgCode", "DerateId", "ApproachTemp"
     (2, 'G81-125', 'G', 0, 0, '8.1L NG', 'Naturally Aspirated', 'V 8', 'EPA Certified SI', 'Electronic', 8.1, 1800, 44170, 9.3, '68.8', 125, 'NA', 'NA', '11.3', 621, 25.5, 25, 10, 50, 40, 10, 45, 8, 1),
     (3, 'D86-185', 'D', 0, 0, 'DP086TA', 'Turbocharged Aftercooled', 'Inline 6', 'EPA Tier 3', 'Electronic', 8.1, 1800, 50, 14.7, '91.4', 185, '33.4', 'NA', '15.5', 516, 38.2, 25, 10, 50, 40, 10, 100, 6, 1),
     (4, 'V13-345', 'V', 0, 0, 'TAD1345GE', 'Turbocharged Aftercooled', 'Inline 6', 'EPA Tier 2', 'Electronic', 12.8, 1800, 92.7, 27.2, '172.5', 345, '65.1', '5.1', '26.4', 543, 73.6, 25, 10, 50, 40, 10, 100, 6, 1),
-    (5, 'W6-155', 'W', 0, 0, 'WP6D167E', 'Turbocharged Aftercooled', 'Inline 6', 'EU Stage II', 'Electronic', 6.7, 1500, 40.9, 12.2, '76', 155, '26.4', 'NA', '12.7', 504, 31.1, 25, 10, 50, 40, 10, 100, 6, 2);
+    (5, 'W6-155', 'W', 0, 0, 'WP6D167E', 'Turbocharged Aftercooled', 'Inline 6', 'EU Stage II', 'Electronic', 6.7, 1500, 40.9, 12.2, '76', 155, '26.4', 'NA', '12.7', 504, 31.1, 25, 10, 50, 40, 10, 100, 6, 2),
+    (6, 'X16-440', 'X', 440, 15, '8V4000', 'Turbocharged Aftercooled', 'V 8', 'EPA Tier 2', 'Electronic', 15.9, 1800, 118.2, 34.7, '198', 440, '79.2', '6.5', '33.7', 540, 93.9, 25, 10, 50, 40, 10, 100, 8, 1);
 
 INSERT INTO "EngineAltitudeDerates" ("EngineAltitudeDerateId", "EngineId", "RangeLowerBound", "RangeUpperBound", "Interval", "Rate") VALUES
     (1, 1, 1000, 5000, 1000, 2),
@@ -441,7 +445,8 @@ INSERT INTO "Generators" ("GeneratorId", "MfgCode", "Model", "Description", "Def
     (4, 'K', 'K361-165P', '165 kW 277/480 3 Phase', 0, 165, 0.92, 0, 0, 0, 0, 0, 0.0004848484848, 0, 0, 0.0002909090909, 0, 132, 0, 0.0009090909091, 0, 0, 3, 'Class H', 180, 1, 14.5, 165, 'PMG'),
     (5, 'M', 'M432-115', '115 kW 120/240 3 Phase', 0, 115, 0.915, 0, 0, 0, 0, 0, 0.0006956521739, 0, 0, 0.0004173913043, 0, 92, 0, 0.001304347826, 0, 0, 2, 'Class H', 180, 0, 15, 115, 'AREP'),
     (6, 'LS', 'LS472-330', '330 kW 120/240 3 Phase', 0, 330, 0.94, 0, 0, 0, 0, 0, 0.0002424242424, 0, 0, 0.0001454545455, 0, 264, 0, 0.0004545454545, 0, 0, 2, 'Class H', 180, 1, 13, 330, 'AREP'),
-    (7, 'MA', 'MA32-145', '145 kW 230/400 3 Phase', 0, 145, 0.92, 0, 0, 0, 0, 0, 0.0005517241379, 0, 0, 0, 0, 116, 0, 0.001034482759, 0, 0, 6, 'Class H', 180, 0, 15.5, 145, 'Shunt');
+    (7, 'MA', 'MA32-145', '145 kW 230/400 3 Phase', 0, 145, 0.92, 0, 0, 0, 0, 0, 0.0005517241379, 0, 0, 0, 0, 116, 0, 0.001034482759, 0, 0, 6, 'Class H', 180, 0, 15.5, 145, 'Shunt'),
+    (8, 'LS', 'LS491-450', '450 kW 120/240 3 Phase', 0, 450, 0.945, 0, 0, 0, 0, 0, 0.0001777777778, 0, 0, 0.0001066666667, 0, 360, 0, 0.0003333333333, 0, 0, 2, 'Class H', 180, 1, 12.5, 450, 'AREP');
 
 INSERT INTO "GeneratorTempRiseRatings" ("GeneratorTempRiseRatingId", "GeneratorId", "TempRiseId", "Rating") VALUES
     (1, 1, 2, 52.8),
@@ -464,7 +469,10 @@ INSERT INTO "GeneratorTempRiseRatings" ("GeneratorTempRiseRatingId", "GeneratorI
     (18, 6, 5, 330),
     (19, 7, 1, 124.7),
     (20, 7, 2, 137.2),
-    (21, 7, 3, 145);
+    (21, 7, 3, 145),
+    (22, 8, 2, 396),
+    (23, 8, 4, 432),
+    (24, 8, 5, 450);
 
 INSERT INTO "CoolingPackages" ("CoolingPackageId", "CoolingPackageTypeCode", "TestTemperature", "TestAltitude", "JwTubeSpacing", "JwTubeRows", "JwTestHeatLoad", "JwTestFluidOut", "JwTestFluidIn", "JwTestAirOut", "JwTestAirIn", "JwtCoeff3", "JwtCoeff2", "JwtCoeff1", "JwtCoeff0", "JwSingleTubeWidth", "JwRequiredHeatLoad", "Jwp1Coeff3", "Jwp1Coeff2", "Jwp1Coeff1", "Jwp1Coeff0", "JwNumberOfTubes", "JwMaxTopTankTemp", "JwiCoeff3", "JwiCoeff2", "JwiCoeff1", "JwiCoeff0", "JwFinsPerInch", "JwFaceArea", "JweCoeff3", "JweCoeff2", "JweCoeff1", "JweCoeff0", "JwCoreHeight", "JwCoreDepth", "JwaCoeff3", "JwaCoeff2", "JwaCoeff1", "JwaCoeff0", "FanPower", "EnginePreheat", "AmbientRating", "AirFlow", "CatCoeff3", "CatCoeff2", "CatCoeff1", "CatCoeff0", "Cap1Coeff3", "Cap1Coeff2", "Cap1Coeff1", "Cap1Coeff0", "CaiCoeff3", "CaiCoeff2", "CaiCoeff1", "CaiCoeff0", "CaeCoeff3", "CaeCoeff2", "CaeCoeff1", "CaeCoeff0", "CacTubeSpacing", "CacTubeRows", "CacTestHeatLoad", "CacTestFluidOut", "CacTestFluidIn", "CacTestAirOut", "CacTestAirIn", "CacSingleTubeWidth", "CacRequiredHeatLoad", "CacPreheatToIntake", "CacNumberOfTubes", "CacMinTempDifference", "CacMaxTopTankTemp", "CacMaxTempDifference", "CacFinsPerInch", "CacFaceArea", "CacCoreHeight", "CacCoreDepth", "CaaCoeff3", "CaaCoeff2", "CaaCoeff1", "CaaCoeff0", "Name", "FanCoreConstant", "FanCo4", "FanCo3", "FanCo2", "FanCo1", "FanCo0") VALUES
     (1, 'V', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 50, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 'Virtual Cooling', 0, 0, 0, 0, 0, 0),
@@ -480,7 +488,8 @@ INSERT INTO "GenApps" ("GenAppId", "Name", "AppName", "SpecLink", "MfgCode", "Ge
     (4, 'SD150', 'SD150', NULL, 'GS', 150, 150, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 3, 3, 1, 1, 150, 0),
     (5, 'SD150P', 'SD150 480V', NULL, 'GS', 150, 150, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Future', 0, 0, 0, 0, 5, 1, 1, 4, 3, 1, 1, 150, 0),
     (6, 'SD300', 'SD300', NULL, 'GS', 300, 300, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 6, 4, 4, 1, 300, 0),
-    (7, 'PD130', 'PD130 50Hz', NULL, 'GS', 130, 130, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 2, 2, 1, 7, 5, 5, 1, 130, 0);
+    (7, 'PD130', 'PD130 50Hz', NULL, 'GS', 130, 130, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 2, 2, 1, 7, 5, 5, 1, 130, 0),
+    (8, 'SD400', 'SD400 V4000', NULL, 'GS', 400, 400, 0.08, 0.0005, 0, 0.2, 0.001, 0, 1.5, 2.5, 3.5, 5, 'Active', 0, 0, 0, 0, 5, 1, 1, 8, 6, 1, 1, 400, 0);
 
 INSERT INTO "GenAppRegions" ("GenAppRegionId", "RegionId", "GenAppId") VALUES
     (1, 1, 1),
@@ -489,7 +498,8 @@ INSERT INTO "GenAppRegions" ("GenAppRegionId", "RegionId", "GenAppId") VALUES
     (4, 1, 4),
     (5, 1, 5),
     (6, 1, 6),
-    (7, 2, 7);
+    (7, 2, 7),
+    (8, 1, 8);
 
 INSERT INTO "Combos" ("ComboId", "VoltageId", "FuelTypeId", "GensetRoleTypeId", "TempRiseId", "RegionId", "GensetTypeId", "EntityStatus", "IntakeFilter", "EngineExhaustCertificationGroupId") VALUES
     (1, 4, 1, 1, 5, 1, 1, 'Active', 0, 1),

@@ -95,7 +95,7 @@ namespace BelveNix.Tests {
 
                 var gensets = model.GenApps.Where(g => g.Generator.Voltage.VoltageCode == "J" && g.TempRise.TempRiseCode == "F" && g.FuelType.FuelTypeCode == "D"
                     && g.GenAppRegions.Any(r => r.Region.RegionCode == "NA") && g.EntityStatus == "Active").Select(g => g.Name);
-                Assert.Equal(new[] { "SD050", "SD150", "SD300" }, gensets);
+                Assert.Equal(new[] { "SD050", "SD150", "SD300", "SD400" }, gensets);
             }
         }
 

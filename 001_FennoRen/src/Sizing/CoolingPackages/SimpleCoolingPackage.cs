@@ -763,6 +763,7 @@ namespace FennoRen.Sizing.CoolingPackages
             // Resetting to 0 keeps an earlier override's flow from carrying over into a run
             // without one.
             NewSPAirFlow = 0;
+            PercentChange = 0;
             if (OverrideStaticPressure)
             {
                 StaticPressureInInches = project.StaticPressure;
