@@ -254,102 +254,83 @@ namespace Psspec.Data
             string voltageCode, string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
             bool active, bool custom, bool future, bool obsolete)
         {
-            var groups = new List<EngineExhaustCertificationGroup>();
             using (var model = GetModel())
             {
-                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
-                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.EngineExhaustCertificationGroupId));
-                foreach (var item in model.EngineExhaustCertificationGroups.Where(item => ids.Contains(item.EngineExhaustCertificationGroupId)))
-                {
-                    groups.Add(GetExhaustCertificationGroup(item));
-                }
+                return GetAllowed(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete), item => item.EngineExhaustCertificationGroupId,
+                    model.EngineExhaustCertificationGroups, item => item.EngineExhaustCertificationGroupId, GetExhaustCertificationGroup);
             }
-            return groups;
         }
 
         internal static List<FuelType> GetFuelTypes(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
             string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
             bool active, bool custom, bool future, bool obsolete)
         {
-            var fuels = new List<FuelType>();
             using (var model = GetModel())
             {
-                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
-                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.FuelTypeId));
-                foreach (var item in model.FuelTypes.Where(item => ids.Contains(item.FuelTypeId)))
-                {
-                    fuels.Add(GetFuelType(item));
-                }
+                return GetAllowed(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete), item => item.FuelTypeId,
+                    model.FuelTypes, item => item.FuelTypeId, GetFuelType);
             }
-            return fuels;
         }
 
         internal static List<GensetRoleType> GetGensetRoleTypes(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
             string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
             bool active, bool custom, bool future, bool obsolete)
         {
-            var types = new List<GensetRoleType>();
             using (var model = GetModel())
             {
-                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
-                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.GensetRoleTypeId));
-                foreach (var item in model.GensetRoleTypes.Where(item => ids.Contains(item.GensetRoleTypeId)))
-                {
-                    types.Add(GetGensetRoleType(item));
-                }
+                return GetAllowed(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete), item => item.GensetRoleTypeId,
+                    model.GensetRoleTypes, item => item.GensetRoleTypeId, GetGensetRoleType);
             }
-            return types;
         }
 
         internal static List<GensetType> GetGensetTypes(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
             string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
             bool active, bool custom, bool future, bool obsolete)
         {
-            var types = new List<GensetType>();
             using (var model = GetModel())
             {
-                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
-                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.GensetTypeId));
-                foreach (var item in model.GensetTypes.Where(item => ids.Contains(item.GensetTypeId)))
-                {
-                    types.Add(GetGensetType(item));
-                }
+                return GetAllowed(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete), item => item.GensetTypeId,
+                    model.GensetTypes, item => item.GensetTypeId, GetGensetType);
             }
-            return types;
         }
 
         internal static List<TempRise> GetTempRises(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
             string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
             bool active, bool custom, bool future, bool obsolete)
         {
-            var rises = new List<TempRise>();
             using (var model = GetModel())
             {
-                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
-                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.TempRiseId));
-                foreach (var item in model.TempRises.Where(item => ids.Contains(item.TempRiseId)).OrderBy(item => item.ValueOrder))
-                {
-                    rises.Add(GetTempRise(item));
-                }
+                return GetAllowed(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete), item => item.TempRiseId,
+                    model.TempRises.OrderBy(item => item.ValueOrder), item => item.TempRiseId, GetTempRise);
             }
-            return rises;
         }
 
         internal static List<Voltage> GetVoltages(int frequency, string regionCode, string gensetTypeCode, string voltageCode,
             string fuelTypeCode, string tempRiseCode, string gensetRoleTypeCode, int exhaustGroupId, bool? ul2200,
             bool active, bool custom, bool future, bool obsolete)
         {
-            var voltages = new List<Voltage>();
             using (var model = GetModel())
             {
-                var ids = new HashSet<int>(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
-                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete).Select(item => item.VoltageId));
-                foreach (var item in model.Voltages.Where(item => ids.Contains(item.VoltageId)).OrderBy(item => item.DisplayOrder))
-                {
-                    voltages.Add(GetVoltage(item));
-                }
+                return GetAllowed(GetCombos(model, frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode,
+                    gensetRoleTypeCode, exhaustGroupId, ul2200, active, custom, future, obsolete), item => item.VoltageId,
+                    model.Voltages.OrderBy(item => item.DisplayOrder), item => item.VoltageId, GetVoltage);
             }
-            return voltages;
+        }
+
+        /// <summary>
+        /// The rows of a list that at least one of the combinations names, in the list's order,
+        /// converted to their FennoRen form.
+        /// </summary>
+        static List<TResult> GetAllowed<TEntity, TResult>(IEnumerable<BelveNix.Combo> combos, Func<BelveNix.Combo, int> comboKey,
+            IEnumerable<TEntity> entities, Func<TEntity, int> key, Func<TEntity, TResult> convert)
+        {
+            var ids = new HashSet<int>(combos.Select(comboKey));
+            return entities.Where(item => ids.Contains(key(item))).Select(convert).ToList();
         }
 
         /// <summary>
