@@ -214,6 +214,45 @@ namespace Psspec.V3.DataConverters
 			load.Comments = v3Load.LoadComments;
 		}
 
+		/// <summary>
+		/// Replaces the size that <see cref="Convert"/> took from the running values with the V3 load's
+		/// other values of the same kinds (a UPS's output, a welder's starting values), picked by its
+		/// last power type.
+		/// </summary>
+		public static void ConvertSize(object converter, FennoRen.Sizing.Loads.Load load,
+			SystemState.UnitOfMeasurementEnum lastPowerType, double kva, double kw, double amps)
+		{
+			switch (lastPowerType)
+			{
+				case SystemState.UnitOfMeasurementEnum.Kilovoltamperes:
+					try { load.Kva = kva; }
+					catch (Exception ex)
+					{
+						throw new DataConverterException(converter, String.Format(
+							Psspec.Resources.ExceptionMessages.KVADataConversionException, kva), ex);
+					}
+					break;
+
+				case SystemState.UnitOfMeasurementEnum.Kilowatts:
+					try { load.KW = kw; }
+					catch (Exception ex)
+					{
+						throw new DataConverterException(converter, String.Format(
+							Psspec.Resources.ExceptionMessages.KWDataConversionException, kw), ex);
+					}
+					break;
+
+				case SystemState.UnitOfMeasurementEnum.Amperes:
+					try { load.Amps = amps; }
+					catch (Exception ex)
+					{
+						throw new DataConverterException(converter, String.Format(
+							Psspec.Resources.ExceptionMessages.AMPSDataConversionException, amps), ex);
+					}
+					break;
+			}
+		}
+
 		#endregion Public Methods
 
 		/// <summary>

@@ -51,35 +51,7 @@ namespace Psspec.V3.DataConverters
 				// convert the output: V3 keeps the entered size in its output values and grosses it
 				// up for efficiency and battery recharge in its running values, which PsSpec does
 				// itself, so the output replaces the running value the base converter took
-				switch (from.LastPowerType)
-				{
-					case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilovoltamperes:
-						try { load.Kva = from.OutputKilovoltAmperes; }
-						catch (Exception ex)
-						{
-							throw new DataConverterException(this, String.Format(
-								Psspec.Resources.ExceptionMessages.KVADataConversionException, from.OutputKilovoltAmperes), ex);
-						}
-						break;
-
-					case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilowatts:
-						try { load.KW = from.OutputKiloWatts; }
-						catch (Exception ex)
-						{
-							throw new DataConverterException(this, String.Format(
-								Psspec.Resources.ExceptionMessages.KWDataConversionException, from.OutputKiloWatts), ex);
-						}
-						break;
-
-					case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Amperes:
-						try { load.Amps = from.OutputAmperes; }
-						catch (Exception ex)
-						{
-							throw new DataConverterException(this, String.Format(
-								Psspec.Resources.ExceptionMessages.AMPSDataConversionException, from.OutputAmperes), ex);
-						}
-						break;
-				}
+				LoadConverter.ConvertSize(this, load, from.LastPowerType, from.OutputKilovoltAmperes, from.OutputKiloWatts, from.OutputAmperes);
 
 				// convert the efficiency
 				try

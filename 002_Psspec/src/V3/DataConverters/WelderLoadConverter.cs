@@ -3,8 +3,6 @@ using System.Windows.Threading;
 
 using MelvoNex;
 
-using PsspecXml.Exceptions;
-
 using WelderLoadV3 = PsspecV3Interop.WelderLoad;
 
 namespace Psspec.V3.DataConverters
@@ -50,35 +48,7 @@ namespace Psspec.V3.DataConverters
 
 				// convert the starting value, which replaces the running value (1.7 times the
 				// starting one) the base converter took
-				switch (from.LastPowerType)
-				{
-					case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilovoltamperes:
-						try { load.Kva = from.StartingKiloVoltAmperes; }
-						catch (Exception ex)
-						{
-							throw new DataConverterException(this, String.Format(
-								Psspec.Resources.ExceptionMessages.KVADataConversionException, from.StartingKiloVoltAmperes), ex);
-						}
-						break;
-
-					case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilowatts:
-						try { load.KW = from.StartingKiloWatts; }
-						catch (Exception ex)
-						{
-							throw new DataConverterException(this, String.Format(
-								Psspec.Resources.ExceptionMessages.KWDataConversionException, from.StartingKiloWatts), ex);
-						}
-						break;
-
-					case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Amperes:
-						try { load.Amps = from.StartingAmperes; }
-						catch (Exception ex)
-						{
-							throw new DataConverterException(this, String.Format(
-								Psspec.Resources.ExceptionMessages.AMPSDataConversionException, from.StartingAmperes), ex);
-						}
-						break;
-				}
+				LoadConverter.ConvertSize(this, load, from.LastPowerType, from.StartingKiloVoltAmperes, from.StartingKiloWatts, from.StartingAmperes);
 
 				// restore actions
 				((IRestoreActions)load).RestoreActions();
