@@ -304,7 +304,7 @@ namespace Encompass.INotify
         /// <summary>Maps a member of any item of the collection held in <paramref name="collection"/>.</summary>
         protected NotificationMap MapCollectionItem<TItem, TValue>(Expression<Func<IEnumerable<TItem>>> collection, Expression<Func<TItem, TValue>> member)
         {
-            return AddWatch(WatchKind.Item, collection, Names.Of(member), typeof(TItem));
+            return AddWatch(WatchKind.Item, collection, Names.Of(member), null);
         }
 
         /// <summary>Removes every map whose source is the property.</summary>

@@ -331,11 +331,14 @@ namespace Encompass.INotify
             return AddWatch(WatchKind.Item, null, Names.Of(member), null);
         }
 
-        /// <summary>Maps a member of those of this list's items that are a <typeparamref name="TItem"/>.</summary>
+        /// <summary>
+        /// Maps a member named through <typeparamref name="TItem"/> on every one of this list's items:
+        /// callers use the type only to name the member (e.g. an interface member on a list of all loads).
+        /// </summary>
         protected NotificationMap MapCollectionItem<TItem, TValue>(Expression<Func<TItem, TValue>> member)
             where TItem : T
         {
-            return AddWatch(WatchKind.Item, null, Names.Of(member), typeof(TItem));
+            return AddWatch(WatchKind.Item, null, Names.Of(member), null);
         }
 
         #endregion
