@@ -1,10 +1,12 @@
 using Infralution.Localization.Wpf;
 using FennoRen;
+using FennoRen.Customers;
 using FennoRen.Resources;
 using FennoRen.Sizing;
 using MelvoNex;
 using PsspecXml;
 using Psspec.Controls;
+using Psspec.V3.DataConverters;
 using Psspec.Windows;
 using System;
 using System.CodeDom.Compiler;
@@ -264,6 +266,9 @@ namespace Psspec
                     else if (string.Compare(ext, App_xaml.CustomersFileDefaultExtension, true) == 0)
                     {
                         ProjectViewTab.Focus();
+                        App.FM.Open<Customer, PsspecV3Interop.Customer>(this, new CustomerConverter(Dispatcher), new[] { file },
+                            (o, args) => { if (args.Result != null) App.AM.CustomersAdd((List<Customer>)args.Result); },
+                            Customer.XmlSchemaSetCollectionReader, true);
                         CustomersWindow cvw = new CustomersWindow();
                     }
                 }

@@ -14,6 +14,7 @@ using FennoRen.Attributes;
 using FennoRen.Extensions;
 using FennoRen.Sizing.Loads;
 using FennoRen.Utilities;
+using MelvoNex.Attributes;
 
 namespace Psspec.GlobalApp
 {
@@ -40,6 +41,7 @@ namespace Psspec.GlobalApp
         /// of the application.
         /// </summary>
         [XmlIgnore]
+        [SearchPropertyIgnore]
         public string AlternateData { get { return GetValue(() => AlternateData, () => 
         {
             // Reading AlternateData can change state. When alternate data is off, or the file does
@@ -66,6 +68,7 @@ namespace Psspec.GlobalApp
         /// of the application.
         /// </summary>
         [XmlIgnore]
+        [SearchPropertyIgnore]
         public string AlternateDataFolder { get { return GetValue(() => AlternateDataFolder, () => 
         {
             // The schema version is appended straight after AlternateDataPath, with no separator

@@ -867,8 +867,8 @@ namespace Psspec.SizingApp
         {
             get
             {
-                // Always false; diagnostics mode cannot be turned on here.
-                return false;
+                // On when one of DIAGNOSTICS_FILENAMES exists in the program's folder.
+                return DIAGNOSTICS_FILENAMES.Split('|').Any(name => System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name)));
             }
         }
 
