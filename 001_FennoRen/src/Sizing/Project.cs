@@ -1281,7 +1281,10 @@ namespace FennoRen.Sizing
                         Parallel.ForEach(genAppsRead, genApp =>
                         {
                             ((GenApp)genApp).ProjectGensetAssessment.CheckGenset();
-                            quantitySetPass = (((GenApp)genApp).ProjectGensetAssessment.AssessmentPass) || quantitySetPass;
+                            if (((GenApp)genApp).ProjectGensetAssessment.AssessmentPass)
+                            {
+                                quantitySetPass = true;
+                            }
                         });
 
                         if (quantitySetPass)

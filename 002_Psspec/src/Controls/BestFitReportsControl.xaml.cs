@@ -153,7 +153,7 @@ namespace Psspec.Controls
 		{
 			// With no project selected, the first listed project is picked by default.
 			if (!App.PM.IsProjectSelected)
-				if (App.PM.HasProjects && sender != null)
+				if (sender != null && ((RadComboBox)sender).Items.Count > 0)
 				{
 					var PCB = sender as RadComboBox;
 					App.PM.CurrentSelectedProject = PCB.Items[0] as Project;

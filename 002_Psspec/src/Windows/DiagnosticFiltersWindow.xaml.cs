@@ -56,67 +56,67 @@ namespace Psspec.Windows
 			// filter is offered only when the project has no temperature rise set.
 			ShowFuelType = project.FuelType.FuelTypeCode == FennoRen.FuelTypeCode.NG;
 
-			// Each list holds the distinct, sorted values found among the best-fit gensets. An
-			// empty BestFitGensets gives empty lists.
+			// Each list holds the distinct, sorted values found among the assessed gensets. An
+			// empty AssessedGensets gives empty lists.
 			ExhaustCertifications =
 				new ObservableCollection<string>(
-					project.BestFitGensets.Select(p =>
+					project.AssessedGensets.Select(p =>
 					                              p.Engine.ExhaustCertification)
 					       .Distinct()
 					       .OrderBy(o => o));
 
 			TempRises =
 				new ObservableCollection<string>(
-					project.BestFitGensets.Select(p =>
+					project.AssessedGensets.Select(p =>
 					                              p.TempRise.Description)
 					       .Distinct()
 					       .OrderBy(o => o));
 
 			FuelTypes =
 				new ObservableCollection<string>(
-					project.BestFitGensets.Select(p =>
+					project.AssessedGensets.Select(p =>
 					                              p.FuelType.FuelTypeDescription)
 					       .Distinct()
 					       .OrderBy(o => o));
 
 			CoolingPackages =
 				new ObservableCollection<string>(
-					project.BestFitGensets.Select(p =>
+					project.AssessedGensets.Select(p =>
 					                              p.CoolingPackage.Description)
 					       .Distinct()
 					       .OrderBy(o => o));
 
 			SiteKws =
 				new ObservableCollection<double>(
-					project.BestFitGensets.Select(p => 
+					project.AssessedGensets.Select(p => 
 					                              p.ProjectGensetAssessment.GensetKW)
 					       .Distinct()
 					       .OrderBy(o => o));
 
 			EnginePasseds =
 				new ObservableCollection<bool>(
-					project.BestFitGensets.Select(p =>
+					project.AssessedGensets.Select(p =>
 					                              p.ProjectGensetAssessment.EnginePassed)
 					       .Distinct()
 					       .OrderBy(o => o));
 
 			GeneratorPasseds =
 				new ObservableCollection<bool>(
-					project.BestFitGensets.Select(p =>
+					project.AssessedGensets.Select(p =>
 					                              p.ProjectGensetAssessment.GeneratorPassed)
 					       .Distinct()
 					       .OrderBy(o => o));
 
 			CoolingPasseds =
 				new ObservableCollection<bool>(
-					project.BestFitGensets.Select(p =>
+					project.AssessedGensets.Select(p =>
 					                              p.ProjectGensetAssessment.CoolingPassed)
 					       .Distinct()
 					       .OrderBy(o => o));
 
 			EngineMakes =
 				new ObservableCollection<string>(
-					project.BestFitGensets.Select(p =>
+					project.AssessedGensets.Select(p =>
 					                              p.Engine.EngineMake)
 					       .Distinct()
 					       .OrderBy(o => o));
