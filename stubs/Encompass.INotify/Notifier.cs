@@ -233,7 +233,16 @@ namespace Encompass.INotify
                 var had = values.TryGetValue(name, out old);
                 var current = had && old is T ? (T)old : default(T);
                 if (EqualityComparer<T>.Default.Equals(current, value) && (had || !writeOnFirstSet))
+                {
+                    // An equal but other object is still stored, without a change notice, so that
+                    // reads and what is computed from them see the object given.
+                    if (!(value is ValueType) && !ReferenceEquals(current, value))
+                    {
+                        values[name] = value;
+                        Propagate(new[] { new Affect(name) }, false);
+                    }
                     return false;
+                }
 
                 values[name] = value;
                 Propagate(new[] { new Affect(name) }, true);

@@ -3,6 +3,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using FennoRen;
+using FennoRen.Customers;
 using FennoRen.Sizing;
 using PsspecReports.Views;
 using Telerik.Reporting;
@@ -39,6 +40,16 @@ namespace PsspecReports.Tests
             Assert.Equal(view.RunningkW, Text(report, "RunningkW"));
             Assert.Equal(view.TempRiseDescription, Text(report, "TempRiseDescription"));
             Assert.Equal(view.Sizing, Text(report, "textBox1"));
+        }
+
+        [Fact]
+        public void MainPageShowsTheStoredCustomerPutInOnReopening()
+        {
+            // Reopening a project puts in the stored customer with the same Id (ProjectValidator,
+            // which reads App.AM and so does not run here), here one renamed since.
+            _sized.Project.Customer = new Customer { Id = _sized.Project.Customer.Id, Name = "Acme Water Works" };
+
+            Assert.Equal("Acme Water Works\n", new BestFitProjectMainPageReportView(_sized.Genset("G150"), _sized.Profile).CustomerCompanyName);
         }
 
         [Fact]

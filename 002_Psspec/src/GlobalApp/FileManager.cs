@@ -1165,11 +1165,11 @@ namespace Psspec.GlobalApp
             {
                 if (newObj != null && Accessors[oldObj] != null)
                 {
-                    // Add throws if newObj already has an association. The old entry is removed
-                    // only after the add succeeds, so a failure leaves oldObj still tied to its
-                    // file.
-                    Accessors.Add(newObj, Accessors[oldObj]);
+                    // The old entry is removed first: an edited copy can equal the original (a
+                    // customer compares by Id), and Add throws on a key already there.
+                    var accessor = Accessors[oldObj];
                     RemoveReference(oldObj);
+                    Accessors.Add(newObj, accessor);
                 }
             }
         }

@@ -1302,9 +1302,9 @@ namespace Psspec.SizingApp
                     // on the UI thread.
                     ArtificialWork();
                     Step position = e.Argument as Step;
-                    // The index is taken before the moved step is removed. When the moved step
-                    // sits earlier in the same list, removing it shifts later positions down by
-                    // one.
+                    // This index serves a move into another list. Within the same list it is taken
+                    // again after the moved step is removed, because the removal shifts later
+                    // positions down by one.
                     e.Result = position.StepList.IndexOf(position) + 1;
                 };
                 worker.RunWorkerCompleted += (sender, e) =>
@@ -1318,6 +1318,7 @@ namespace Psspec.SizingApp
                         Dispatcher.BeginInvoke(new Action(() =>
                         {
                             step.Project.Steps.Remove(step);
+                            index = after.StepList.IndexOf(after) + 1;
                             // An index at or past the end appends rather than calling Insert,
                             // which would throw for an index above Count.
                             if (index >= after.StepList.Count)
@@ -1380,7 +1381,8 @@ namespace Psspec.SizingApp
                 {
                     ArtificialWork();
                     Load position = e.Argument as Load;
-                    // The position is measured before the moved load leaves its list.
+                    // Within the same list the position is measured again after the moved load
+                    // leaves it.
                     e.Result = position.LoadList.IndexOf(position) + 1;
                 };
                 worker.RunWorkerCompleted += (sender, e) =>
@@ -1392,6 +1394,7 @@ namespace Psspec.SizingApp
                         Dispatcher.BeginInvoke(new Action(() =>
                         {
                             load.LoadList.Remove(load);
+                            index = after.LoadList.IndexOf(after) + 1;
                             if (index >= after.LoadList.Count)
                             {
                                 after.LoadList.Add(load);
@@ -1450,8 +1453,8 @@ namespace Psspec.SizingApp
                 {
                     ArtificialWork();
                     Step position = e.Argument as Step;
-                    // Taken before removal. A step removed from earlier in the same list shifts
-                    // the target down one place.
+                    // Within the same list it is taken again after the removal, which shifts the
+                    // target down one place when the moved step sits earlier.
                     e.Result = position.StepList.IndexOf(position);
                 };
                 worker.RunWorkerCompleted += (sender, e) =>
@@ -1463,7 +1466,7 @@ namespace Psspec.SizingApp
                             step.Project.Steps.Remove(step);
                             // No end-of-list check is needed, because an index no larger than
                             // Count is always valid for Insert.
-                            before.StepList.Insert((int)e.Result, step);
+                            before.StepList.Insert(before.StepList.IndexOf(before), step);
                             CurrentSelected = step;
                             EndWork();
                         }));
@@ -1516,7 +1519,7 @@ namespace Psspec.SizingApp
                             // The load leaves its step's Loads. In this branch that is the same
                             // list the insert uses.
                             load.Step.Loads.Remove(load);
-                            before.LoadList.Insert((int)e.Result, load);
+                            before.LoadList.Insert(before.LoadList.IndexOf(before), load);
                             CurrentSelected = load;
                             EndWork();
                         }));

@@ -160,6 +160,12 @@ namespace Psspec.Windows
 					((Project)EditorWindowDataContext).OverrideDefaultStaticPressure = defaults.OverrideDefaultStaticPressure;
 					((Project)EditorWindowDataContext).StaticPressure = defaults.StaticPressure;
 				}
+				// A temperature rise or exhaust group still missing starts as "Any", as in an edit.
+				if (((Project)EditorWindowDataContext).TempRise == null)
+					((Project)EditorWindowDataContext).TempRise = new TempRise { TempRiseCode = TempRiseCode.X, Description = "Any" };
+				if (((Project)EditorWindowDataContext).ExhaustCertificationGroup == null)
+					((Project)EditorWindowDataContext).ExhaustCertificationGroup = new EngineExhaustCertificationGroup
+					{ EngineExhaustCertificationGroupId = AnyExhaustCertificationGroupId, Description = "Any" };
 				SetFrequencies();
 			}
 			else

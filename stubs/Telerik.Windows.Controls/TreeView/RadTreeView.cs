@@ -1,5 +1,6 @@
 // Stand-in for Telerik UI for WPF, written from the program's use of it: the tree view with several
-// selected items, its SelectionChanged, and drag-and-drop of its items between and within trees.
+// selected items, a bindable SelectedItem, its SelectionChanged, and drag-and-drop of its items
+// between and within trees.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -22,6 +23,8 @@ namespace Telerik.Windows.Controls
     /// DragDropManager events: DragInitialize, GiveFeedback and DragDropCompleted on the source tree,
     /// DragOver and Drop on the target tree, with a TreeViewDragDropOptions payload that tells the target
     /// item, the position at it and the drop action. The tree itself moves nothing: the handlers do.
+    /// SelectedItem can be set and bound: setting it selects the item's row when the row is shown,
+    /// and clears the tree's selection when the item is not in the tree.
     /// </summary>
     public class RadTreeView : System.Windows.Controls.TreeView
     {
@@ -31,12 +34,17 @@ namespace Telerik.Windows.Controls
         public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register(
             "SelectionMode", typeof(SelectionMode), typeof(RadTreeView), new PropertyMetadata(SelectionMode.Single));
 
+        public static new readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(
+            "SelectedItem", typeof(object), typeof(RadTreeView),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSelectedItemPropertyChanged));
+
         public static readonly RoutedEvent SelectionChangedEvent = Selector.SelectionChangedEvent.AddOwner(typeof(RadTreeView));
 
         private static readonly Brush MultiSelectedBrush = SystemColors.InactiveSelectionHighlightBrush;
 
         private RadTreeViewItem pressedItem;
         private Point pressedAt;
+        private bool showingSelectedItem;
 
         public RadTreeView()
         {
@@ -63,12 +71,32 @@ namespace Telerik.Windows.Controls
 
         public ObservableCollection<object> SelectedItems { get; }
 
-        /// <summary>Expands the item's ancestors as far as needed and scrolls the item's row into view.</summary>
+        public new object SelectedItem
+        {
+            get { return this.GetValue(SelectedItemProperty); }
+            set { this.SetValue(SelectedItemProperty, value); }
+        }
+
+        /// <summary>
+        /// Expands the item's ancestors as far as needed and scrolls the item's row into view. Rows
+        /// opened and closed by the search raise no Expanded or Collapsed.
+        /// </summary>
         public void BringItemIntoView(object item)
         {
-            var container = FindContainer(this, item);
-            container?.BringIntoView();
+            this.IsSearching = true;
+            try
+            {
+                var container = FindContainer(this, item);
+                container?.BringIntoView();
+            }
+            finally
+            {
+                this.IsSearching = false;
+            }
         }
+
+        /// <summary>True while BringItemIntoView looks for an item.</summary>
+        internal bool IsSearching { get; private set; }
 
         internal static RadTreeViewItem ItemAt(DependencyObject element)
         {
@@ -115,6 +143,11 @@ namespace Telerik.Windows.Controls
         {
             base.OnSelectedItemChanged(e);
             var item = e.NewValue;
+            if (!this.showingSelectedItem)
+            {
+                this.SetCurrentValue(SelectedItemProperty, item);
+            }
+
             var removed = new List<object>();
             var added = new List<object>();
             bool adding = this.SelectionMode != SelectionMode.Single && (Keyboard.Modifiers & ModifierKeys.Control) != 0;
@@ -220,6 +253,35 @@ namespace Telerik.Windows.Controls
             }
         }
 
+        /// <summary>Shows a SelectedItem set from outside: its row is selected, or, when no row shows it, none.</summary>
+        private static void OnSelectedItemPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var tree = (RadTreeView)d;
+            if (Equals(e.NewValue, ((System.Windows.Controls.TreeView)tree).SelectedItem))
+            {
+                return;
+            }
+
+            tree.showingSelectedItem = true;
+            try
+            {
+                tree.UpdateLayout();
+                var container = e.NewValue == null ? null : Containers(tree).FirstOrDefault(row => Equals(row.Item, e.NewValue));
+                if (container != null)
+                {
+                    container.IsSelected = true;
+                }
+                else
+                {
+                    Containers(tree).FirstOrDefault(row => row.IsSelected)?.SetCurrentValue(TreeViewItem.IsSelectedProperty, false);
+                }
+            }
+            finally
+            {
+                tree.showingSelectedItem = false;
+            }
+        }
+
         private static void OnIsDragDropEnabledChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ((RadTreeView)d).AllowDrop = (bool)e.NewValue;
@@ -260,15 +322,16 @@ namespace Telerik.Windows.Controls
                     return container;
                 }
 
+                // Set as current values, so that a binding of IsExpanded stays in place.
                 bool wasExpanded = container.IsExpanded;
-                container.IsExpanded = true;
+                container.SetCurrentValue(TreeViewItem.IsExpandedProperty, true);
                 var found = FindContainer(container, item);
                 if (found != null)
                 {
                     return found;
                 }
 
-                container.IsExpanded = wasExpanded;
+                container.SetCurrentValue(TreeViewItem.IsExpandedProperty, wasExpanded);
             }
 
             return null;
@@ -400,13 +463,19 @@ namespace Telerik.Windows.Controls
         protected override void OnExpanded(RoutedEventArgs e)
         {
             base.OnExpanded(e);
-            this.RaiseEvent(new RadRoutedEventArgs(ExpandedEvent, this));
+            if (this.ParentOfType<RadTreeView>()?.IsSearching != true)
+            {
+                this.RaiseEvent(new RadRoutedEventArgs(ExpandedEvent, this));
+            }
         }
 
         protected override void OnCollapsed(RoutedEventArgs e)
         {
             base.OnCollapsed(e);
-            this.RaiseEvent(new RadRoutedEventArgs(CollapsedEvent, this));
+            if (this.ParentOfType<RadTreeView>()?.IsSearching != true)
+            {
+                this.RaiseEvent(new RadRoutedEventArgs(CollapsedEvent, this));
+            }
         }
 
         protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
