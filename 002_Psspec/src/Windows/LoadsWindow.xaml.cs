@@ -179,15 +179,15 @@ namespace Psspec.Windows
         {
             get
             {
-                // The three-phase tiles are shown only when the step's project has a voltage whose
-                // Phase equals 1. Without a step, a project or a voltage, they are hidden.
+                // The three-phase tiles are hidden only when the step's project has a single-phase
+                // voltage (Phase 1). Without a step, a project or a voltage, they are shown.
                 if (this.Project == null || this.Project.Voltage == null || this.Project.Voltage.Phase != 1)
                 {
-                    return Visibility.Hidden;
+                    return Visibility.Visible;
                 }
                 else
                 {
-                    return Visibility.Visible;
+                    return Visibility.Hidden;
                 }
             }
         }

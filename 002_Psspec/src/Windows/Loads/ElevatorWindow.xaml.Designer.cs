@@ -308,6 +308,17 @@ namespace Psspec.Windows.Loads {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to LRA Entry:.
+        /// </summary>
+        internal static string LraEntry_Label
+        {
+            get
+            {
+                return ResourceManager.GetString("LraEntry_Label", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Code:.
         /// </summary>
         internal static string MotorCode_Label

@@ -178,6 +178,12 @@ internal class SinglePhaseAirConditionerWindow_xaml {
         }
     }
     
+    internal static string LraEntry_Label {
+        get {
+            return ResourceManager.GetString("LraEntry_Label", resourceCulture);
+        }
+    }
+    
     internal static string MotorCode_Label {
         get {
             return ResourceManager.GetString("MotorCode_Label", resourceCulture);

@@ -157,6 +157,12 @@ namespace Psspec.Windows.Loads {
             }
         }
         
+        internal static string LraEntry_Label {
+            get {
+                return ResourceManager.GetString("LraEntry_Label", resourceCulture);
+            }
+        }
+        
         internal static string MotorCode_Label {
             get {
                 return ResourceManager.GetString("MotorCode_Label", resourceCulture);

@@ -250,6 +250,15 @@ namespace Psspec.Windows.Loads {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Locked Rotor Amperes Entry.
+        /// </summary>
+        internal static string LraEntry_Label {
+            get {
+                return ResourceManager.GetString("LraEntry_Label", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Motor Code.
         /// </summary>
         internal static string MotorCode_Label {

@@ -76,9 +76,9 @@ namespace Psspec.Windows.Loads
                 return;
             }
 
-            // Only the bindings listed below are pushed and validated by Validate; every binding
-            // here uses an explicit update trigger, so a control left off this list never writes
-            // to the load.
+            // Only the bindings listed below are validated by Validate, which then pushes those
+            // still holding an edit. The size boxes write when they lose focus and the choices at
+            // once, so their look-ups show before Accept.
             Validations.Clear(); // from EditorWindow, will be updated via Validate method
             Validations.Add(GetBindingExpression(LoadNameComboBox, ComboBox.TextProperty));
             Validations.Add(GetBindingExpression(QuantityTextBox, TextBox.TextProperty));

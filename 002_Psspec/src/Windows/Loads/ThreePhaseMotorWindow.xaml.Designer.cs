@@ -72,6 +72,8 @@ namespace Psspec.Windows.Loads
 
         internal static string Lra_Label => ResourceManager.GetString("Lra_Label", resourceCulture);
 
+        internal static string LraEntry_Label => ResourceManager.GetString("LraEntry_Label", resourceCulture);
+
         internal static string MotorCode_Label => ResourceManager.GetString("MotorCode_Label", resourceCulture);
 
         internal static string Name_Label => ResourceManager.GetString("Name_Label", resourceCulture);
