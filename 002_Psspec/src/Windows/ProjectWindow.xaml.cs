@@ -373,9 +373,9 @@ namespace Psspec.Windows
 				Project projectDataContext = (Project)EditorWindowDataContext;
 				// The "Any" sentinels go back to their stored forms, null and 0, before the
 				// comparison.
-				if (projectDataContext.TempRise.TempRiseCode == TempRiseCode.X)
+				if (projectDataContext.TempRise?.TempRiseCode == TempRiseCode.X)
 					projectDataContext.TempRise = null;
-				if (projectDataContext.ExhaustCertificationGroup.EngineExhaustCertificationGroupId == AnyExhaustCertificationGroupId)
+				if (projectDataContext.ExhaustCertificationGroup?.EngineExhaustCertificationGroupId == AnyExhaustCertificationGroupId)
 					projectDataContext.ExhaustCertificationGroup.EngineExhaustCertificationGroupId = 0;
 				// With no change, the dialog closes as cancelled and leaves Result null. Notes are
 				// compared by count first and then one by one. Intermittent counts are compared
