@@ -57,7 +57,7 @@ namespace Encompass.INotify
         [ThreadStatic] private static int depth;
         [ThreadStatic] private static Queue<Action> pending;
         [ThreadStatic] private static int noCache;
-        [ThreadStatic] private static HashSet<WaveKey> wave;
+        [ThreadStatic] private static Dictionary<object, HashSet<string>> wave;
 
         private static readonly Dictionary<Type, Template> templates = new Dictionary<Type, Template>();
 
@@ -449,10 +449,13 @@ namespace Encompass.INotify
                 var queue = new Queue<string>();
                 foreach (var seed in seeds)
                     queue.Enqueue(seed.Name);
+                HashSet<string> visited;
+                if (!wave.TryGetValue(this, out visited))
+                    wave[this] = visited = new HashSet<string>(StringComparer.Ordinal);
                 while (queue.Count > 0)
                 {
                     var name = queue.Dequeue();
-                    if (!wave.Add(new WaveKey(this, name)))
+                    if (!visited.Add(name))
                         continue;
                     order.Add(name);
                     List<NotificationMap> list;
@@ -508,7 +511,7 @@ namespace Encompass.INotify
         {
             var outer = wave == null;
             if (outer)
-                wave = new HashSet<WaveKey>();
+                wave = new Dictionary<object, HashSet<string>>(ReferenceComparer.Instance);
             try
             {
                 action();
@@ -751,33 +754,6 @@ namespace Encompass.INotify
             var type = target.GetType();
             return !type.IsDefined(typeof(CompilerGeneratedAttribute), false)
                    || type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Length > 0;
-        }
-
-        private struct WaveKey : IEquatable<WaveKey>
-        {
-            private readonly Notifier owner;
-            private readonly string name;
-
-            public WaveKey(Notifier owner, string name)
-            {
-                this.owner = owner;
-                this.name = name;
-            }
-
-            public bool Equals(WaveKey other)
-            {
-                return ReferenceEquals(owner, other.owner) && string.Equals(name, other.name, StringComparison.Ordinal);
-            }
-
-            public override bool Equals(object obj)
-            {
-                return obj is WaveKey && Equals((WaveKey)obj);
-            }
-
-            public override int GetHashCode()
-            {
-                return RuntimeHelpers.GetHashCode(owner) * 31 + StringComparer.Ordinal.GetHashCode(name);
-            }
         }
 
         #endregion

@@ -1,7 +1,7 @@
 // Stand-in for Infralution.Localization.Wpf, written from the program's use of it: {Resx Key} reads the
-// key from the .resx that ResxName, or the inherited ResxExtension.DefaultResxName, names in the view's
-// assembly, in CultureManager.UICulture; {UICulture} gives that culture as the element's Language.
-// Both update their targets when CultureManager.UICulture changes.
+// key from the .resx that the inherited ResxExtension.DefaultResxName names in the view's assembly, in
+// CultureManager.UICulture; {UICulture} gives that culture as the element's Language. Both update
+// their targets when CultureManager.UICulture changes.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,9 +23,6 @@ namespace Infralution.Localization.Wpf
     {
         private static CultureInfo uiCulture;
 
-        /// <summary>Raised after UICulture has changed and the markup extensions have updated their targets.</summary>
-        public static event EventHandler UICultureChanged;
-
         /// <summary>The culture the views' resources are read in; setting it also sets the thread's UI culture.</summary>
         public static CultureInfo UICulture
         {
@@ -44,7 +41,6 @@ namespace Infralution.Localization.Wpf
                 uiCulture = value;
                 Thread.CurrentThread.CurrentUICulture = value;
                 CultureTargets.UpdateAll();
-                UICultureChanged?.Invoke(null, EventArgs.Empty);
             }
         }
     }
@@ -149,9 +145,6 @@ namespace Infralution.Localization.Wpf
 
         public string Key { get; set; }
 
-        /// <summary>The resource (base name of the .resx) to read; when unset, the DefaultResxName the target inherits.</summary>
-        public string ResxName { get; set; }
-
         public static string GetDefaultResxName(DependencyObject element)
         {
             return (string)element.GetValue(DefaultResxNameProperty);
@@ -172,8 +165,7 @@ namespace Infralution.Localization.Wpf
                 this.rootResxName = (rootProvider.RootObject as DependencyObject)?.GetValue(DefaultResxNameProperty) as string;
             }
 
-            string resxName = this.ResxName
-                ?? (targetObject as DependencyObject)?.GetValue(DefaultResxNameProperty) as string
+            string resxName = (targetObject as DependencyObject)?.GetValue(DefaultResxNameProperty) as string
                 ?? this.rootResxName;
             var assembly = this.assembly ?? Application.ResourceAssembly ?? Assembly.GetEntryAssembly();
             object value = null;

@@ -99,22 +99,7 @@ namespace Telerik.OpenAccess.RT
         {
             public RegistryFieldInfo(FieldInfo field, bool isKey, bool isDefaultFetchGroup, bool isTransient, string name)
             {
-                Field = field;
-                IsKey = isKey;
-                IsDefaultFetchGroup = isDefaultFetchGroup;
-                IsTransient = isTransient;
-                Name = name;
             }
-
-            public FieldInfo Field { get; private set; }
-
-            public bool IsKey { get; private set; }
-
-            public bool IsDefaultFetchGroup { get; private set; }
-
-            public bool IsTransient { get; private set; }
-
-            public string Name { get; private set; }
         }
     }
 }

@@ -118,16 +118,6 @@ namespace Telerik.Windows.Controls
             remove { this.RemoveHandler(ClickEvent, value); }
         }
 
-        public static void AddClickHandler(DependencyObject element, EventHandler<RadRoutedEventArgs> handler)
-        {
-            ((UIElement)element).AddHandler(ClickEvent, handler);
-        }
-
-        public static void RemoveClickHandler(DependencyObject element, EventHandler<RadRoutedEventArgs> handler)
-        {
-            ((UIElement)element).RemoveHandler(ClickEvent, handler);
-        }
-
         protected override void OnClick()
         {
             base.OnClick();

@@ -253,7 +253,7 @@ public BestFitControl()
         {
             // Passing sets first, then smallest model kW, engine displacement, generator kW and
             // ambient rating ascending, so the smallest passing set lands at index 0. Temp rise is
-            // compared only when the project has none or it is FXParticipating, and then higher
+            // compared only when the project has none or its code is X, and then higher
             // ValueOrder comes first.
             resultsSort = (a, b) =>
             {

@@ -71,7 +71,7 @@ namespace Psspec.Controls
 				}
 
 				// Removal goes through PM for the project picked in the combo box, and the tab
-				// list follows from that project's ReportBooks binding.
+				// list follows from that project's BestFitReports binding.
 				App.PM.Remove(element.DataContext as FennoRen.ReportBook, (Project)this.ProjectsComboBox.SelectedItem);
 			}
 			e.Handled = true;

@@ -369,15 +369,10 @@ namespace Psspec.GlobalApp
             }
             set
             {
-                if (value == null)
-                {
-                    throw new ArgumentNullException("value");
-                }
                 SetValue(ref _UserPreferences, value, "UserPreferences", true);
                 SaveUserPreferences();
-                // The dialogs and the specification downloads follow the new folders.
+                // The dialogs follow the new folders.
                 FileManager.Instance.UpdateDialogProperties();
-                SpecApp.SpecificationManager.Instance.DownloadPath = value.SpecificationsPath;
             }
         }
 
@@ -392,10 +387,6 @@ namespace Psspec.GlobalApp
             }
             set
             {
-                if (value == null)
-                {
-                    throw new ArgumentNullException("value");
-                }
                 SetValue(ref _UserProfile, value, "UserProfile", true);
                 SaveUserProfile();
             }
@@ -514,7 +505,7 @@ namespace Psspec.GlobalApp
         /// </summary>
         public void CustomersAdd(List<Customer> customers)
         {
-            foreach (var customer in customers.Where(c => c != null))
+            foreach (var customer in customers)
             {
                 var index = Customers.IndexOf(customer);
                 if (index >= 0)
@@ -527,7 +518,7 @@ namespace Psspec.GlobalApp
                 }
             }
             SaveCustomers();
-            CurrentSelected = customers.LastOrDefault(c => c != null);
+            CurrentSelected = customers.LastOrDefault();
         }
 
         /// <summary>

@@ -123,7 +123,7 @@ namespace Psspec.GlobalApp
                 // touching the preferences. It is empty when all four Show flags are false.
                 List<EntityStatus> statuses = new List<EntityStatus>();
         
-                // Statuses are added in this fixed order: Available, Custom, Pending, Unsupported.
+                // Statuses are added in this fixed order: Active, Custom, Future, Deactivated.
                 // Each flag adds at most one entry, so the list never holds duplicates.
                 if (ShowActiveGenApps) { statuses.Add(EntityStatus.Active); }
                 if (ShowCustomGenApps) { statuses.Add(EntityStatus.Custom); }

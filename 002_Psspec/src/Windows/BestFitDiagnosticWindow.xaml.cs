@@ -444,8 +444,8 @@ namespace Psspec.Windows
 
                         radGridView.Columns[0].IsVisible = true;
                         var tempRise = App.PM.CurrentSelectedProject.TempRise;
-                        // Temp Rise is shown only when the project has no temp rise or uses the
-                        // split temp rise code, so export and restore must apply the same test.
+                        // Temp Rise is shown only when the project has no temp rise or its code is
+                        // X, so export and restore must apply the same test.
                         if (tempRise == null || tempRise.TempRiseCode == TempRiseCode.X)
                         {
                             radGridView.Columns[3].IsVisible = true;

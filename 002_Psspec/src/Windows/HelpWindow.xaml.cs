@@ -80,7 +80,6 @@ namespace Psspec.Windows
             InitializeComponent();
 
             Owner = ((DependencyObject)null).GetWindow();
-            Topic = topic;
 
             var page = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, HELP_DIRECTORY, topic + HELP_PAGE_EXTENSION);
             if (File.Exists(page))
@@ -98,15 +97,6 @@ namespace Psspec.Windows
         }
 
         #endregion Constructors
-
-        #region Properties
-
-        /// <summary>
-        /// The topic shown.
-        /// </summary>
-        public string Topic { get; private set; }
-
-        #endregion Properties
 
         #region Event Handlers
 

@@ -29,26 +29,9 @@ namespace Telerik.Windows.Controls.ChartView
     {
     }
 
-    /// <summary>A line series; the series descriptor's style sets its Stroke and StrokeThickness.</summary>
+    /// <summary>A line series: the type the series descriptor's style targets.</summary>
     public class LineSeries : FrameworkElement
     {
-        public static readonly DependencyProperty StrokeProperty = DependencyProperty.Register(
-            "Stroke", typeof(Brush), typeof(LineSeries), new PropertyMetadata(null));
-
-        public static readonly DependencyProperty StrokeThicknessProperty = DependencyProperty.Register(
-            "StrokeThickness", typeof(double), typeof(LineSeries), new PropertyMetadata(2.0));
-
-        public Brush Stroke
-        {
-            get { return (Brush)this.GetValue(StrokeProperty); }
-            set { this.SetValue(StrokeProperty, value); }
-        }
-
-        public double StrokeThickness
-        {
-            get { return (double)this.GetValue(StrokeThicknessProperty); }
-            set { this.SetValue(StrokeThicknessProperty, value); }
-        }
     }
 
     public abstract class ChartSeriesDescriptor
@@ -178,7 +161,7 @@ namespace Telerik.Windows.Controls.ChartView
 
             for (int s = 0; s < series.Count; s++)
             {
-                var pen = new Pen(series[s].Style.Stroke ?? Palette[s % Palette.Length], series[s].Style.StrokeThickness);
+                var pen = new Pen(Palette[s % Palette.Length], 2.0);
                 Point? last = null;
                 foreach (var point in series[s].Points)
                 {
@@ -245,13 +228,12 @@ namespace Telerik.Windows.Controls.ChartView
             {
                 foreach (var descriptor in provider.SeriesDescriptors.OfType<CategoricalSeriesDescriptor>())
                 {
-                    var style = new LineSeries { Style = descriptor.Style };
                     var points = (Read(item, descriptor.ItemsSourcePath) as IEnumerable ?? new object[0]).Cast<object>()
                         .Select(point => new KeyValuePair<object, double>(
                             Read(point, descriptor.CategoryPath),
                             Convert.ToDouble(Read(point, descriptor.ValuePath) ?? 0.0, CultureInfo.InvariantCulture)))
                         .ToList();
-                    lines.Add(new Line { Style = style, Points = points });
+                    lines.Add(new Line { Points = points });
                 }
             }
 
@@ -260,8 +242,6 @@ namespace Telerik.Windows.Controls.ChartView
 
         private sealed class Line
         {
-            public LineSeries Style { get; set; }
-
             public List<KeyValuePair<object, double>> Points { get; set; }
         }
     }

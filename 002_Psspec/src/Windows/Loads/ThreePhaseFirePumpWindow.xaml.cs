@@ -329,8 +329,7 @@ namespace Psspec.Windows.Loads
 
             switch (standard)
             {
-                // None leaves both buttons unchecked, so Save will report the missing standard;
-                // Unselected falls back to NEMA.
+                // UNDEFINED leaves both buttons unchecked, so Save will report the missing standard.
                 case MotorStandard.UNDEFINED: break;
                 case MotorStandard.IEC: IECRadioButton.IsChecked = true; break;
                 case MotorStandard.NEMA:

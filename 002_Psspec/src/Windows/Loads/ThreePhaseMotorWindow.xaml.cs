@@ -126,8 +126,8 @@ namespace Psspec.Windows.Loads
             Validations.Add(GetBindingExpression(LoadFactorTextBox, TextBox.TextProperty));
             Validations.Add(GetBindingExpression(ThidTextBox, TextBox.TextProperty));
 
-            // Solid-state and rectifier starting do not use the locked-rotor entry, so neither the
-            // sKVA nor the LRA field is validated for them.
+            // Solid-state and variable-frequency-drive starting do not use the locked-rotor entry,
+            // so neither the sKVA nor the LRA field is validated for them.
             if (load.MotorStartingMethod != ThreePhaseMotorStartingMethod.SolidStateStarter && 
                 load.MotorStartingMethod != ThreePhaseMotorStartingMethod.VariableFrequencyDrive)
             {
