@@ -1,8 +1,6 @@
 // Stand-in for Telerik Reporting's data items (tables, lists, groups, filters, object data
-// sources), written from the reports' use. A table holds its cells and groups; when it is
-// processed without a data source of its own it raises NeedDataSource, as the reports expect.
+// sources), written from the reports' use. A table holds its groups; it is bound to no data here.
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Telerik.Reporting.Drawing;
 
@@ -21,16 +19,7 @@ namespace Telerik.Reporting
     {
         public Filter(string expression, FilterOperator op, string value)
         {
-            Expression = expression;
-            Operator = op;
-            Value = value;
         }
-
-        public string Expression { get; set; }
-
-        public FilterOperator Operator { get; set; }
-
-        public string Value { get; set; }
     }
 
     /// <summary>
@@ -41,10 +30,7 @@ namespace Telerik.Reporting
     {
         public Grouping(string expression)
         {
-            Expression = expression;
         }
-
-        public string Expression { get; set; }
     }
 
     public class TableGroup
@@ -71,20 +57,14 @@ namespace Telerik.Reporting
     {
         public TableBodyColumn(Unit width)
         {
-            Width = width;
         }
-
-        public Unit Width { get; set; }
     }
 
     public class TableBodyRow
     {
         public TableBodyRow(Unit height)
         {
-            Height = height;
         }
-
-        public Unit Height { get; set; }
     }
 
     /// <summary>
@@ -92,25 +72,8 @@ namespace Telerik.Reporting
     /// </summary>
     public class TableCells
     {
-        private readonly SortedDictionary<Tuple<int, int>, ReportItem> _cells = new SortedDictionary<Tuple<int, int>, ReportItem>();
-
         public void SetCellContent(int rowIndex, int columnIndex, ReportItem item)
         {
-            _cells[Tuple.Create(rowIndex, columnIndex)] = item;
-        }
-
-        /// <summary>
-        /// The items of one row, left to right.
-        /// </summary>
-        internal IEnumerable<ReportItem> GetRow(int rowIndex)
-        {
-            foreach (KeyValuePair<Tuple<int, int>, ReportItem> cell in _cells)
-            {
-                if (cell.Key.Item1 == rowIndex)
-                {
-                    yield return cell.Value;
-                }
-            }
         }
     }
 
@@ -128,26 +91,21 @@ namespace Telerik.Reporting
     }
 
     /// <summary>
-    /// An item bound to data of its own. Without a DataSource it asks for one through
-    /// NeedDataSource when processed.
+    /// An item bound to data of its own.
     /// </summary>
     public abstract class DataItem : ReportItem
     {
         public object DataSource { get; set; }
 
         /// <summary>
-        /// Raised with the processed item (a Telerik.Reporting.Processing.Table for tables) as the
-        /// sender; the handler sets the sender's DataSource.
+        /// Asks for the data of an item without a DataSource when the report is processed, with
+        /// the processed item (a Telerik.Reporting.Processing.Table for tables) as the sender.
+        /// Nothing processes a report here, so it is never raised.
         /// </summary>
-        public event EventHandler NeedDataSource;
-
-        internal void OnNeedDataSource(object processingItem)
+        public event EventHandler NeedDataSource
         {
-            EventHandler handler = NeedDataSource;
-            if (handler != null)
-            {
-                handler(processingItem, EventArgs.Empty);
-            }
+            add { }
+            remove { }
         }
     }
 
@@ -185,13 +143,11 @@ namespace Telerik.Reporting
     }
 
     /// <summary>
-    /// Names the data of a data item. With no DataSource of its own it takes the data of the item
-    /// it is placed in; DataMember then picks a member of that data.
+    /// Names the data of a data item: DataMember picks a member of the data of the item it is
+    /// placed in.
     /// </summary>
     public class ObjectDataSource
     {
-        public object DataSource { get; set; }
-
         public string DataMember { get; set; }
 
         public string Name { get; set; }

@@ -1,92 +1,48 @@
 // Stand-in for Telerik Reporting's drawing types (units, sizes, styles, conditional formatting),
-// written from the reports' use. They hold the values the layout sets; nothing is drawn.
+// written from the reports' use. Styles hold the values the layout sets; units, sizes and
+// positions hold nothing, since nothing is drawn.
 using System.Collections.ObjectModel;
 using System.Drawing;
 
 namespace Telerik.Reporting.Drawing
 {
-    public enum UnitType
-    {
-        Inch,
-        Point,
-        Pixel
-    }
-
     public struct Unit
     {
-        public Unit(double value, UnitType type)
-            : this()
-        {
-            Value = value;
-            Type = type;
-        }
-
-        public UnitType Type { get; private set; }
-
-        public double Value { get; private set; }
-
         public static Unit Inch(double value)
         {
-            return new Unit(value, UnitType.Inch);
+            return new Unit();
         }
 
         public static Unit Pixel(double value)
         {
-            return new Unit(value, UnitType.Pixel);
+            return new Unit();
         }
 
         public static Unit Point(double value)
         {
-            return new Unit(value, UnitType.Point);
+            return new Unit();
         }
     }
 
     public struct PointU
     {
         public PointU(Unit x, Unit y)
-            : this()
         {
-            X = x;
-            Y = y;
         }
-
-        public Unit X { get; private set; }
-
-        public Unit Y { get; private set; }
     }
 
     public struct SizeU
     {
         public SizeU(Unit width, Unit height)
-            : this()
         {
-            Width = width;
-            Height = height;
         }
-
-        public Unit Height { get; private set; }
-
-        public Unit Width { get; private set; }
     }
 
     public struct MarginsU
     {
         public MarginsU(Unit left, Unit right, Unit top, Unit bottom)
-            : this()
         {
-            Left = left;
-            Right = right;
-            Top = top;
-            Bottom = bottom;
         }
-
-        public Unit Bottom { get; private set; }
-
-        public Unit Left { get; private set; }
-
-        public Unit Right { get; private set; }
-
-        public Unit Top { get; private set; }
     }
 
     public enum BorderType

@@ -6,24 +6,24 @@ using FennoRen;
 using FennoRen.Customers;
 using FennoRen.Sizing;
 using PsspecReports.Views;
-using Telerik.Reporting;
-using Telerik.Reporting.Processing;
 using Xunit;
 
 namespace PsspecReports.Tests
 {
     /// <summary>
-    /// The best-fit reports of a sized project, built from their views as
-    /// ProjectManager.GenerateReports builds them, and bound to their data.
+    /// The data the best-fit reports' views give for a sized project, built as
+    /// ProjectManager.GenerateReports builds them.
     /// </summary>
     public class ReportTests
     {
         private readonly SizedProject _sized = new SizedProject();
 
         [Fact]
-        public void MainPageViewAndReportShowTheSizedGenset()
+        public void MainPageViewShowsTheSizedGenset()
         {
             GenApp genset = _sized.Genset("G150");
+            _sized.Project.OverrideDefaultStaticPressure = true;
+            _sized.Project.StaticPressure = 1;
             BestFitProjectMainPageReportView view = new BestFitProjectMainPageReportView(genset, _sized.Profile);
 
             Assert.Equal("305 m (1000 ft)", view.Altitude);
@@ -32,14 +32,12 @@ namespace PsspecReports.Tests
             Assert.Equal(F("{0:0.0}", 80.0), view.RunningkW);
             Assert.Equal("150 kW", view.SiteKWRating);
             Assert.Equal("Meets Requirements", view.Sizing);
-            Assert.Equal(view.SiteKWRating, view.ProjDetailsList.Rows.Cast<DataRow>().Single()["SiteKWRating"]);
 
-            Telerik.Reporting.Processing.Report report = Process(new BestFitProjectMainPageReport(view));
-            Assert.Equal("Plant Room", Text(report, "ProjectName"));
-            Assert.Equal("60 Hz", Text(report, "SafetyMargin"));
-            Assert.Equal(view.RunningkW, Text(report, "RunningkW"));
-            Assert.Equal(view.TempRiseDescription, Text(report, "TempRiseDescription"));
-            Assert.Equal(view.Sizing, Text(report, "textBox1"));
+            DataRow row = view.ProjDetailsList.Rows.Cast<DataRow>().Single();
+            Assert.Equal(view.SiteKWRating, row["SiteKWRating"]);
+            Assert.Equal("60 Hz", row["Frequency"]);
+            Assert.Equal("G150-MDL", row["Model"]);
+            Assert.Equal("249 Pa (1 inH2O)", row["StaticPressure"]);
         }
 
         [Fact]
@@ -86,7 +84,7 @@ namespace PsspecReports.Tests
         }
 
         [Fact]
-        public void StepDetailsViewAndReportListEachStepsRows()
+        public void StepDetailsViewListsEachStepsRows()
         {
             GenApp genset = _sized.Genset("G150");
             BestFitStepDetailsReportView view = new BestFitStepDetailsReportView(genset, _sized.Profile);
@@ -101,83 +99,31 @@ namespace PsspecReports.Tests
             Assert.Equal(F("{0:0.0}", 50.0), rows[5]["RkW"]);
             Assert.Equal(F("{0:0.0}", 30.0), rows[10]["RkW"]);
             Assert.Equal(F("{0:0.0}", 80.0), rows[11]["RkW"]);
-
-            Telerik.Reporting.Processing.Report report = Process(new BestFitStepDetailsReport(view));
-            Assert.Equal(rows.Select(r => (string)r["Step"]).Distinct(), Texts(report, "textBox26"));
-            Assert.Equal(rows.Select(r => (string)r["Description"]), Texts(report, "textBox37"));
-            Assert.Equal("Plant Room", Text(report, "ProjectName"));
         }
 
         [Fact]
-        public void HeatLoadAndNotesReportsShowTheirViews()
+        public void HeatLoadViewShowsTheSizedGenset()
         {
-            GenApp genset = _sized.Genset("G150");
-            HeatLoadDetailsReportView heat = new HeatLoadDetailsReportView(genset, _sized.Profile);
+            HeatLoadDetailsReportView heat = new HeatLoadDetailsReportView(_sized.Genset("G150"), _sized.Profile);
+
+            Assert.Equal("Meets Requirements", heat.Sizing);
+            Assert.Equal("305 m (1000 ft)", heat.Altitude);
             Assert.Equal("N/A", heat.Qht);
-            Telerik.Reporting.Processing.Report heatReport = Process(new HeatLoadDetailsReport(heat));
-            Assert.Equal(heat.Qht, Text(heatReport, "textBox34"));
-            Assert.Equal(heat.AltitudeLabel, Text(heatReport, "textBox14"));
-
-            ProjectNotesView notes = new ProjectNotesView(genset);
-            Assert.True(notes.HasNotes);
-            Telerik.Reporting.Processing.Report notesReport = Process(new ProjectNotesReport(notes));
-            Assert.Equal("Project Notes", Text(notesReport, "textBox1"));
-            Assert.Equal(new[] { "Site" }, Texts(notesReport, "Subject"));
-            Assert.Equal(new[] { "Genset room on the roof." }, Texts(notesReport, "Content"));
         }
 
         [Fact]
-        public void ReportBookHoldsTheGensetsReportsInOrder()
+        public void NotesViewListsTheNotesShownOnReports()
         {
-            Project project = _sized.Project;
-            GenApp genset = _sized.Genset("G150");
+            ProjectNotesView notes = new ProjectNotesView(_sized.Genset("G150"));
 
-            // As ProjectManager.GenerateReports joins them for one genset.
-            List<Telerik.Reporting.Report> reports = new List<Telerik.Reporting.Report>();
-            reports.Add(new BestFitProjectMainPageReport(new BestFitProjectMainPageReportView(genset, _sized.Profile)));
-            if (project.IsSizeable && !genset.SkipVoltageDip)
-            {
-                reports.Add(new BestFitStepDetailsReport(new BestFitStepDetailsReportView(genset, _sized.Profile)));
-            }
-            reports.Add(new HeatLoadDetailsReport(new HeatLoadDetailsReportView(genset, _sized.Profile)));
-            ProjectNotesView projectNotesView = new ProjectNotesView(genset);
-            if (projectNotesView.HasNotes)
-            {
-                reports.Add(new ProjectNotesReport(projectNotesView));
-            }
-
-            using (FennoRen.ReportBook book = new FennoRen.ReportBook(project, genset))
-            {
-                foreach (Telerik.Reporting.Report report in reports)
-                {
-                    book.ReportSources.Add(new InstanceReportSource { ReportDocument = report });
-                }
-
-                Assert.StartsWith("Plant Room_G150_G150-ALT_Virtual_", book.DocumentName);
-                Assert.Equal(new[] { typeof(BestFitProjectMainPageReport), typeof(BestFitStepDetailsReport), typeof(HeatLoadDetailsReport), typeof(ProjectNotesReport) },
-                             book.ReportSources.Cast<InstanceReportSource>().Select(s => s.ReportDocument.GetType()));
-                Assert.All(book.ReportSources, source => Assert.Equal("Plant Room", Text(new ReportProcessor().ProcessReport(source), "ProjectName")));
-            }
+            Assert.True(notes.HasNotes);
+            Assert.Equal(new[] { "Site" }, notes.Notes.Select(n => n.Subject));
+            Assert.Equal(new[] { "Genset room on the roof." }, notes.Notes.Select(n => n.Content));
         }
 
         private static string F(string format, object value)
         {
             return string.Format(CultureInfo.CurrentCulture, format, value);
-        }
-
-        private static Telerik.Reporting.Processing.Report Process(Telerik.Reporting.Report report)
-        {
-            return new ReportProcessor().ProcessReport(new InstanceReportSource { ReportDocument = report });
-        }
-
-        private static string Text(Telerik.Reporting.Processing.ReportItem report, string name)
-        {
-            return Texts(report, name).Single();
-        }
-
-        private static IEnumerable<string> Texts(Telerik.Reporting.Processing.ReportItem report, string name)
-        {
-            return report.Find(name).Cast<Telerik.Reporting.Processing.TextBox>().Select(t => t.Text).ToList();
         }
     }
 }

@@ -80,7 +80,7 @@ namespace PsspecReports.Tests
                 LadCo2 = 10 / generatorKW,
             };
             generator.TempRiseRatings.Add(new TempRiseRating { Value = 105, Rating = generatorKW });
-            DoosanEngine engine = new DoosanEngine { Name = name + "-ENG", KWmNominal = engineKWm, IntakePressureMax = 100, ExhaustPressureMax = 100, HeatRejectionToCoolant = "80", HeatRejectionToCac = "N/A" };
+            DoosanEngine engine = new DoosanEngine { Name = name + "-ENG", Model = name + "-MDL", KWmNominal = engineKWm, IntakePressureMax = 100, ExhaustPressureMax = 100, HeatRejectionToCoolant = "80", HeatRejectionToCac = "N/A" };
             engine.AltitudeDerateCollection.Add(new DerateRule { LowerBound = 3000, UpperBound = 15000, Interval = 1000, Rate = 3 });
             engine.TempDerateCollection.Add(new DerateRule { LowerBound = 104, UpperBound = 140, Interval = 10, Rate = 2 });
             return new GenApp

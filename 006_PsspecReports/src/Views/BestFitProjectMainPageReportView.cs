@@ -215,6 +215,16 @@ namespace PsspecReports.Views
 			var tempRise = ( Project.TempRise != null && Project.TempRise.TempRiseCode != TempRiseCode.X ) ? Project.TempRise.Value : genset.TempRise.Value;
 
 			TempRiseDescription = Trim( string.Format( tempDesc, tempRise ) );
+			// Static pressure is printed only when the project overrides the default; otherwise
+			// the resource null text stands in.
+			if ( Project.OverrideDefaultStaticPressure )
+			{
+				StaticPressure = Trim( string.Format( Trim( BestFitReportViewResources.StaticPressure_Text ), UnitsConversion.InchH2oToPascal( Project.StaticPressure ), Project.StaticPressure ) );
+			}
+			else
+			{
+				StaticPressure = BestFitReportViewResources.NullText;
+			}
 			Voltage = Trim( Project.Voltage.RangeDescription );
 			Frequency = Trim( string.Format( Trim( BestFitReportViewResources.Frequency_Text ), Project.Frequency ) );
 			RatedPF = Trim( string.Format( Trim( BestFitReportViewResources.RatedPF_Text ), Project.Voltage.PowerFactor ) );
@@ -250,6 +260,7 @@ namespace PsspecReports.Views
 			// engine data
 			EngineMake = Trim( Engine.EngineMake );
 			EngineModel = Trim( Engine.Name );
+			Model = Trim( Engine.Model );
 			Aspiration = Trim( Engine.Aspiration );
 			RatedRpm = Trim( string.Format( Trim( BestFitReportViewResources.RatedRPM_Text ), Engine.RatedRpm ) );
 			// Diesel consumption is shown in litres and gallons. The gas fuels are converted from
