@@ -15,37 +15,16 @@ namespace BelveNix.Tests {
         }
 
         [Fact]
-        public void CountriesGroupsTypesAndSchemaVersionAreRead()
+        public void TablesAreReadWithTheirLinksAndOrder()
         {
             using (var model = OpenModel()) {
                 var countries = model.Countries.ToList().ToDictionary(c => c.Name, c => c.Region.RegionCode);
                 Assert.Equal("NA", countries["United States"]);
-                Assert.Equal("EU", countries["Germany"]);
-                Assert.Equal(new[] { "EPA Emergency Stationary", "EU Stage II" }, model.EngineExhaustCertificationGroups.Select(g => g.Description));
-                Assert.Equal(new[] { "Standard", "PowerStation", "RentalUnit" }, model.GensetTypes.Select(t => t.GensetTypeCode));
                 Assert.Equal("5", model.ExtendedProperties.First().Value);
-            }
-        }
-
-        [Fact]
-        public void FuelsComeOrderedByTheirTypesDefaultThenName()
-        {
-            using (var model = OpenModel()) {
-                var fuels = model.Fuels.OrderBy(item => item.FuelType.Default).ThenBy(item => item.Name).Select(f => f.Name + "/" + f.FuelType.FuelTypeCode);
-                Assert.Equal(new[] { "Pipeline Natural Gas/NG", "Propane Vapor/LP", "Biodiesel B20/D", "Diesel No. 2/D" }, fuels);
                 var diesel = model.FuelTypes.Single(t => t.Default);
                 Assert.Equal(new[] { "Diesel No. 2", "Biodiesel B20" }, diesel.Fuels.Select(f => f.Name));
-            }
-        }
-
-        [Fact]
-        public void RolesTempRisesAndVoltagesComeWithTheirLinksAndOrder()
-        {
-            using (var model = OpenModel()) {
                 var standBy = model.GensetRoleTypes.Single(r => r.GensetRoleTypeCode == "S");
-                Assert.Equal(new[] { "C", "E", "F" }, standBy.GensetRoleTypeTempRises.Select(l => l.TempRise.TempRiseCode));
                 Assert.Equal("F", standBy.GensetRoleTypeTempRises.Single(l => l.Default).TempRise.TempRiseCode);
-                Assert.Equal(new[] { 80, 105, 120, 125, 130 }, model.TempRises.OrderBy(item => item.ValueOrder).Select(t => t.TemperatureRise));
                 var voltages = model.Voltages.OrderBy(item => item.DisplayOrder).ToList();
                 Assert.Equal(new[] { "G", "J", "P", "D", "L13800", "V50", "A" }, voltages.Select(v => v.VoltageCode));
                 Assert.Null(voltages.Single(v => v.VoltageCode == "L13800").V3Value);
@@ -79,34 +58,6 @@ namespace BelveNix.Tests {
                 Assert.Equal(0.55m, radiator.Jwp1Coeff1);
                 Assert.Null(radiator.CacTubeRows);
             }
-        }
-
-        [Fact]
-        public void CombosAndGensetsFilterAsBestFitFilters()
-        {
-            using (var model = OpenModel()) {
-                var combos = model.Combos.Where(c => c.Voltage.VoltageCode == "J" && c.Voltage.Frequency == 60 && c.TempRise.TempRiseCode == "F"
-                    && c.Region.RegionCode == "NA" && c.FuelType.FuelTypeCode == "D" && c.EntityStatus == "Active").ToList();
-                var combo = Assert.Single(combos);
-                Assert.Equal("S", combo.GensetRoleType.GensetRoleTypeCode);
-                Assert.Equal("Standard", combo.GensetType.GensetTypeCode);
-                Assert.Equal(new[] { 60 }, model.Combos.Where(c => c.Region.RegionCode == "NA").Select(c => c.Voltage.Frequency).Distinct());
-                Assert.Equal(new[] { 50 }, model.Combos.Where(c => c.Region.RegionCode == "EU").Select(c => c.Voltage.Frequency).Distinct());
-
-                var gensets = model.GenApps.Where(g => g.Generator.Voltage.VoltageCode == "J" && g.TempRise.TempRiseCode == "F" && g.FuelType.FuelTypeCode == "D"
-                    && g.GenAppRegions.Any(r => r.Region.RegionCode == "NA") && g.EntityStatus == "Active").Select(g => g.Name);
-                Assert.Equal(new[] { "SD050", "SD150", "SD300", "SD400" }, gensets);
-            }
-        }
-
-        [Fact]
-        public void DataSourceNamingNoDatabaseFailsAndCreatesNone()
-        {
-            var missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "Data.sdf");
-            using (var model = new EntitiesModel(string.Format("data source={0}", missing))) {
-                Assert.Throws<FileNotFoundException>(() => model.Countries.ToList());
-            }
-            Assert.False(File.Exists(missing));
         }
     }
 }

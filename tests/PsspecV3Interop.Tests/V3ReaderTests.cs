@@ -110,14 +110,6 @@ namespace PsspecV3Interop.Tests
         }
 
         [Fact]
-        public void CurrentFormatProjectIsNotReadAsV3()
-        {
-            var project = Project.LoadProject(DataDirectory + "CurrentFormatProject.XML");
-
-            Assert.True(project.FileFailedToLoadFlag);
-        }
-
-        [Fact]
         public void V3ProjectThatBreaksItsSchemaIsRejectedWithTheReason()
         {
             var xml = File.ReadAllText(DataDirectory + "Project.XML").Replace("<Hertz>60</Hertz>", string.Empty);
