@@ -21,8 +21,8 @@ namespace PsspecXml.Tests {
     }
 
     public class LegacyNoteConverter : IDataConverter<Note, LegacyNote> {
-        public event DataConversionFailedEventHandler DataConversionFailed;
-        public event DataConvertedEventHandler<Note, LegacyNote> DataConverted;
+        public event DataConversionFailedEventHandler DataConversionFailed { add { } remove { } }
+        public event DataConvertedEventHandler<Note, LegacyNote> DataConverted { add { } remove { } }
         public object[] ConstructorArguments => null;
         public Type Type => typeof(LegacyNote);
         public Note Convert(LegacyNote obj) => new Note { Text = obj.Body, Priority = 5 };
