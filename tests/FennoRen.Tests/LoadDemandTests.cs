@@ -42,7 +42,10 @@ namespace FennoRen.Tests
         {
             var project = Host.NewProject();
             var motor = Host.NewLoad<ThreePhaseMotorLoad>(project.Steps[0]);
-            motor.HP = 100;
+            // Typed in the window: the size looks up the table's code (G, 5.95 kVA/HP) and figures.
+            motor.HPBindable = 50;
+            Assert.Equal(NemaMotorCode.G, motor.NemaMotorCode);
+            Assert.Equal(297.5, motor.StartingKva, Precision);
 
             // Across the line: the locked rotor current at the line voltage.
             Assert.Equal(motor.KWm / motor.Efficiency.Value * 100, motor.KW, Precision);
