@@ -238,6 +238,7 @@ public BestFitControl()
     Dispatcher.Invoke(() =>
     {
         quantity = (int)QuantityComboBox.SelectedValue;
+        Quantity = quantity;
         diagnostic = App.PM.IsDiagnosticsEnabled;
         active = App.AM.UserPreferences.ShowActiveGenApps;
         custom = App.AM.UserPreferences.ShowCustomGenApps;

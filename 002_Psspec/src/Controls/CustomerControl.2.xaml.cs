@@ -40,7 +40,7 @@ namespace Psspec.Controls
 		/// <summary>
 		/// Adds a contact to the selected customer; enabled only while a customer is selected.
 		/// </summary>
-		public static readonly RoutedUICommand ContactCommand = new RoutedUICommand();
+		public static readonly RoutedUICommand ContactCommand = new RoutedUICommand(CustomerControl_xaml.AddContactButton_Text, "Contact", typeof(CustomerControl));
 
 		/// <summary>
 		/// Bubbles from this control to tell the host that Close was picked from the menu.

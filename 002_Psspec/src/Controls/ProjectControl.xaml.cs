@@ -695,6 +695,7 @@ namespace Psspec.Controls
         private void Help_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             new HelpWindow(200);
+            e.Handled = true;
         }
 
         private void IntLoads_CanExecute(object sender, CanExecuteRoutedEventArgs e)

@@ -1057,9 +1057,7 @@ namespace Psspec.Windows
                 string gensetRoleTypeCode = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
                 int engineExhaustCertificationGroupId = proj.ExhaustCertificationGroup != null && proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId != AnyExhaustCertificationGroupId ? proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId : 0;
 
-                // This call passes a literal false for UL2200, unlike the other list queries,
-                // which pass the project's UL2200 value.
-                List<FennoRen.EngineExhaustCertificationGroup> results = Data.Provider.GetExhaustCertificationGroups(frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode, gensetRoleTypeCode, engineExhaustCertificationGroupId, false, Active, Custom, Future, Obsolete);
+                List<FennoRen.EngineExhaustCertificationGroup> results = Data.Provider.GetExhaustCertificationGroups(frequency, regionCode, gensetTypeCode, voltageCode, fuelTypeCode, tempRiseCode, gensetRoleTypeCode, engineExhaustCertificationGroupId, proj.UL2200, Active, Custom, Future, Obsolete);
 
                 FennoRen.EngineExhaustCertificationGroup anyExhaustCertificationGroup = new FennoRen.EngineExhaustCertificationGroup();
                 anyExhaustCertificationGroup.Description = "Any";

@@ -254,7 +254,7 @@ namespace Psspec.Windows
             // status is ticked again.
             if (StatusCheckBox.IsChecked == null)
             {
-                StatusTextBlock.Visibility = Visibility.Visible;
+                StatusTextBlock.Visibility = Visibility.Collapsed;
                 StatusCheckBox.IsChecked = true;
             }
 
@@ -272,7 +272,7 @@ namespace Psspec.Windows
                 && !userPreferences.ShowFutureGenApps
                 && !userPreferences.ShowCustomGenApps)
             {
-                StatusTextBlock.Visibility = Visibility.Collapsed;
+                StatusTextBlock.Visibility = Visibility.Visible;
                 StatusCheckBox.IsChecked = null;
             }
         }
