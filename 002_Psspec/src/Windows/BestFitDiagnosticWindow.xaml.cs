@@ -365,11 +365,19 @@ namespace Psspec.Windows
         private void RadExpanderMultipleDarates_OnExpanded(object sender, RadRoutedEventArgs e)
         {
             // Expanding resets the range and increment to their defaults. The text boxes bind
-            // OneWay to plain properties with no change notification, so they may keep showing
-            // earlier text.
+            // OneWay to plain properties with no change notification, so they are filled here by
+            // name, as the pre-heat boxes are.
             this.AmbientStart = _AmbientStart;
             this.AmbientEnd = _AmbientEnd;
             this.TempIncrement = _TempIncrement;
+
+            var expander = sender as RadExpander;
+            if (expander != null)
+            {
+                ((TextBox)expander.FindName("AmbientStartTextBox")).Text = this.AmbientStart.ToString();
+                ((TextBox)expander.FindName("AmbientEndTextBox")).Text = this.AmbientEnd.ToString();
+                ((TextBox)expander.FindName("TempIncrementTextBox")).Text = this.TempIncrement.ToString();
+            }
         }
 
         private void ExportButton_Click(object sender, RoutedEventArgs e)
