@@ -909,7 +909,7 @@ namespace Psspec.Controls
                     project.TempRise = null;
                     Message.Show(this.GetWindow(), ProjectControl_xaml.InvalidProjectTempRise_Message, String.Format(ProjectControl_xaml.InvalidProject_Label, project.Name), MessageBoxButton.OK, MessageBoxImage.Warning);
                 }
-                else if (project.Voltage.Phase == 1)
+                else if (project.IsProjectVoltageInvalid)
                 {
                     Message.Show(this.GetWindow(), ProjectControl_xaml.InvalidProjectVoltage_Message, String.Format(ProjectControl_xaml.InvalidProject_Label, project.Name), MessageBoxButton.OK, MessageBoxImage.Error);
                 }

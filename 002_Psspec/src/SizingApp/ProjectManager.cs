@@ -2143,8 +2143,8 @@ namespace Psspec.SizingApp
                 {
                     ArtificialWork();
                     Load position = e.Argument as Load;
-                    // The index is read on the UI thread, before the moved load is removed from
-                    // the vault.
+                    // The index is read on the UI thread. It serves a load from a step; one moved
+                    // within the vault takes it again once it has left its old slot.
                     Dispatcher.Invoke(new Action(() =>
                     {
                         e.Result = Vault.IndexOf(position) + 1;
@@ -2170,6 +2170,7 @@ namespace Psspec.SizingApp
                         // Vault loads are kept with no LoadList, which marks them as stored
                         // outside any step.
                         load.LoadList = null;
+                        index = Vault.IndexOf(after) + 1;
 
                         // Index past the end appends, since Insert would throw above Count.
                         if (index >= Vault.Count)
@@ -2200,7 +2201,8 @@ namespace Psspec.SizingApp
                     Load position = e.Argument as Load;
                     Dispatcher.Invoke(new Action(() =>
                     {
-                        // The target's own position, taken before the moved load leaves the vault.
+                        // The target's own position; it is taken again once the moved load has left
+                        // the vault.
                         e.Result = Vault.IndexOf(position);
                     }));
                 };
@@ -2220,7 +2222,7 @@ namespace Psspec.SizingApp
                         load.LoadList = null;
 
                         // Always valid for Insert, because the index never exceeds Count.
-                        Vault.Insert((int)e.Result, load);
+                        Vault.Insert(Vault.IndexOf(before), load);
                         _SaveVaultWorker.RunWorkerAsync(Vault);
                         EndWork();
                     }));
