@@ -1304,7 +1304,8 @@ namespace FennoRen.Sizing
         /// </summary>        
         protected void DerateGenerator()
         {
-            GeneratorAltTempDeratedElec = GenApp.Generator.GetKWe(Project.Altitude, Project.AmbientTemperature, Project.TempRise ?? GenApp.TempRise);
+            GeneratorAltTempDeratedElec = GenApp.Generator.GetKWe(Project.Altitude, Project.AmbientTemperature,
+                Project.TempRise != null && Project.TempRise.TempRiseCode != TempRiseCode.X ? Project.TempRise : GenApp.TempRise);
 
             NonLinearKvaProjectGeneratorRatio = NonLinearKvaPerGenset / GenApp.Generator.GeneratorKva;
             // The available rating drops 1.3203 points per unit of (non-linear kVA ratio × project

@@ -1344,6 +1344,8 @@ namespace FennoRen.Sizing
             MapProperty(() => PriorStep, s => s.TotalRunningKvar).Affects(() => TotalRunningKva).Affects(() => TotalStartingKva).Affects(() => TotalRunningKvar);
             // PriorStep->TotalRegenerativeKW affects
             MapProperty(() => PriorStep, s => s.TotalRegenerativeKW).Affects(() => TotalRegenerativeKW);
+            // PriorStep->TotalRegenerativeLoadsRunningKW affects
+            MapProperty(() => PriorStep, s => s.TotalRegenerativeLoadsRunningKW).Affects(() => TotalRegenerativeLoadsRunningKW);
             // PriorStep->TotalVoltageDip affects
             MapProperty(() => PriorStep, s => s.TotalVoltageDip).Affects(() => TotalVoltageDip);
             // Together with the mapping on PriorStep itself, a change in any earlier step's total
