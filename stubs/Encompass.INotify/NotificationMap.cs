@@ -33,6 +33,16 @@ namespace Encompass.INotify
             return Add(new Affect(Names.Of(property), condition));
         }
 
+        /// <summary>This map, or a copy of it without the property when it affects it.</summary>
+        internal NotificationMap Without(string name)
+        {
+            if (!Targets.Exists(affect => affect.Name == name))
+                return this;
+            var copy = new NotificationMap();
+            copy.Targets.AddRange(Targets.FindAll(affect => affect.Name != name));
+            return copy;
+        }
+
         private NotificationMap Add(Affect affect)
         {
             lock (Notifier.Sync)

@@ -316,21 +316,26 @@ namespace Encompass.INotify
             return AddWatch(WatchKind.Item, collection, Names.Of(member), null);
         }
 
-        /// <summary>Removes every map whose source is the property.</summary>
-        protected void UnmapProperty<T>(Expression<Func<T>> source)
+        /// <summary>
+        /// Removes the property from the targets of every map made so far, nested, collection and
+        /// item maps included, so that a class can map it anew from the inputs it computes it from.
+        /// Maps shared with other instances are copied, not changed.
+        /// </summary>
+        protected void UnmapProperty<T>(Expression<Func<T>> property)
         {
-            var name = Names.Of(source);
+            var name = Names.Of(property);
             lock (Sync)
             {
                 OwnMaps();
-                maps.Remove(name);
-                for (var i = watches.Count - 1; i >= 0; i--)
+                foreach (var list in maps.Values)
+                    for (var i = 0; i < list.Count; i++)
+                        list[i] = list[i].Without(name);
+                foreach (var watch in watches)
                 {
-                    if (watches[i].SourceName == name)
-                    {
-                        watches[i].Detach();
-                        watches.RemoveAt(i);
-                    }
+                    var spec = watch.Spec;
+                    var map = spec.Map.Without(name);
+                    if (map != spec.Map)
+                        watch.Spec = new WatchSpec(spec.Kind, spec.SourceName, spec.Chain, spec.Lambda, spec.Member, spec.RequiredType, map);
                 }
             }
         }

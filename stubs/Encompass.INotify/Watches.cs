@@ -101,7 +101,7 @@ namespace Encompass.INotify
     internal abstract class Watch
     {
         internal readonly Notifier Owner;
-        internal readonly WatchSpec Spec;
+        internal WatchSpec Spec;
         private object current;
 
         protected Watch(Notifier owner, WatchSpec spec)

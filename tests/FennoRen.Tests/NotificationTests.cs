@@ -34,6 +34,15 @@ namespace FennoRen.Tests
             Assert.Contains("StartingKW", projectChanges);
             Assert.Equal(100, project.PeakKW, 6);
             Assert.Equal(100, second.TotalRunningKW, 6);
+
+            // A motor's window writes its new size into the load in the step: 15 HP is 11.19 kWm
+            // at the table's 89 %, 30 HP is 22.38 kWm at 90 %.
+            var motor = Host.NewLoad<ThreePhaseMotorLoad>(project.Steps[0]);
+            motor.HPBindable = 15;
+            Assert.Equal(100 + 11.19 / 0.89, project.Steps.RunningKW, 6);
+            motor.HPBindable = 30;
+            Assert.Equal(80 + 22.38 / 0.9, project.Steps[0].RunningKW, 6);
+            Assert.Equal(100 + 22.38 / 0.9, project.Steps.RunningKW, 6);
         }
 
         [Fact]

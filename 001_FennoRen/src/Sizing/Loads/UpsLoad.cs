@@ -222,8 +222,8 @@ namespace FennoRen.Sizing.Loads
             base.MapNotifications();
 
             UnmapProperty(() => LoadTypeName);
-            // Unmapping PowerFactorRangeLowerBound removes the base mapping, so only the leading
-            // bounds mapped below notify the power-derived values.
+            // PowerFactorRangeLowerBound is fixed, so no map may feed it; the leading bounds
+            // mapped below notify the power-derived values.
             UnmapProperty(() => PowerFactorRangeLowerBound);
 
             MapProperty(() => EfficiencyPercentage).Affects(() => RunningAmps).Affects(() => RunningKva).Affects(() => RunningKW);
