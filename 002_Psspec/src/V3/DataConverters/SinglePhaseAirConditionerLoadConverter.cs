@@ -34,7 +34,7 @@ namespace Psspec.V3.DataConverters
             switch (v3Load.LastPowerType)
             {
                 case PsspecV3Interop.SystemState.UnitOfMeasurementEnum.Kilowatts:
-                    load.PriorityProperty = PriorityProperty.KW;
+                    load.PriorityProperty = PriorityProperty.KWm;
                     try
                     {
                         // Picks the smallest listed kW rating at or above the old running kW; when
