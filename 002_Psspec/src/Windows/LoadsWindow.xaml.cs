@@ -1333,10 +1333,10 @@ namespace Psspec.Windows
                     foreach (var a in filterBox.SelectedItems)
                     {
                         selectedItems++;
-                        // The chosen item is matched through its ToString() result against the
-                        // load's Name. The match ignores case using the current culture, so two
-                        // vault loads with the same name both match one chip.
-                        if (string.Equals(load.Name, a.ToString(), StringComparison.CurrentCultureIgnoreCase))
+                        // The chosen load's Name is matched against the load's Name. The match
+                        // ignores case using the current culture, so two vault loads with the same
+                        // name both match one chip.
+                        if (string.Equals(load.Name, ((Load)a).Name, StringComparison.CurrentCultureIgnoreCase))
                         {
                             return;
                         }
