@@ -156,6 +156,11 @@ namespace Psspec.SizingApp
         private readonly BackgroundWorker _SaveVaultWorker = new BackgroundWorker();
 
         /// <summary>
+        /// The list to save once the running vault save ends, or null.
+        /// </summary>
+        private ObservableCollection<Load> _PendingVaultSave;
+
+        /// <summary>
         /// Built once on first access of DefaultNames.
         /// </summary>
         private Dictionary<Type, string> _DefaultNames;
@@ -222,9 +227,11 @@ namespace Psspec.SizingApp
             _CopyWorker.DoWork += CopyWorker_DoWork;
             _CopyWorker.RunWorkerCompleted += CopyWorker_RunWorkerCompleted;
 
-            // The save worker only writes; it has no completion handler and never calls EndWork.
+            // The save worker only writes and never calls EndWork; on completion it starts the
+            // save that was asked for while it ran.
             _SaveVaultWorker.WorkerSupportsCancellation = true;
             _SaveVaultWorker.DoWork += SaveVaultWorker_DoWork;
+            _SaveVaultWorker.RunWorkerCompleted += SaveVaultWorker_RunWorkerCompleted;
 
             // A change of CurrentSelected re-raises the three typed views, so bindings to the
             // selected project, step or load refresh together.
@@ -2123,7 +2130,7 @@ namespace Psspec.SizingApp
                         // New vault items go on top.
                         Vault.Insert(0, e.Result as Load);
                         // The whole vault is saved after each change.
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -2181,7 +2188,7 @@ namespace Psspec.SizingApp
                         {
                             Vault.Insert(index, load);
                         }
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -2223,7 +2230,7 @@ namespace Psspec.SizingApp
 
                         // Always valid for Insert, because the index never exceeds Count.
                         Vault.Insert(Vault.IndexOf(before), load);
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -2258,7 +2265,7 @@ namespace Psspec.SizingApp
 
                         // A load moved into the vault goes on top.
                         Vault.Insert(0, load);
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -2281,7 +2288,7 @@ namespace Psspec.SizingApp
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
                         Vault.Remove(load);
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -2318,7 +2325,7 @@ namespace Psspec.SizingApp
                 },
                 () =>
                 {
-                    _SaveVaultWorker.RunWorkerAsync(new ObservableCollection<Load>());
+                    SaveVault(new ObservableCollection<Load>());
                 },
                 () =>
                 {
@@ -2354,7 +2361,7 @@ namespace Psspec.SizingApp
                     {
                         Vault.Remove(load);
                     }
-                    _SaveVaultWorker.RunWorkerAsync(Vault);
+                    SaveVault(Vault);
                     EndWork();
                 }));
             };
@@ -2390,7 +2397,7 @@ namespace Psspec.SizingApp
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
                         Vault[(int)e.Result] = newLoad;
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -3448,7 +3455,7 @@ namespace Psspec.SizingApp
                         Load cp = Copy<Load>(load);
                         cp.LoadList = null;
                         Vault.Insert(0, cp);
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -3488,7 +3495,7 @@ namespace Psspec.SizingApp
                         // Inserted from the top in their given order. For example, [a, b] ends up
                         // as a at 0 and b at 1, ahead of the older items.
                         loads.ForEach(load => Vault.Insert(index++, load));
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -3540,7 +3547,7 @@ namespace Psspec.SizingApp
                         {
                             Vault.Insert(index, ld);
                         }
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -3583,7 +3590,7 @@ namespace Psspec.SizingApp
                     {
                         // The target's own index puts the copy right in front of it.
                         Vault.Insert(index, ld);
-                        _SaveVaultWorker.RunWorkerAsync(Vault);
+                        SaveVault(Vault);
                         EndWork();
                     }));
                 };
@@ -3860,6 +3867,32 @@ namespace Psspec.SizingApp
             // handlers.
             project.RequestGenApps -= Provider.GetGenApps;
             project.RequestFreqValidity -= Provider.IsValidFrequency;
+        }
+
+        /// <summary>
+        /// Saves the list through the vault worker. While a save runs, the request waits for it, and
+        /// only the latest list waiting is written.
+        /// </summary>
+        private void SaveVault(ObservableCollection<Load> loads)
+        {
+            if (_SaveVaultWorker.IsBusy)
+            {
+                _PendingVaultSave = loads;
+            }
+            else
+            {
+                _SaveVaultWorker.RunWorkerAsync(loads);
+            }
+        }
+
+        private void SaveVaultWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            var loads = _PendingVaultSave;
+            _PendingVaultSave = null;
+            if (loads != null)
+            {
+                _SaveVaultWorker.RunWorkerAsync(loads);
+            }
         }
 
         private void SaveVaultWorker_DoWork(object sender, DoWorkEventArgs e)
