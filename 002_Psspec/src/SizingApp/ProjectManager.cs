@@ -2168,6 +2168,7 @@ namespace Psspec.SizingApp
                         if (Vault.Contains(load))
                         {
                             Vault.Remove(load);
+                            index = Vault.IndexOf(after) + 1;
                         }
                         else
                         {
@@ -2177,7 +2178,6 @@ namespace Psspec.SizingApp
                         // Vault loads are kept with no LoadList, which marks them as stored
                         // outside any step.
                         load.LoadList = null;
-                        index = Vault.IndexOf(after) + 1;
 
                         // Index past the end appends, since Insert would throw above Count.
                         if (index >= Vault.Count)
@@ -2217,9 +2217,11 @@ namespace Psspec.SizingApp
                 {
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
+                        int index = (int)e.Result;
                         if (Vault.Contains(load))
                         {
                             Vault.Remove(load);
+                            index = Vault.IndexOf(before);
                         }
                         else
                         {
@@ -2229,7 +2231,7 @@ namespace Psspec.SizingApp
                         load.LoadList = null;
 
                         // Always valid for Insert, because the index never exceeds Count.
-                        Vault.Insert(Vault.IndexOf(before), load);
+                        Vault.Insert(index, load);
                         SaveVault(Vault);
                         EndWork();
                     }));
@@ -2312,8 +2314,9 @@ namespace Psspec.SizingApp
             worker.RunWorkerCompleted += (sender, e) =>
             {
                 BeginWork();
-                // The three actions run in parallel. The save is given a new empty collection
-                // rather than the vault, so it does not depend on whether the clear has run yet.
+                // The three actions run in parallel. The save, queued on the UI thread where every
+                // vault save starts, is given a new empty collection rather than the vault, so it
+                // does not depend on whether the clear has run yet.
                 Parallel.Invoke(() =>
                 {
                     // Only this action ends a unit of work. It balances the extra BeginWork above.
@@ -2325,7 +2328,7 @@ namespace Psspec.SizingApp
                 },
                 () =>
                 {
-                    SaveVault(new ObservableCollection<Load>());
+                    Dispatcher.BeginInvoke(new Action(() => SaveVault(new ObservableCollection<Load>())));
                 },
                 () =>
                 {

@@ -118,8 +118,8 @@ namespace Psspec.Windows.Loads
             Validations.Add(GetBindingExpression(RunningPowerFactorTextBox, TextBox.TextProperty));
             Validations.Add(GetBindingExpression(LoadFactorTextBox, TextBox.TextProperty));
             Validations.Add(GetBindingExpression(ThidTextBox, TextBox.TextProperty));
-            // Solid-state starter and rectifier starting take no locked-rotor entry, so none of
-            // those boxes are validated for them.
+            // Solid-state and variable-frequency-drive starting take no locked-rotor entry, so none
+            // of those boxes are validated for them.
             if (load.MotorStartingMethod != ThreePhaseMotorStartingMethod.SolidStateStarter && load.MotorStartingMethod != ThreePhaseMotorStartingMethod.VariableFrequencyDrive)
             {
                 switch (load.MotorLraEntryType)
