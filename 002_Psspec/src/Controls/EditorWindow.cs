@@ -170,14 +170,16 @@ namespace Psspec.Controls
                 return false;
             }
 
-            // With no errors, each registered binding that holds an unwritten edit is written to
-            // its source, so the action reads what was typed. The edits are read first and each
+            // With no errors, each binding of the group that holds an unwritten edit is written to
+            // its source, so the action reads what was typed. A binding in the group without its
+            // own trigger writes only when asked, so this is where every such edit reaches its
+            // object; Cancel leaves them unwritten. The edits are read first and each
             // box gets its own back before it is written, because writing one source can refresh
             // another box (a new voltage refreshes the locked rotor amps). A binding already in
             // step with its source is not written again, which keeps a converted twin box (feet
             // and metres) from writing its rounded value back.
             var edits = this.BindingGroup.BindingExpressions
-                .Where(exp => Validations.Contains((BindingExpression)exp) && exp.IsDirty)
+                .Where(exp => exp.IsDirty)
                 .Select(exp => new KeyValuePair<BindingExpressionBase, object>(exp, exp.Target.GetValue(exp.TargetProperty)))
                 .ToList();
             foreach (var edit in edits)
