@@ -395,12 +395,18 @@ namespace Psspec.Windows
 					&& Project.ExcitationRequired == projectDataContext.ExcitationRequired
 					&& Project.ExhaustPressure == projectDataContext.ExhaustPressure
 					&& Project.Frequency == projectDataContext.Frequency
-					&& Project.FuelType.Equals(projectDataContext.FuelType)
+					&& (Project.FuelType == null || projectDataContext.FuelType == null
+						? Project.FuelType == projectDataContext.FuelType
+						: Project.FuelType.Equals(projectDataContext.FuelType))
 					&& (Project.ExhaustCertificationGroup == null || projectDataContext.ExhaustCertificationGroup == null
 						? Project.ExhaustCertificationGroup == projectDataContext.ExhaustCertificationGroup
 						: Project.ExhaustCertificationGroup.Equals(projectDataContext.ExhaustCertificationGroup))
-					&& Project.GensetRoleType.Equals(projectDataContext.GensetRoleType)
-					&& Project.GensetType.Equals(projectDataContext.GensetType)
+					&& (Project.GensetRoleType == null || projectDataContext.GensetRoleType == null
+						? Project.GensetRoleType == projectDataContext.GensetRoleType
+						: Project.GensetRoleType.Equals(projectDataContext.GensetRoleType))
+					&& (Project.GensetType == null || projectDataContext.GensetType == null
+						? Project.GensetType == projectDataContext.GensetType
+						: Project.GensetType.Equals(projectDataContext.GensetType))
 					&& Project.IntakeFilterRequired == projectDataContext.IntakeFilterRequired
 					&& Project.IntermittentLoadProcessingMethod == projectDataContext.IntermittentLoadProcessingMethod
 					&& Project.IntermittentLoadProcessingPercentage == projectDataContext.IntermittentLoadProcessingPercentage
