@@ -1641,7 +1641,7 @@ namespace Psspec.Controls
                         {
                             return;
                         }
-                        else if (String.Equals(obj.Name, item.ToString(), StringComparison.CurrentCultureIgnoreCase))
+                        else if (String.Equals(obj.Name, ((Load)item).Name, StringComparison.CurrentCultureIgnoreCase))
                         {
                             return;
                         }
