@@ -81,6 +81,10 @@ namespace FennoRen.Tests
             Assert.Equal(130, ups.RunningKW, Precision);
             Assert.Equal(Rectifier.Rectifier12, ups.Rectifier);
             Assert.True(ups.IsNonLinear);
+
+            // The window's rectifier choice brings that rectifier's harmonics.
+            ups.RectifierBindable = Rectifier.Rectifier6;
+            Assert.Equal(30, ups.Thid);
         }
 
         [Fact]
