@@ -45,7 +45,7 @@ namespace FennoRen.Generators
                 },{
                     3000, new Dictionary<string, double>()
                     {
-                        { "c1", -0.000017}, {"c2", 0.0035}, {"c3", 1.0002}
+                        { "c1", -0.000017}, {"c2", -0.0035}, {"c3", 1.0002}
                     }
                 },{
                     4000, new Dictionary<string, double>()
