@@ -27,9 +27,9 @@ namespace FennoRen
                 }
                 else
                 {
-                    // Throws when the GenApp has no CoolingPackage; GeneratorName likewise needs a
-                    // Generator.
-                    return this.GenApp.CoolingPackage.Description;
+                    // Empty when the GenApp has no CoolingPackage; GeneratorName likewise when it
+                    // has no Generator.
+                    return this.GenApp.CoolingPackage == null ? String.Empty : this.GenApp.CoolingPackage.Description;
                 }
             }
         }
@@ -54,7 +54,7 @@ namespace FennoRen
                 }
                 else
                 {
-                    return this.GenApp.Generator.GeneratorNumber;
+                    return this.GenApp.Generator == null ? String.Empty : this.GenApp.Generator.GeneratorNumber;
                 }
             }
         }
