@@ -492,8 +492,11 @@ namespace FennoRen.Sizing.CoolingPackages {
             // passes. If EngineKWm is 100.5, it tries 100.5, 99.5 and so on down to 0.5. The loop
             // also stops once the required heat load goes negative. If no step passes,
             // CacDeratedKWm and CacCapabilityHeatLoadInKW keep whatever values they had before.
-            for (double kWm = EngineKWm; kWm > 0 && CacRequiredHeatLoadInKW >= 0; kWm--) {
+            for (double kWm = EngineKWm; kWm > 0; kWm--) {
                 CalcCacCoolingPackageKw(kWm);
+                if (CacRequiredHeatLoadInKW < 0) {
+                    break;
+                }
                 if (!CacRadiatorPass) {
                     continue;
                 }
