@@ -197,7 +197,7 @@ namespace FennoRen.Sizing.Engines
             {
                 // Computed once at the default conditions; the setter ignores its value, so a
                 // deserialized KWmNominal is always replaced.
-                if (_KWmNominal == 0 && _Version == 0) SetDependentFields();
+                if (_KWmNominal == 0) SetDependentFields();
                 return _KWmNominal;
             }
             set { }
@@ -284,7 +284,7 @@ namespace FennoRen.Sizing.Engines
             if (args.Length >= 1)
                 try
                 {
-                    intake = (int)args[0];
+                    intake = Convert.ToInt32(args[0]);
                 }
                 catch
                 {
@@ -293,7 +293,7 @@ namespace FennoRen.Sizing.Engines
             if (args.Length >= 2)
                 try
                 {
-                    exhaust = (int)args[1];
+                    exhaust = Convert.ToInt32(args[1]);
                 }
                 catch
                 {
@@ -461,7 +461,7 @@ namespace FennoRen.Sizing.Engines
                     if (errorStr != null && !_ErrorMsgs.Contains(errorStr)) _ErrorMsgs.Add(errorStr);
 
                     // On error both outputs are 0, so the lazy KWmNominal getter tries again on
-                    // each read while _Version also stays 0.
+                    // each read.
                     kwmNominal = 0;
                     kwmDerated = 0;
                 }
