@@ -97,7 +97,7 @@ namespace FennoRen.Sizing.Engines
         /// The first item is true only when both bounds hold; the second and third items report the
         /// min and max checks on their own.
         /// </summary>
-        public (bool? IntakePressureMin, bool? IntakePressureMax, bool? intakePressureInRange) CheckExhaust(double exhaust)
+        public (bool? ExhaustPressureInRange, bool? ExhaustPressureMin, bool? ExhaustPressureMax) CheckExhaust(double exhaust)
         {
             var min = exhaust >= ExhaustPressureMin;
             var max = exhaust <= ExhaustPressureMax;
