@@ -51,10 +51,15 @@ namespace FennoRen.Sizing.Loads
 			get => GetValue(() => IsFilteredBindable, () => IsFiltered);
 			set
 			{
+				bool wasFiltered = IsFiltered;
+				bool thidRecomputed = _IsNonLinear.HasValue;
 				IsFiltered = value;
 				// The 566.67 percent increase undoes the 85 percent cut: 30 reduced by 85 percent
 				// is 4.5, and 4.5 raised by 566.67 percent is 30 again.
-				Thid = (IsFiltered && Thid > 0) ? Thid.DecreaseByPercentage(FILTERED_THID_REDUCTION_PERCENTAGE) : Thid.IncreaseByPercentage(566.6666666666667);
+				if (!thidRecomputed && wasFiltered != IsFiltered)
+				{
+					Thid = (IsFiltered && Thid > 0) ? Thid.DecreaseByPercentage(FILTERED_THID_REDUCTION_PERCENTAGE) : Thid.IncreaseByPercentage(566.6666666666667);
+				}
 			}
 		}
 		public override bool IsNonLinear
