@@ -100,6 +100,7 @@ namespace FennoRen.Sizing.Loads
 
             // Adding or removing entries changes the totals and the selection state.
             MapCollection()
+                .Affects(() => HasItems)
                 .Affects(() => HasItemsToProcess)
                 .Affects(() => StartingKvar)
                 .Affects(() => StartingKW);
