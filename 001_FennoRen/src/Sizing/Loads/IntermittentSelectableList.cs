@@ -61,10 +61,9 @@ namespace FennoRen.Sizing.Loads
             // mapped.
             MapCollection().Affects(() => this.SelectedCount);
 
-            // Item notifications are mapped only for IntermittentSelectableResistiveLoad items. A
-            // selection change on any other item type does not raise SelectedCount until the
-            // collection itself changes.
-            MapCollectionItem<IntermittentSelectableResistiveLoad, bool>(i => i.IsIntermittentSelected)
+            // Item notifications are mapped for every IIntermittentSelectable item, so a selection
+            // change on any item raises SelectedCount.
+            MapCollectionItem<IIntermittentSelectable, bool>(i => i.IsIntermittentSelected)
                 .Affects(() => this.SelectedCount);
         }
 
