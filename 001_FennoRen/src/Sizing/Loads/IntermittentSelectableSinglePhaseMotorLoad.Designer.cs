@@ -483,7 +483,8 @@ namespace FennoRen.Sizing.Loads
                 .Affects(() => StartingPowerFactor)
                 .Affects(() => Thid)
                 .Affects(() => Voltage)
-                .Affects(() => VoltageDip);
+                .Affects(() => VoltageDip)
+                .Affects(() => FrequencyDip);
 
             MapProperty(() => Source, (SinglePhaseMotorLoad s) => s.Comments).Affects(() => Comments);
             MapProperty(() => Source, (SinglePhaseMotorLoad s) => s.Efficiency).Affects(() => Efficiency);
@@ -517,6 +518,7 @@ namespace FennoRen.Sizing.Loads
             MapProperty(() => Source, (SinglePhaseMotorLoad s) => s.Thid).Affects(() => Thid);
             MapProperty(() => Source, (SinglePhaseMotorLoad s) => s.Voltage).Affects(() => Voltage);
             MapProperty(() => Source, (SinglePhaseMotorLoad s) => s.VoltageDip).Affects(() => VoltageDip);
+            MapProperty(() => Source, (SinglePhaseMotorLoad s) => s.FrequencyDip).Affects(() => FrequencyDip);
         }
 
         #endregion
