@@ -731,6 +731,7 @@ namespace FennoRen.Sizing.Loads
             UnmapProperty(() => Thid);
             UnmapProperty(() => Voltage);
             UnmapProperty(() => VoltageDip);
+            UnmapProperty(() => FrequencyDip);
             
             // Quantity itself is constant, but this mapping keeps any Quantity notification
             // forwarded to the binding copy.
@@ -758,6 +759,7 @@ namespace FennoRen.Sizing.Loads
                 .Affects(() => LoadList)
                 .Affects(() => LoadTypeName)
                 .Affects(() => LockedRotorAmps)
+                .Affects(() => MotorLraEntryType)
                 .Affects(() => MotorStandard)
                 .Affects(() => MotorStandardBindable)
                 .Affects(() => MotorStartingMethod)
@@ -775,7 +777,8 @@ namespace FennoRen.Sizing.Loads
                 .Affects(() => StartingPowerFactor)
                 .Affects(() => Thid)
                 .Affects(() => Voltage)
-                .Affects(() => VoltageDip);
+                .Affects(() => VoltageDip)
+                .Affects(() => FrequencyDip);
 
 
             // Changes of the source's own properties are passed on to the matching properties here
@@ -799,6 +802,7 @@ namespace FennoRen.Sizing.Loads
             MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, LoadList>(() => Source, s => s.LoadList).Affects(() => LoadList);
             MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, string>(() => Source, s => s.LoadTypeName).Affects(() => LoadTypeName);
             MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, double>(() => Source, s => s.LockedRotorAmps).Affects(() => LockedRotorAmps);
+            MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, MotorLraEntryType>(() => Source, s => s.MotorLraEntryType).Affects(() => MotorLraEntryType);
             MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, MotorStandard>(() => Source, s => s.MotorStandard).Affects(() => MotorStandard);
             MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, MotorStandard>(() => Source, s => s.MotorStandardBindable).Affects(() => MotorStandardBindable);
             MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, ThreePhaseMotorStartingMethod>(() => Source, s => s.MotorStartingMethod).Affects(() => MotorStartingMethod);
@@ -817,6 +821,7 @@ namespace FennoRen.Sizing.Loads
             MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, double>(() => Source, s => s.Thid).Affects(() => Thid);
             MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, Voltage>(() => Source, s => s.Voltage).Affects(() => Voltage);
             MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, int>(() => Source, s => s.VoltageDip).Affects(() => VoltageDip);
+            MapProperty<ThreePhaseMotorLoad, ThreePhaseMotorLoad, int>(() => Source, s => s.FrequencyDip).Affects(() => FrequencyDip);
         }
     }
 }
