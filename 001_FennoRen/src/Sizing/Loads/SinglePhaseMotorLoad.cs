@@ -164,12 +164,17 @@ namespace FennoRen.Sizing.Loads
 			}
 			set
 			{
+				var wasFiltered = this.IsFiltered;
+				var thidRecomputed = this._IsNonLinear.HasValue;
 				this.IsFiltered = value;
 				// Reverses the filtered reduction when unfiltering: 85% off leaves 15% of the
 				// value, and 15 raised by 566.67% gives 100 again. Example: Thid 30 filtered gives
 				// 4.5, and 4.5 unfiltered gives 30. This runs after IsFiltered has been set, so
 				// IsFiltered here is the new value.
-				this.Thid = this.IsFiltered && this.Thid > 0d ? this.Thid.DecreaseByPercentage(FILTERED_THID_REDUCTION_PERCENTAGE) : this.Thid.IncreaseByPercentage(566.6666666666667);
+				if (!thidRecomputed && wasFiltered != this.IsFiltered)
+				{
+					this.Thid = this.IsFiltered && this.Thid > 0d ? this.Thid.DecreaseByPercentage(FILTERED_THID_REDUCTION_PERCENTAGE) : this.Thid.IncreaseByPercentage(566.6666666666667);
+				}
 				return;
 			}
 		}
@@ -1206,13 +1211,11 @@ namespace FennoRen.Sizing.Loads
 				{
 					return null;
 				}
-				// The predicate binds as (lower <= hP && upper > hP) || upper == null, so the
-				// open-ended last row matches any HP, including one below the first row's lower
-				// bound. Find returns the first match in list order, so rows must stay sorted
-				// ascending with the open-ended row last, or it would shadow the rows after it.
-				// Example: CapStrtCapRun with HP 0.25 has no bounded row covering it and falls
-				// through to the 10-and-up row.
-				return motorDesignDefauls.Find(mdd => mdd.RangeLowerBound <= hP && mdd.RangeUpperBound > hP || mdd.RangeUpperBound == null);
+				// The predicate is lower <= hP && (upper > hP || upper == null), so the
+				// open-ended last row matches only HP at or above its lower bound. Find returns
+				// the first match in list order.
+				// Example: CapStrtCapRun with HP 0.25 has no row covering it and gives null.
+				return motorDesignDefauls.Find(mdd => mdd.RangeLowerBound <= hP && (mdd.RangeUpperBound > hP || mdd.RangeUpperBound == null));
 			}
 
 			protected List<MotorDesignDefault> GetMotorDesignDefaults(SinglePhaseMotorDesign motorDesign)
