@@ -774,7 +774,8 @@ namespace FennoRen.Sizing
         {
             // A virtual cooling package is not rated in kW, so the cooling running check is
             // skipped and CoolingPackageRunningKWAssessmentPass keeps its reset value of true.
-            if (!(GenApp.CoolingPackage is VirtualCoolingPackage))
+            // The same applies when the cooling package check is skipped.
+            if (!(GenApp.CoolingPackage is VirtualCoolingPackage) && !SkipCoolingPackage)
             {
                 // Both sides are rounded to three decimals so that floating-point noise below
                 // 0.001 kW does not fail a load that exactly matches the rating. A rating of zero
@@ -1378,7 +1379,7 @@ namespace FennoRen.Sizing
         {
             SiteGensetKW = Math.Min(EngineKWe, GeneratorKW);
 
-            if (!(GenApp.CoolingPackage is VirtualCoolingPackage))
+            if (!(GenApp.CoolingPackage is VirtualCoolingPackage) && !SkipCoolingPackage)
             {
                 // For a real cooling package, the role-adjusted cooling kWe can also limit site
                 // kW; for D, E, O and Z roles it is the cooling kWe divided by 1.1.
