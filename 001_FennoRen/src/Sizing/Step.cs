@@ -1211,6 +1211,7 @@ namespace FennoRen.Sizing
                 .Affects(() => StartingKvar)
                 .Affects(() => StartingKW)
                 .Affects(() => VoltageDip)
+                .Affects(() => FrequencyDip)
                 .Affects(() => ProjectThid)
                 .Affects(() => Pulse6Kva)
                 .Affects(() => Pulse12Kva)
@@ -1442,8 +1443,8 @@ namespace FennoRen.Sizing
             MapCollectionItem(() => Loads, l => l.TotalRunningKW).Affects(() => RunningKW);
             // Loads.each.VoltageDip affects
             MapCollectionItem(() => Loads, l => l.VoltageDip).Affects(() => VoltageDip);
-            // FrequencyDip has no entry in the Loads property mapping above. It is refreshed only
-            // through these collection and item mappings.
+            // FrequencyDip is refreshed through the Loads property mapping above and through these
+            // collection and item mappings.
             MapCollectionItem(() => Loads, l => l.FrequencyDip).Affects(() => FrequencyDip);
             // Loads.each.RunningKvaTHiD
             MapCollectionItem(() => Loads, l => l.TotalRunningKvaThid).Affects(() => ProjectThid);
