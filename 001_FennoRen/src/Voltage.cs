@@ -93,7 +93,7 @@ namespace FennoRen
         public VoltageCode VoltageCode { get; set; }
 
         /// <summary>
-        /// Equality checks only VoltageCode, while the hash also covers RangeDescription.
+        /// Equality checks only VoltageCode, and the hash covers only VoltageCode as well.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -108,9 +108,8 @@ namespace FennoRen
 
         public override int GetHashCode()
         {
-            // Combined as 31 * hash(VoltageCode) + hash(RangeDescription). A null RangeDescription
-            // throws here, because the second argument is hashed directly.
-            return HashUtilities.GetHashCode(VoltageCode, RangeDescription);
+            // Hashes only VoltageCode, matching Equals.
+            return HashUtilities.GetHashCode(VoltageCode);
         }
 
         public override string ToString()
