@@ -40,19 +40,19 @@ namespace Psspec.Controls
 			this.OnBeginWork += new EventHandler(this.BeginWork);
 			this.OnEndWork += new EventHandler(this.EndWork);
 
-			// Registered per class, so this handler runs for a close click on any RadTabItem, not
-			// only those in this control.
-			EventManager.RegisterClassHandler(typeof(RadTabItem), ButtonRoutedEvents.RaiseClickEvent,
+			// Registered on this instance, so this handler runs for a close click on the tabs in
+			// this control only.
+			this.AddHandler(ButtonRoutedEvents.RaiseClickEvent,
 				new RoutedEventHandler(OnCloseClicked));
 		}
 
 		public void OnCloseClicked(object sender, RoutedEventArgs e)
 		{
-			FrameworkElement element = sender as FrameworkElement;
+			FrameworkElement element = e.OriginalSource as FrameworkElement;
 
 			// Only tabs bound to a ReportBook are closed here; the event is still marked handled
 			// for every other tab.
-			if (element.DataContext.GetType() == typeof(FennoRen.ReportBook))
+			if (element != null && element.DataContext != null && element.DataContext.GetType() == typeof(FennoRen.ReportBook))
 			{
 				FennoRen.ReportBook report = element.DataContext as FennoRen.ReportBook;
 
