@@ -149,7 +149,7 @@ namespace Psspec.Controls
             {
                 // Only bindings registered in Validations are checked. Other bindings in the group
                 // are ignored.
-                if (Validations.Contains((BindingExpression)exp))
+                if (exp is BindingExpression && Validations.Contains((BindingExpression)exp))
                 {
                     // Expressions already in error aren't revalidated, so their current error is
                     // kept. ValidateWithoutUpdate never writes to the source.
