@@ -933,6 +933,12 @@ namespace Psspec.Controls
                 return;
             }
 
+            if (step.Project.Voltage.Phase == 1 && App.PM.CurrentCopiedLoad is ThreePhaseMotorLoad)
+            {
+                this.CantContinue(App.PM.CurrentCopiedLoad);
+                return;
+            }
+
             App.PM.CopyTo(App.PM.CurrentCopiedLoad, step);
         }
 
@@ -1129,7 +1135,7 @@ namespace Psspec.Controls
                         {
                             this.CantContinue(dataObject as Load);
                         }
-                        else if (payLoad.DropPosition == DropPosition.Inside)
+                        else if (payLoad.DropPosition == DropPosition.Inside && (((Load)dataObject).Step == destination as Step || this.IsStepLoadsLimitValid(destination as Step)))
                         {
                             this.Move(dataObject as Load, destination as Step);
                         }
@@ -1806,11 +1812,11 @@ namespace Psspec.Controls
                             return;
                         }
 
-                        // Only the first dragged load is tested for the three-phase rule; the
-                        // other dragged loads are not checked.
-                        if (((Step)destination).Project.Voltage.Phase == 1 && (dataObject as Load) is ThreePhaseMotorLoad)
+                        // Every dragged load is tested for the three-phase rule.
+                        var threePhaseStepLoad = payLoad.DraggedItems.OfType<ThreePhaseMotorLoad>().FirstOrDefault();
+                        if (((Step)destination).Project.Voltage.Phase == 1 && threePhaseStepLoad != null)
                         {
-                            this.CantContinue(dataObject as Load);
+                            this.CantContinue(threePhaseStepLoad);
                         }
                         else if (payLoad.DropPosition == DropPosition.Inside)
                         {
@@ -1823,9 +1829,10 @@ namespace Psspec.Controls
 
                     if (dataObject is Load && destination is Load)
                     {
-                        if (((Load)destination).Project != null && ((Load)destination).Project.Voltage.Phase == 1 && (dataObject as Load) is ThreePhaseMotorLoad)
+                        var threePhaseDraggedLoad = payLoad.DraggedItems.OfType<ThreePhaseMotorLoad>().FirstOrDefault();
+                        if (((Load)destination).Project != null && ((Load)destination).Project.Voltage.Phase == 1 && threePhaseDraggedLoad != null)
                         {
-                            this.CantContinue(dataObject as Load);
+                            this.CantContinue(threePhaseDraggedLoad);
                             return;
                         }
 
