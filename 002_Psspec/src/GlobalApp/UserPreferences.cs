@@ -44,12 +44,12 @@ namespace Psspec.GlobalApp
         [SearchPropertyIgnore]
         public string AlternateData { get { return GetValue(() => AlternateData, () => 
         {
-            // Reading AlternateData can change state. When alternate data is off, or the file does
-            // not exist, this getter sets AlternateDataFile to empty. That empty value is then
-            // saved with the preferences, so the user's chosen file name is lost. A relative name
+            // Reading AlternateData does not change state. When alternate data is off, or the file
+            // does not exist, this getter returns an empty string and leaves AlternateDataFile as
+            // it is. A relative name
             // such as the default "Data.sdf" is checked against the process's current directory,
             // not against AlternateDataPath.
-            if (!UseAlternateData || !File.Exists(AlternateDataFile)) { AlternateDataFile = string.Empty; }
+            if (!UseAlternateData || !File.Exists(AlternateDataFile)) { return string.Empty; }
 
             // This returns the stored file name exactly as it is. It is not combined with
             // AlternateDataPath or AlternateDataFolder.
