@@ -554,7 +554,7 @@ namespace Psspec
         void Tab_PreviewSelectionChanged(object sender, RadSelectionChangedEventArgs e)
         {
             //If we are moving to design selection, assess the gensets.
-            if (BestFitTab.IsSelected)
+            if (e.AddedItems != null && e.AddedItems.Contains(BestFitTab))
             {
                 // Blocks the tab change when the selected project fails the validity check.
                 if (App.PM.IsProjectSelected)
