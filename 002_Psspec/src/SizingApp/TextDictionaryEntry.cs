@@ -74,7 +74,8 @@ namespace Psspec.SizingApp
 
                 // Type.GetType returns null when the name cannot be resolved, which leaves Type
                 // null, not an error.
-                Type = Type.GetType(normalizedName);
+                System.Type resolvedType = Type.GetType(normalizedName);
+                Type = (resolvedType == typeof(object)) ? null : resolvedType;
             }
         }
 
