@@ -38,9 +38,8 @@ namespace Psspec.V3.DataConverters
                     try
                     {
                         // Picks the smallest listed kW rating at or above the old running kW; when
-                        // none is large enough Find yields the element type's default rather than
-                        // throwing.
-                        load.KWmBindable = load.KWms.Find(kw => kw >= v3Load.RunningKiloWatts);
+                        // none is large enough First throws and the conversion fails.
+                        load.KWmBindable = load.KWms.First(kw => kw >= v3Load.RunningKiloWatts);
                     }
                     catch(Exception e)
                     {
@@ -53,7 +52,7 @@ namespace Psspec.V3.DataConverters
                     {
                         // Rounds horsepower up to the first listed value that is not smaller than
                         // the old shaft horsepower.
-                        load.HPBindable = load.HPs.Find(hp => hp >= v3Load.ShaftHorsepower);
+                        load.HPBindable = load.HPs.First(hp => hp >= v3Load.ShaftHorsepower);
                     }
                     catch (Exception e)
                     {
@@ -66,7 +65,7 @@ namespace Psspec.V3.DataConverters
                     {
                         // Rounds tons up to the first listed value that is not smaller than the
                         // old tonnage.
-                        load.TonsBindable = load.Tonses.Find(ton => ton >= v3Load.Ton);
+                        load.TonsBindable = load.Tonses.First(ton => ton >= v3Load.Ton);
                     }
                     catch (Exception e)
                     {
@@ -79,7 +78,7 @@ namespace Psspec.V3.DataConverters
                     {
                         // Rounds BTU/h up to the first listed value that is not smaller than the
                         // old BTU figure.
-                        load.BTUsBindable = load.BTUses.Find(btu => btu >= v3Load.Btu);
+                        load.BTUsBindable = load.BTUses.First(btu => btu >= v3Load.Btu);
                     }
                     catch (Exception e)
                     {
