@@ -81,8 +81,12 @@ namespace Psspec.Windows
         }
         private void RemoveButton_Click(object sender, RoutedEventArgs e)
         {
-            if (this.ReferencedCustomer != null && Message.Show((Window)this, CustomerWindow_xaml.RemoveItemConfirmation_Message, CustomerWindow_xaml.RemoveItemConfirmation_Caption, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+            if (this.ReferencedCustomer != null)
+            {
+                if (Message.Show((Window)this, CustomerWindow_xaml.RemoveItemConfirmation_Message, CustomerWindow_xaml.RemoveItemConfirmation_Caption, MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
+                    return;
                 App.AM.CustomersRemove(this.ReferencedCustomer);
+            }
             this.Cancel();
         }
 
