@@ -808,7 +808,10 @@ namespace Psspec.Windows
             else
             {
                 // Reset ProjectDefaults because it is not a valid model combination
-                ResetProjectDefaults();
+                Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    ResetProjectDefaults();
+                }));
             }
         }
 
