@@ -60,8 +60,8 @@ namespace PsspecXml
         }
 
         /// <summary>
-        /// FileMode.Create truncates any existing file, and the cache is set even when writing
-        /// throws.
+        /// FileMode.Create truncates any existing file, and the cache is set only when writing
+        /// succeeds.
         /// </summary>
         protected override void FileWrite(string data)
         {
@@ -69,29 +69,28 @@ namespace PsspecXml
             CreateDirectory();
             MakeWriteable();
 
-            using (var fs = new FileStream(PSSpecXmlDataFile, FileMode.Create))
+            try
             {
-                using (var gz = new GZipStream(fs, CompressionMode.Compress))
+                using (var fs = new FileStream(PSSpecXmlDataFile, FileMode.Create))
                 {
-                    try
+                    using (var gz = new GZipStream(fs, CompressionMode.Compress))
                     {
                         var DataBytes = Encode(data);
                         gz.Write(DataBytes, 0, DataBytes.Length);
-
-                        // Handlers run before the GZip stream is disposed, so the compressed bytes
-                        // may not be fully flushed to disk when they are notified.
-                        OnFileWrite(PSSpecXmlDataFile);
-                    }
-                    catch (Exception e)
-                    {
-                        throw;
-                    }
-                    finally
-                    {
-                        SetCache(data);
                     }
                 }
             }
+            catch (Exception e)
+            {
+                _Cache = null;
+                throw;
+            }
+
+            SetCache(data);
+
+            // Handlers run after the GZip stream is disposed, so the compressed bytes are fully
+            // written to disk when they are notified.
+            OnFileWrite(PSSpecXmlDataFile);
         }
 
         #endregion
