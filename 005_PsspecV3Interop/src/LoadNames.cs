@@ -265,9 +265,8 @@ namespace PsspecV3Interop
             // Non-persistant collection to use for holding temporary Load Name array.
             LoadName[] n_LoadNameList = null;
 
-            // The identifier must be present exactly once: if it is missing the copy overruns the
-            // shorter array, and with one entry the list is always set to null.
-            if (this.LoadNameList != null)
+            // The list is only changed when the identifier is present; otherwise it is left as it is.
+            if (this.LoadNameList != null && this.LoadNameList.Any(x => x.Identifier == pidentifier))
             {
                 // Set up the counters. These allow us to keep track of our list position to 
                 // prevent skipping an array object.
