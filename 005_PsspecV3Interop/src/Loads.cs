@@ -150,7 +150,8 @@ namespace PsspecV3Interop
         }
 
         /// <summary>
-        /// The result always has Length - 1 slots; for example, 3 loads give an array of 2. The
+        /// The result keeps only the loads whose key does not match; for example, 3 loads with one
+        /// match give an array of 2. The
         /// collection is not saved here, so the file keeps the load until the next save.
         /// </summary>
         public void DeleteLoad(Guid loadIdentifier)
@@ -161,9 +162,9 @@ namespace PsspecV3Interop
                 int deletedCount = 0;
                 int tempCounter = 0;
 
-                deletedCount = LoadCollection.Length - 1;
+                deletedCount = LoadCollection.Count(l => l.IdentifierKey != loadIdentifier);
 
-                // So far, only one load has been added, so if the count of deleted items is zero or negative, then
+                // If no load remains once the matching ones are taken out, then
                 // we simply need to re-initialize the list collection array to zero
                 if (deletedCount <= 0)
                 {
@@ -199,9 +200,9 @@ namespace PsspecV3Interop
                 int deletedCount = 0;
                 int tempCounter = 0;
 
-                deletedCount = LoadCollection.Length - 1;
+                deletedCount = LoadCollection.Count(l => l.IdentifierKey != load.IdentifierKey);
 
-                // So far, only one load has been added, so if the count of deleted items is zero or negative, then
+                // If no load remains once the matching ones are taken out, then
                 // we simply need to re-initialize the list collection array to zero
                 if (deletedCount <= 0)
                 {
