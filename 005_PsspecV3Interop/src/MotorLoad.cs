@@ -1018,7 +1018,7 @@ namespace PsspecV3Interop
                     nRetVal = 0.8;
                     break;
                 case 5:
-                    nRetVal = 0.67;
+                    nRetVal = 0.33;
                     break;
                 case 6:
                     nRetVal = 0.70;
