@@ -316,7 +316,8 @@ namespace PsspecV3Interop
 
         /// <summary>
         /// A null value is stored as "30%", and "0%" is also stored as "30%". VoltageDipValue is
-        /// parsed from the incoming value with its last character removed, so "15%" gives 15.
+        /// parsed from the incoming value (or the stored "30%" when null) with its last character
+        /// removed, so "15%" gives 15.
         /// </summary>
         public string VoltageDipDescription { get
             {
@@ -330,13 +331,15 @@ namespace PsspecV3Interop
                     this._VoltageDipDescription = "30%";
                 }
 
-                this.VoltageDipValue = Convert.ToDouble(value.ToString().Substring(0, value.Length - 1));
+                var dipText = value ?? this._VoltageDipDescription;
+                this.VoltageDipValue = Convert.ToDouble(dipText.Substring(0, dipText.Length - 1));
             }
         }
 
         /// <summary>
         /// This follows the same rules as VoltageDipDescription. Null or "0%" is stored as "30%",
-        /// and FrequencyDipValue is parsed from the incoming text without its last character.
+        /// and FrequencyDipValue is parsed from the incoming text (or the stored "30%" when null)
+        /// without its last character.
         /// </summary>
         public string FrequencyDipDescription
         {
@@ -353,7 +356,8 @@ namespace PsspecV3Interop
                     this._FrequencyDipDescription = "30%";
                 }
 
-                this.FrequencyDipValue = Convert.ToDouble(value.ToString().Substring(0, value.Length - 1));
+                var dipText = value ?? this._FrequencyDipDescription;
+                this.FrequencyDipValue = Convert.ToDouble(dipText.Substring(0, dipText.Length - 1));
             }
         }
 
@@ -914,6 +918,8 @@ namespace PsspecV3Interop
             {
                 if (this.Steps.StepCollection.Length > 0)
                 {
+                    this.MaxStepStartingKw = 0.0;
+                    this.HoldStepRunningKw = 0.0;
                     foreach (var step in this.Steps.StepCollection)
                     {
                         var stepsTableRow = stepsTable.NewRow();
@@ -949,9 +955,8 @@ namespace PsspecV3Interop
                             stepsTableRow["Load Count"] = step.LoadCollection.Length;
                         }
 
-                        // This is compared against the MaxStepStartingKw already held on the
-                        // project, and the method does not reset it. A value from an earlier call
-                        // can therefore remain the maximum.
+                        // This is compared against the MaxStepStartingKw held on the project,
+                        // which is reset before the steps are walked.
                         if (step.StepStartingkW > this.MaxStepStartingKw)
                         {
                             this.MaxStepStartingKw = step.StepStartingkW;
