@@ -1007,10 +1007,10 @@ namespace PsspecV3Interop
 
                 // The collection has contact classes...
 
-                newSize = ContactCollection.Length - 1;
+                newSize = ContactCollection.Count(c => c.Identifier != passedinContactIdentifier);
 
-                // When one contact is left, the result is an empty array whether or not its
-                // identifier matched.
+                // When no contact is left after removing the matches, the result is an empty
+                // array.
                 if (newSize <= 0)
                 {
                     // No Contacts left, reset the contacts collection to an
@@ -1020,10 +1020,7 @@ namespace PsspecV3Interop
                 }
                 else
                 {
-                    // The new array is exactly one slot shorter than the old one. If no identifier
-                    // matches, the copy loop runs one past the end of tempCollection, which throws
-                    // IndexOutOfRangeException. If the identifier appears twice, the last slot
-                    // stays null.
+                    // The new array holds exactly the contacts whose identifier does not match.
                     tempCollection = new Contact[newSize];
 
                     // We will be removing a contact from the collection,
@@ -1182,9 +1179,8 @@ namespace PsspecV3Interop
             // Moves one contact to a 1-based position (passedinNewIndex 1 means first), then
             // renumbers Order 1..n to match the array. Example: with four contacts and
             // passedinNewIndex 2, the contact is removed and then inserted at list index 1, so it
-            // ends up with Order 2. If no identifier matches, movedContact stays null: removing
-            // null takes nothing out, inserting it adds a null entry, and the copy-back then
-            // writes a null into the array and reads its Order.
+            // ends up with Order 2. If no identifier matches, the method returns without changing
+            // anything.
             Contact movedContact = null;
 
             System.Collections.ArrayList strList = new System.Collections.ArrayList();
@@ -1204,6 +1200,11 @@ namespace PsspecV3Interop
 
             // The contact has to come out of the list before it is put back in. Otherwise the list
             // would hold it twice and every index after the old position would be off by one.
+            if (movedContact == null)
+            {
+                return;
+            }
+
             strList.Remove(movedContact);
             strList.Insert(passedinNewIndex - 1, movedContact);
             arrayValues = strList.ToArray();
