@@ -477,8 +477,7 @@ namespace PsspecV3Interop
         /// </summary>
         public Step CreateStepClone(Step passedinStep, Guid passedinProjectIdentifier)
         {
-            // FrequencyDip values are not copied, so the clone keeps the constructor defaults of
-            // 15%.
+            // Dip limits are copied from the source step.
             Step clonedStep = new Step();
 
             // Copy properties
@@ -487,6 +486,8 @@ namespace PsspecV3Interop
             clonedStep.StepName = passedinStep.StepName;
             clonedStep.VoltageDipDisplay = passedinStep.VoltageDipDisplay;
             clonedStep.VoltageDipWork = passedinStep.VoltageDipWork;
+            clonedStep.FrequencyDipDisplay = passedinStep.FrequencyDipDisplay;
+            clonedStep.FrequencyDipWork = passedinStep.FrequencyDipWork;
 
             // Iterate through loads
             foreach (PowerLoad load in passedinStep.LoadCollection)
@@ -516,16 +517,15 @@ namespace PsspecV3Interop
             {
                 int collectionLength;
                 int newIndex = 0;
-                collectionLength = LoadCollection.Length - 1;
-                // A collection of one is emptied without checking whether that load matches.
+                collectionLength = Array.FindAll(LoadCollection, pl => pl.IdentifierKey != load.IdentifierKey).Length;
+                // The collection is emptied when no load is kept.
                 if (collectionLength <= 0)
                 {
                     updatedLoadCollection = new PowerLoad[0];
                 }
                 else
                 {
-                    // Sized for exactly one removal. If no entry matches, writing the last element
-                    // overruns the array and throws.
+                    // Sized for exactly the loads that are kept.
                     updatedLoadCollection = new PowerLoad[collectionLength];
                     for (int i = 0, loopTo = LoadCollection.Length - 1; i <= loopTo; i++)
                     {
@@ -557,7 +557,7 @@ namespace PsspecV3Interop
             {
                 int collectionLength;
                 int newIndex = 0;
-                collectionLength = LoadCollection.Length - 1;
+                collectionLength = Array.FindAll(LoadCollection, pl => pl.IdentifierKey != passedinLoadIdentifier).Length;
                 if (collectionLength <= 0)
                 {
                     updatedLoadCollection = new PowerLoad[0];
