@@ -540,12 +540,16 @@ namespace PsspecV3Interop
                 }
                 else
                 {
-                    // When a step does not exceed the running minimum, its VoltageDipWork is left
-                    // as it was and is not reset to its own display value.
+                    // When a step does not exceed the running minimum, its VoltageDipWork is set
+                    // to its own display value.
                     if (currentStepInt > lastStepInt)
                     {
                         targetStep.VoltageDipWork= String.Format("{0}%", lastStepInt.ToString());
                         currentStepInt = lastStepInt;
+                    }
+                    else
+                    {
+                        targetStep.VoltageDipWork = workingVoltageDip;
                     }
                 }
 
@@ -579,6 +583,10 @@ namespace PsspecV3Interop
                     {
                         targetStep.FrequencyDipWork = String.Format("{0}%", lastStepInt.ToString());
                         currentStepInt = lastStepInt;
+                    }
+                    else
+                    {
+                        targetStep.FrequencyDipWork = workingFrequencyDip;
                     }
                 }
 
