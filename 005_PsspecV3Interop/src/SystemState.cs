@@ -372,9 +372,9 @@ namespace PsspecV3Interop
             FunctionResultEnum status = FunctionResultEnum.None;
             double parsedValue;
 
-            // Up to three decimals are allowed. Because (\d{0,5})+ can repeat, the integer part
-            // has no real length limit, so the upper bound comes from the range test below.
-            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(@"^-?(\d{0,5})+(\.\d{0,3})?$");
+            // Up to three decimals are allowed. The integer part has no length limit, so the
+            // upper bound comes from the range test below.
+            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(@"^-?(\d*)(\.\d{0,3})?$");
 
             // A null argument throws in IsMatch rather than returning a status.
             if (r.IsMatch(passedinValue))
