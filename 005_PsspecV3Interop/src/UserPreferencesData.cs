@@ -86,8 +86,7 @@ namespace PsspecV3Interop
         XmlSchemaSetCollectionReader<UserPreferencesData> IXmlSchemaSetCollectionReader<UserPreferencesData>.XmlSchemaSetCollectionReader => XmlSchemaSetCollectionReader;
 
         /// <summary>
-        /// CustomerPreferencesPath is not copied, so the clone keeps the constructor default for
-        /// that folder.
+        /// Returns a copy of these preferences, including every folder path.
         /// </summary>
         public UserPreferencesData CloneUserPreferences()
         {
@@ -101,7 +100,8 @@ namespace PsspecV3Interop
                 StepPath = StepPath,
                 UserPreferencesPath = UserPreferencesPath,
                 DragWarning = DragWarning,
-                SpecificationPreferencePath = SpecificationPreferencePath
+                SpecificationPreferencePath = SpecificationPreferencePath,
+                CustomerPreferencesPath = CustomerPreferencesPath
             };
             return clonedPreferences;
         }
