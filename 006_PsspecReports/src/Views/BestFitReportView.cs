@@ -22,9 +22,8 @@ namespace PsspecReports.Views
 	public abstract class BestFitReportView : ReportView
 	{
 		/// <summary>
-		/// Both arguments are required. ProjectName tolerates a missing project, but the lines
-		/// below read Project.Customer and Project.Contact directly, so a genset with no project
-		/// still throws NullReferenceException here.
+		/// Both arguments are required. ProjectName tolerates a missing project, and Customer
+		/// and Contact are left null when the genset has no project.
 		/// </summary>
 		public BestFitReportView(GenApp genset, UserProfile profile)
 		{
@@ -45,8 +44,8 @@ namespace PsspecReports.Views
 
 			//Grab these properities to reduce some future typing and readability.
 			Project = genset.ProjectGensetAssessment.Project;
-			Customer = Project.Customer;
-			Contact = Project.Contact;
+			Customer = Project != null ? Project.Customer : null;
+			Contact = Project != null ? Project.Contact : null;
 			Engine = genset.Engine;
 			Generator = genset.Generator;
 			CoolingPackage = genset.CoolingPackage;
