@@ -31,9 +31,8 @@ namespace PsspecReports.Views
 
 			//Grab these properities to reduce some future typing and readability.
 			Project = genset.ProjectGensetAssessment.Project;
-			// Project is dereferenced here without a check, so a genset with no project throws
-			// despite the fallback used for ProjectName.
-			var query = Project.Notes.Cast<ProjectNote>()
+			// A genset with no project yields no notes, matching the fallback used for ProjectName.
+			var query = (Project == null ? Enumerable.Empty<ProjectNote>() : Project.Notes.Cast<ProjectNote>())
 								.Where(p => p.IsEnabled && p.ShowOnReports)
 								.OrderByDescending(p => p.Edited)
 								.Select(p => new ProjectNoteView(p));
