@@ -36,7 +36,7 @@ namespace MelvoNex.Extensions {
                     // 值类型不需要搜索；
                     // 带有属性 SearchPropertyIgnore 的属性不需要搜索；
                     // 不知道索引器规则所以带索引器的无法获得属性值，跳过
-                    if (pi.PropertyType.IsClass// NO ValueType
+                    if ((pi.PropertyType.IsClass || pi.PropertyType.IsInterface)// NO ValueType
                         && pi.GetCustomAttributes(typeof(SearchPropertyIgnoreAttribute), false).Length == 0
                         && pi.GetIndexParameters().Length == 0)
                     {
@@ -70,9 +70,12 @@ namespace MelvoNex.Extensions {
                     // (只有继承了 IEnumerable 的类型才可以使用 foreach)
                     foreach (var item in (IEnumerable)obj)
                     {
-                        // Collection items are searched even when already reached through a
-                        // property, since only property values are checked against searched.
-                        list.AddRange(item.SearchFor<T>(searched));
+                        // Collection items are checked against searched, like property values,
+                        // so an item already reached elsewhere is not searched again.
+                        if (!searched.Contains(item))
+                        {
+                            list.AddRange(item.SearchFor<T>(searched));
+                        }
                     }
                 }
             }
