@@ -1,9 +1,10 @@
 using MelvoNex.Extensions;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
@@ -149,8 +150,8 @@ namespace MelvoNex {
             {
                 try
                 {
-                    // A trial deserialization; only when it fails are entities decoded and
-                    // characters outside the XML character range dropped before the real attempt.
+                    // A trial deserialization; only when it fails are characters outside the XML
+                    // character range, and references to them, dropped before the real attempt.
                     if (!IsValidXmlString<T>(xml))
                         xml = RemoveInvalidXmlChars(xml);
                     using (var stringReader = new StringReader(xml))
@@ -355,9 +356,20 @@ namespace MelvoNex {
 
         private static string RemoveInvalidXmlChars(string xml)
         {
-            // Entity decoding runs first so that encoded control characters become real characters
-            // and are then removed by the filter.
-            xml = WebUtility.HtmlDecode(xml);
+            // Numeric character references to characters outside the XML range are removed first;
+            // all other references stay encoded, and the filter then drops raw invalid characters.
+            xml = Regex.Replace(xml, "&#([xX][0-9A-Fa-f]+|[0-9]+);", m =>
+            {
+                var s = m.Groups[1].Value;
+                int code;
+                var ok = s[0] == 'x' || s[0] == 'X'
+                    ? int.TryParse(s.Substring(1), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out code)
+                    : int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out code);
+                if (!ok)
+                    return m.Value;
+                var valid = code > 0xFFFF ? code <= 0x10FFFF : XmlConvert.IsXmlChar((char)code);
+                return valid ? m.Value : string.Empty;
+            });
             return new string(xml.Where(ch => XmlConvert.IsXmlChar(ch)).ToArray());
         }
 
