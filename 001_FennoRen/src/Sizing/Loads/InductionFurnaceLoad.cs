@@ -58,10 +58,15 @@ namespace FennoRen.Sizing.Loads
 			get => GetValue(() => IsFilteredBindable, () => IsFiltered);
 			set
 			{
+				bool wasFiltered = IsFiltered;
+				bool thidRecomputed = _IsNonLinear.HasValue;
 				IsFiltered = value;
 				// Filtering takes 85 percent off Thid and unfiltering multiplies it by 6.667, so
 				// 30 goes to 4.5 and back to 30.
-				Thid = (IsFiltered && Thid > 0) ? Thid.DecreaseByPercentage(FILTERED_THID_REDUCTION_PERCENTAGE) : Thid.IncreaseByPercentage(566.6666666666667);
+				if (!thidRecomputed && wasFiltered != IsFiltered)
+				{
+					Thid = (IsFiltered && Thid > 0) ? Thid.DecreaseByPercentage(FILTERED_THID_REDUCTION_PERCENTAGE) : Thid.IncreaseByPercentage(566.6666666666667);
+				}
 			}
 		}
 		public override string LoadTypeName => GetValue(() => LoadTypeName, () => LoadTypeNames.InductionFurnace);

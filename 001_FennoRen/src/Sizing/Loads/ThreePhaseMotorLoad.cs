@@ -44,11 +44,16 @@ namespace FennoRen.Sizing.Loads
             get => GetValue(() => IsFilteredBindable, () => IsFiltered);
             set
             {
+                bool wasFiltered = IsFiltered;
+                bool thidRecomputed = _IsNonLinear.HasValue;
                 IsFiltered = value;
                 // Reduction then increase by 566.67% is its inverse: 30 reduced by 85% gives 4.5,
                 // and 4.5 raised by 566.67% gives 30 again. The unfiltered branch also runs when
                 // Thid is zero, where the increase leaves it at zero.
-                Thid = IsFiltered && Thid > 0 ? Thid.DecreaseByPercentage(FILTERED_THID_REDUCTION_PERCENTAGE) : Thid.IncreaseByPercentage(566.6666666666667);
+                if (!thidRecomputed && wasFiltered != IsFiltered)
+                {
+                    Thid = IsFiltered && Thid > 0 ? Thid.DecreaseByPercentage(FILTERED_THID_REDUCTION_PERCENTAGE) : Thid.IncreaseByPercentage(566.6666666666667);
+                }
             }
         }
 
