@@ -137,27 +137,25 @@ namespace PsspecXml
                 fileInfo.IsReadOnly = false;
             }
 
-            using (var fs = new FileStream(GenericXmlDataFile, FileMode.Create))
+            try
             {
-                using (var sw = new StreamWriter(fs))
+                using (var fs = new FileStream(GenericXmlDataFile, FileMode.Create))
                 {
-                    try
+                    using (var sw = new StreamWriter(fs))
                     {
                         sw.Write(data);
-                        OnFileWrite(GenericXmlDataFile);
-                    }
-                    catch (Exception e)
-                    {
-                        throw;
-                    }
-                    finally
-                    {
-                        // Runs even when writing throws, so after a failed write the cache holds
-                        // the data that was meant to be written.
-                        _Cache = data;
                     }
                 }
             }
+            catch (Exception e)
+            {
+                _Cache = null;
+                throw;
+            }
+
+            // Set only once the file is written and closed, so handlers read the whole file.
+            _Cache = data;
+            OnFileWrite(GenericXmlDataFile);
         }
 
         #endregion

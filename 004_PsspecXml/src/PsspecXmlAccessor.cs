@@ -198,27 +198,25 @@ namespace PsspecXml
             CreateDirectory();
             MakeWriteable();
 
-            using (var fs = new FileStream(PSSpecXmlDataFile, FileMode.Create))
+            try
             {
-                using (var sw = new StreamWriter(fs))
+                using (var fs = new FileStream(PSSpecXmlDataFile, FileMode.Create))
                 {
-                    try
+                    using (var sw = new StreamWriter(fs))
                     {
                         sw.Write(data);
-                        OnFileWrite(PSSpecXmlDataFile);
-                    }
-                    catch (Exception e)
-                    {
-                        throw;
-                    }
-                    finally
-                    {
-                        // Runs even when writing throws, so the cache can hold data the file never
-                        // received.
-                        SetCache(data);
                     }
                 }
             }
+            catch (Exception e)
+            {
+                _Cache = null;
+                throw;
+            }
+
+            // Set only once the file is written and closed, so handlers read the whole file.
+            SetCache(data);
+            OnFileWrite(PSSpecXmlDataFile);
         }
 
         /// <summary>
