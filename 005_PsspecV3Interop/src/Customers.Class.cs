@@ -397,9 +397,7 @@ namespace PsspecV3Interop
         }
 
         /// <summary>
-        /// Builds a list one shorter than the current one and copies every customer except the
-        /// match. The target must be present exactly once: if it is missing the copy overruns the
-        /// shorter array, and with one customer the list is emptied whatever the identifier.
+        /// Builds a list of every customer except the match; a missing identifier keeps them all.
         /// </summary>
         public void DeleteCustomer(Guid passedinCustomerIdentifier)
         {
@@ -415,13 +413,12 @@ namespace PsspecV3Interop
                 int i, j = 0;
 
                 // Makes for a shorter variable to put in our for loop.
-                i = this.CustomerList.Length - 1;
+                i = Array.FindAll(this.CustomerList, c => c.Identifier != passedinCustomerIdentifier).Length;
 
                 // If there is only one Customer in the list, we don't need to delete.
                 if (i <= 0)
                 {
-                    // With zero or one customer the result is always an empty list, even if the
-                    // lone customer does not match.
+                    // No customer is left once the match is taken out.
                     n_CustomerCollection = new Customer[0];
                 }
                 else
@@ -1155,8 +1152,7 @@ namespace PsspecV3Interop
             // Non-persistant collection to use for holding temporary Customer array.
             Customer[] n_CustomerCollection = null;
 
-            // Same as DeleteCustomer: the customer must be present exactly once, or the copy loop
-            // fails or the list empties.
+            // Same as DeleteCustomer: every customer but the match is kept.
             this.IsDirty = true;
 
             if (this.CustomerList != null)
@@ -1166,12 +1162,12 @@ namespace PsspecV3Interop
                 int i, j = 0;
 
                 // Makes for a shorter variable to put in our for loop.
-                i = this.CustomerList.Length - 1;
+                i = Array.FindAll(this.CustomerList, c => c.Identifier != passedinCustomerIdentifier).Length;
 
                 // If there is only one Customer in the list, we don't need to delete.
                 if (i <= 0)
                 {
-                    // One customer or fewer always leaves an empty list.
+                    // No customer is left once the match is taken out.
                     n_CustomerCollection = new Customer[0];
                 }
                 else

@@ -299,10 +299,8 @@ namespace PsspecV3Interop
                 int index = 0;                                         //Implicit index for primitive array index settings
                 this.IsDirty = true;                                   //Set the Project to a dirty state regardless
 
-                // The new array is one shorter before any match is looked for, so a key that is
-                // absent overruns it at the last copy, and an empty collection throws here on a
-                // length of -1.
-                Step[] tempStepCollection = new Step[this.StepCollection.Length - 1];
+                // The new array holds exactly the steps whose key does not match.
+                Step[] tempStepCollection = new Step[Array.FindAll(this.StepCollection, s => s.IdentifierKey != stepData.IdentifierKey).Length];
 
                 for (int outerindex = 0; outerindex < this.StepCollection.Length; outerindex++)
                 {
@@ -329,8 +327,8 @@ namespace PsspecV3Interop
                 int index = 0;                                         //Implicit index for primitive array index settings
                 this.IsDirty = true;                                   //Set the Project to a dirty state regardless
 
-                // Same sizing rule as the overload above: the key must be present exactly once.
-                Step[] tempStepCollection = new Step[this.StepCollection.Length - 1];
+                // Same sizing rule as the overload above.
+                Step[] tempStepCollection = new Step[Array.FindAll(this.StepCollection, s => s.IdentifierKey != stepIdentifier).Length];
 
                 for (int outerindex = 0; outerindex < this.StepCollection.Length; outerindex++)
                 {
