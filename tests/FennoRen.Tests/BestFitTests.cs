@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using FennoRen.Generators;
 using FennoRen.Sizing;
+using FennoRen.Sizing.CoolingPackages;
 using FennoRen.Sizing.Engines;
 using FennoRen.Sizing.Loads;
 using Xunit;
@@ -102,6 +104,33 @@ namespace FennoRen.Tests
             genset.ProjectGensetAssessment = preheated;
             preheated.CheckGenset();
             Assert.True(preheated.EngineKWm < site.EngineKWm);
+        }
+
+        [Fact]
+        public void CoolingCheckIsSkippedForAPackageWithoutFanDataUnderAnOverriddenStaticPressure()
+        {
+            var project = Host.NewProject(() =>
+            {
+                var genset = Host.Genset("G200", Host.Engine(230), 200);
+                genset.CoolingPackage = new SingleCoolingPackage();
+                return new List<GenApp> { genset };
+            });
+            Host.NewLoad<ResistiveLoad>(project.Steps[0]).KW = 170;
+            project.OverrideDefaultStaticPressure = true;
+
+            RunBestFit(project);
+
+            Assert.Equal(new[] { "G200" }, project.BestFitGensets.Select(g => g.Name));
+            Assert.Null(project.BestFitGensets[0].ProjectGensetAssessment.CoolingPackageRunningKWAssessmentSkipPass);
+        }
+
+        [Fact]
+        public void MeccAlteGeneratorDeratesMoreOnAHigherSite()
+        {
+            var generator = new MeccAlteGenerator { GeneratorKW = 100 };
+
+            // 40 °C at 1981 m (the 2000 m row) and at 2499 m (the 3000 m row).
+            Assert.True(generator.GetKWe(8200, 104, Host.TempRise105) < generator.GetKWe(6500, 104, Host.TempRise105));
         }
 
         [Fact]

@@ -88,6 +88,22 @@ namespace FennoRen.Tests
         }
 
         [Fact]
+        public void BatteryChargerFilterCutsItsHarmonicsOnce()
+        {
+            var project = Host.NewProject();
+            var charger = Host.NewLoad<BatteryChargerLoad>(project.Steps[0]);
+
+            charger.RectifierBindable = Rectifier.Rectifier6;
+            Assert.Equal(30, charger.Thid, Precision);
+
+            // Writing the box's unchanged value leaves the harmonics; ticking it takes 85 % off once.
+            charger.IsFilteredBindable = false;
+            Assert.Equal(30, charger.Thid, Precision);
+            charger.IsFilteredBindable = true;
+            Assert.Equal(4.5, charger.Thid, Precision);
+        }
+
+        [Fact]
         public void LightingPowerFactorAndStartFollowTheLampType()
         {
             var project = Host.NewProject();

@@ -48,6 +48,14 @@ namespace MelvoNex.Tests {
         }
 
         [Fact]
+        public void ControlCharacterIsDroppedAndEscapedTextKept()
+        {
+            var sample = Serializer.DeserializeObject<Sample>("<Sample><Name>Pump &amp; fan&#x1;</Name><Count>2</Count></Sample>");
+
+            Assert.Equal("Pump & fan", sample.Name);
+        }
+
+        [Fact]
         public void NewestSchemaSetValidatesCurrentFile()
         {
             var sample = default(Sample);

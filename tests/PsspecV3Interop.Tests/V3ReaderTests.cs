@@ -36,6 +36,15 @@ namespace PsspecV3Interop.Tests
             Assert.Equal(39.89, ups.RunningKiloWatts);     // 30 kW output / 0.94 * 1.25 recharge
             Assert.Equal(53.37, ups.RunningAmperes);
             Assert.Equal(13.34, ups.StartingAmperes);      // walk-in: 0.25 of the running amperes
+
+            // A star-delta start passes 33 % of the full-voltage starting kVA.
+            var motor = (MotorLoad)steps[0].LoadCollection[1];
+            motor.StartingMethod = MotorLoad.StartingMethodEnum.AcrossTheLine;
+            motor.CalculateStartingAndRunningValues();
+            var fullVoltageKva = motor.StartingKiloVoltAmperes;
+            motor.StartingMethod = MotorLoad.StartingMethodEnum.ReactorResistiveStarDelta33;
+            motor.CalculateStartingAndRunningValues();
+            Assert.Equal(fullVoltageKva * 0.33, motor.StartingKiloVoltAmperes, 2);
         }
 
         [Fact]
@@ -82,6 +91,10 @@ namespace PsspecV3Interop.Tests
 
                 Assert.Equal(new[] { "Welder", "Chiller" }, workspace.LoadCollection.Select(load => load.LoadName));
                 Assert.IsType<AirConditioningLoad>(workspace.LoadCollection[1]);
+
+                // Deleting a load the workspace does not hold keeps every load.
+                workspace.DeleteLoad(Guid.NewGuid());
+                Assert.Equal(2, workspace.LoadCollection.Length);
             }
             finally
             {

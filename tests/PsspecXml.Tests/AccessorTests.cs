@@ -44,7 +44,7 @@ namespace PsspecXml.Tests {
         {
             var written = new List<string>();
             var accessor = new GenericDataAccessor<Note>(_Directory, "Note.PSSG");
-            accessor.FileWrote += (sender, e) => written.Add(e.FilePath);
+            accessor.FileWrote += (sender, e) => written.Add(File.ReadAllText(e.FilePath));
 
             accessor.Save(new Note { Text = "Site survey", Priority = 2 });
             var note = new GenericDataAccessor<Note>(_Directory, "Note").Get();
@@ -52,7 +52,7 @@ namespace PsspecXml.Tests {
             Assert.Equal("Site survey", note.Text);
             Assert.Equal(2, note.Priority);
             Assert.Contains("<Text>Site survey</Text>", File.ReadAllText(FilePath("Note.PSSG")));
-            Assert.Single(written);
+            Assert.Contains("<Text>Site survey</Text>", Assert.Single(written));
             Assert.False(accessor.HasChanges(note));
             Assert.True(accessor.HasChanges(new Note { Text = "Other" }));
         }
