@@ -1,152 +1,112 @@
-namespace Psspec.Windows {
+using System.Windows;
+using System.Windows.Input;
+
+using Psspec.Extensions;
+
+using Telerik.Windows;
+using Telerik.Windows.Controls;
+
+namespace Psspec.Windows
+{
+  public partial class StartupWindow
+  {
+    #region Enums
+
     /// <summary>
-    /// Strongly typed accessors for the start-screen texts and images, read from the
-    /// "Psspec.Windows.StartupWindow.xaml" resources in this assembly.
+    /// The options that can be selected.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class StartupWindow_xaml {
-        
-        /// <summary>
-        /// Built on first use by ResourceManager and then reused for every lookup.
-        /// </summary>
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        /// <summary>
-        /// Null means lookups use the current UI culture, so an unset Culture follows the thread's
-        /// language.
-        /// </summary>
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
-        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal StartupWindow_xaml() {
-        }
-        
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
-            get {
-                // Lazy creation without a lock; a race at most builds two equal managers and keeps
-                // the last one.
-                if (object.ReferenceEquals(resourceMan, null)) {
-                    // The base name must match the embedded resource name exactly, or every lookup
-                    // fails with MissingManifestResourceException.
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Psspec.Windows.StartupWindow.xaml", typeof(StartupWindow_xaml).Assembly);
-                    resourceMan = temp;
-                }
-                return resourceMan;
-            }
-        }
-        
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
-            get {
-                return resourceCulture;
-            }
-            set {
-                resourceCulture = value;
-            }
-        }
-
-        internal static System.Drawing.Bitmap Cancel_Image_Small {
-            get {
-                // GetObject returns null for a missing key, so the cast yields null rather than
-                // throwing.
-                object obj = ResourceManager.GetObject("Cancel_Image_Small", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static string Cancel_Label {
-            get {
-                // Returns null when the key is missing in both the requested and the neutral
-                // culture.
-                return ResourceManager.GetString("Cancel_Label", resourceCulture);
-            }
-        }
-
-        internal static string Help_Label {
-            get {
-                return ResourceManager.GetString("Help_Label", resourceCulture);
-            }
-        }
-
-        internal static System.Drawing.Bitmap HelpView_Image_Small {
-            get {
-                object obj = ResourceManager.GetObject("HelpView_Image_Small", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static System.Drawing.Bitmap Import_Image_Medium {
-            get {
-                object obj = ResourceManager.GetObject("Import_Image_Medium", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static string Import_Label {
-            get {
-                return ResourceManager.GetString("Import_Label", resourceCulture);
-            }
-        }
-
-        internal static System.Drawing.Bitmap ImportProject_Image_Medium {
-            get {
-                object obj = ResourceManager.GetObject("ImportProject_Image_Medium", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static string ImportProject_Label {
-            get {
-                return ResourceManager.GetString("ImportProject_Label", resourceCulture);
-            }
-        }
-
-        internal static System.Drawing.Bitmap NewProject_Image_Medium {
-            get {
-                object obj = ResourceManager.GetObject("NewProject_Image_Medium", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static System.Drawing.Bitmap Project_Image_Medium {
-            get {
-                object obj = ResourceManager.GetObject("Project_Image_Medium", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static string Project_Label {
-            get {
-                return ResourceManager.GetString("Project_Label", resourceCulture);
-            }
-        }
-
-        internal static System.Drawing.Bitmap Spec_Image_Medium {
-            get {
-                object obj = ResourceManager.GetObject("Spec_Image_Medium", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static string Spec_Label {
-            get {
-                return ResourceManager.GetString("Spec_Label", resourceCulture);
-            }
-        }
-
-        internal static string Startup_Label {
-            get {
-                return ResourceManager.GetString("Startup_Label", resourceCulture);
-            }
-        }
-
-        internal static string Window_Title {
-            get {
-                return ResourceManager.GetString("Window_Title", resourceCulture);
-            }
-        }
+    public enum StartupButtonClickedId
+    {
+      NewSizing,
+      OpenSizing,
+      NewSpec,
+      None
     }
+    #endregion
+
+    #region Properties
+
+    /// <summary>
+    /// User selected action in the startup window.
+    /// </summary>
+    public StartupButtonClickedId StartupButtonId { get; set; }
+    #endregion
+
+    /// <summary>
+    /// Static commands so the XAML can reference them through x:Static; each maps to one
+    /// StartupButtonClickedId.
+    /// </summary>
+    public static readonly RoutedUICommand NewProjectCommand = new RoutedUICommand();
+    public static readonly RoutedUICommand OpenProjectCommand = new RoutedUICommand();
+    public static readonly RoutedUICommand NewSpecCommand = new RoutedUICommand();
+
+    #region Constructors
+    
+    /// <summary>
+    /// This window has no owner, so the main window is the default.
+    /// </summary>
+    public StartupWindow()
+      : this(null)
+    { }
+
+    /// <summary>
+    /// StartupWindow with the specified window as the owner.
+    /// </summary>
+    /// <param name="owner">The owner this notification belongs to.</param>
+    public StartupWindow(DependencyObject owner)
+    {
+      InitializeComponent();
+
+      // The owner is used without a null check here, including by the parameterless constructor,
+      // which passes null.
+      Owner = owner.GetWindow();
+      WindowStartupLocation = WindowStartupLocation.CenterOwner;
+      ResizeMode = ResizeMode.NoResize;
+      // None stays the result when the window is closed with Cancel, Escape or the title bar, so
+      // callers can tell that nothing was chosen.
+      StartupButtonId = StartupButtonClickedId.None;
+
+      // The constructor blocks until a choice closes the window; read StartupButtonId afterwards.
+      ShowDialog();
+    }
+    #endregion
+
+    #region Command Handlers
+
+    private void Cancel_Executed(object sender, ExecutedRoutedEventArgs e) {
+      Close();
+    }
+
+    private void Help_Executed(object sender, ExecutedRoutedEventArgs e) {
+      new HelpWindow(180);
+    }
+
+    private void NewProject_Executed(object sender, ExecutedRoutedEventArgs e) {
+      StartupButtonId = StartupButtonClickedId.NewSizing;
+      Close();
+    }
+
+    private void NewSpec_Executed(object sender, ExecutedRoutedEventArgs e) {
+      StartupButtonId = StartupButtonClickedId.NewSpec;
+      Close();
+    }
+
+    private void OpenProject_Executed(object sender, ExecutedRoutedEventArgs e) {
+      StartupButtonId = StartupButtonClickedId.OpenSizing;
+      Close();
+    }
+    #endregion
+
+    /// <summary>
+    /// Everyone likes closing menus after they've been clicked on; otherwise, it looks like the user
+    /// hasn't clicked on anything. So, make sure the menus are closed after a menu item has been executed.
+    /// </summary>
+    private void SplitItem_Click(object sender, RadRoutedEventArgs e) {
+      // The cast yields null if the source is not a RadMenuItem, and ParentOfType is then called
+      // on null; a missing split button is skipped.
+      var button = (e.Source as RadMenuItem).ParentOfType<RadSplitButton>();
+      if (button != null)
+        button.IsOpen = false;
+    }
+  }
 }
