@@ -1,5 +1,5 @@
 // Build tool: makes the product database Data.sdf, an SQLite file, from the SQL script kept in
-// 003_BelveNix. BelveNix.csproj compiles it with mcs and runs it under Mono after each change of
+// BelveNix. BelveNix.csproj compiles it with mcs and runs it under Mono after each change of
 // the script. Usage: MakeDatabase.exe <script.sql> <database file>
 using System;
 using System.IO;
