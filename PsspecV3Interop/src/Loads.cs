@@ -159,20 +159,20 @@ namespace PsspecV3Interop
             PowerLoad[] tempWorkspaceLoads = null;
             if (LoadCollection != null)
             {
-                int deletedCount = 0;
+                int remainingCount = 0;
                 int tempCounter = 0;
 
-                deletedCount = LoadCollection.Count(l => l.IdentifierKey != loadIdentifier);
+                remainingCount = LoadCollection.Count(l => l.IdentifierKey != loadIdentifier);
 
                 // If no load remains once the matching ones are taken out, then
                 // we simply need to re-initialize the list collection array to zero
-                if (deletedCount <= 0)
+                if (remainingCount <= 0)
                 {
                     tempWorkspaceLoads = new PowerLoad[0];
                 }
                 else
                 {
-                    tempWorkspaceLoads = new PowerLoad[deletedCount];
+                    tempWorkspaceLoads = new PowerLoad[remainingCount];
 
                     for (int i = 0; i < LoadCollection.Length; i++)
                     {
@@ -197,20 +197,20 @@ namespace PsspecV3Interop
             PowerLoad[] tempWorkspaceLoads = null;
             if (LoadCollection != null)
             {
-                int deletedCount = 0;
+                int remainingCount = 0;
                 int tempCounter = 0;
 
-                deletedCount = LoadCollection.Count(l => l.IdentifierKey != load.IdentifierKey);
+                remainingCount = LoadCollection.Count(l => l.IdentifierKey != load.IdentifierKey);
 
                 // If no load remains once the matching ones are taken out, then
                 // we simply need to re-initialize the list collection array to zero
-                if (deletedCount <= 0)
+                if (remainingCount <= 0)
                 {
                     tempWorkspaceLoads = new PowerLoad[0];
                 }
                 else
                 {
-                    tempWorkspaceLoads = new PowerLoad[deletedCount];
+                    tempWorkspaceLoads = new PowerLoad[remainingCount];
 
                     for (int i = 0; i < LoadCollection.Length; i++)
                     {
