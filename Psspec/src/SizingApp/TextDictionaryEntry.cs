@@ -34,7 +34,7 @@ namespace Psspec.SizingApp
                 {
                     // With no type set, the name of System.Object is returned, so a missing type
                     // still writes a readable value.
-                    return new object().GetType().AssemblyQualifiedName;
+                    return typeof(object).AssemblyQualifiedName;
                 }
 
                 //For non-custom loads, just return the qualified name
