@@ -3217,19 +3217,18 @@ namespace Psspec.SizingApp
                             }
 
 
-                            using (ReportBook book = new ReportBook(project, gs))
+                            // The book is kept in the project's list, so it is not disposed here.
+                            ReportBook book = new ReportBook(project, gs);
+                            foreach (Telerik.Reporting.Report report in reports)
                             {
-                                foreach (Telerik.Reporting.Report report in reports)
-                                {
-                                    // Each report is wrapped in its own instance source, in the
-                                    // order the list was built.
-                                    Telerik.Reporting.InstanceReportSource reportSource = new Telerik.Reporting.InstanceReportSource();
-                                    reportSource.ReportDocument = report;
-                                    book.ReportSources.Add(reportSource);
-                                }
-
-                                foo.Add(book);
+                                // Each report is wrapped in its own instance source, in the
+                                // order the list was built.
+                                Telerik.Reporting.InstanceReportSource reportSource = new Telerik.Reporting.InstanceReportSource();
+                                reportSource.ReportDocument = report;
+                                book.ReportSources.Add(reportSource);
                             }
+
+                            foo.Add(book);
                         }
 
                         // The last new book is the one left selected.
