@@ -127,6 +127,13 @@ namespace Psspec.SizingApp
         private readonly BackgroundWorker _CopyWorker = new BackgroundWorker();
 
         /// <summary>
+        /// An item copied while an earlier copy was still running. The worker's completed handler
+        /// starts its copy.
+        /// </summary>
+        private PSSpecObject _PendingCopied;
+        private bool _IsCopyPending;
+
+        /// <summary>
         /// Maps a property name raised by the copied load to the manager properties that must be
         /// re-raised.
         /// </summary>
@@ -375,12 +382,15 @@ namespace Psspec.SizingApp
             }
             set
             {
-                // A copy still running is signalled to stop and its pending unit of work is ended
-                // here, so that unit is not counted twice.
+                // A copy still running is signalled to stop. The worker can't start again until it
+                // has completed, so its completed handler copies this value in the same unit of
+                // work.
                 if (_CopyWorker.IsBusy)
                 {
                     _CopyWorker.CancelAsync();
-                    EndWork();
+                    _PendingCopied = value;
+                    _IsCopyPending = true;
+                    return;
                 }
 
                 // The value is not stored directly. The worker serializes and deserializes it, and
@@ -3731,6 +3741,14 @@ namespace Psspec.SizingApp
 
         private void CopyWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A value copied while this copy ran replaces it.
+            if (_IsCopyPending)
+            {
+                _IsCopyPending = false;
+                _CopyWorker.RunWorkerAsync(_PendingCopied);
+                return;
+            }
+
             // Stores the copy and ends the unit of work begun in the CurrentCopied setter. If the
             // copy failed, Result throws here.
             SetValue(CurrentCopiedProperty, e.Result);
