@@ -6,6 +6,7 @@ using FennoRen.Sizing;
 using MelvoNex;
 using PsspecXml;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -58,12 +59,12 @@ namespace Psspec.GlobalApp
         private const string FALLBACK_DIRECTORY = "%USERPROFILE%\\" + "Desktop\\"; // Desktop may or may not be accessible or available, thus the fallback directory.
 
         // Dictionaries
-        private readonly Dictionary<object, GenericDataAccessor> _Accessors = new Dictionary<object, GenericDataAccessor>();
+        private readonly IDictionary<object, GenericDataAccessor> _Accessors = new ConcurrentDictionary<object, GenericDataAccessor>();
         /// <summary>
-        /// The lock covers only handing out the dictionary. Callers add, remove and enumerate it
-        /// without holding that lock.
+        /// The lock covers only handing out the dictionary. Workers add, remove and enumerate it
+        /// while the UI thread does too, so it is a concurrent dictionary.
         /// </summary>
-        private Dictionary<object, GenericDataAccessor> Accessors { get { lock (_Accessors) { return _Accessors; } } }
+        private IDictionary<object, GenericDataAccessor> Accessors { get { lock (_Accessors) { return _Accessors; } } }
 
         // Lists
         private List<FileDialogProperties> _OpenFileDialogProperties;
@@ -122,6 +123,21 @@ namespace Psspec.GlobalApp
             acc.Save(obj);
             // Replaces any earlier file association for this object.
             UpdateAccessors(obj, acc);
+        }
+
+        /// <summary>
+        /// Logs and shows the error of an asynchronous save, which has no caller left to throw to.
+        /// </summary>
+        private RunWorkerCompletedEventHandler SaveCompleted(string filePath)
+        {
+            return (sender, e) =>
+            {
+                if (e.Error != null)
+                {
+                    App.AM.Log(new ExceptionLogEntry(e.Error));
+                    Message.Show(e.Error.Message, filePath, MessageBoxButton.OK, MessageBoxImage.Error);
+                }
+            };
         }
 
         /// <summary>
