@@ -1050,12 +1050,13 @@ namespace Psspec.GlobalApp
             {
                 ((ISave)e.Argument).Save(obj);
             };
-            // The asynchronous save is not tracked with BeginWork/EndWork and has no completion
-            // handler, so errors from it are not reported to the caller.
+            // The asynchronous save is not tracked with BeginWork/EndWork. Its error is shown when
+            // it completes.
             if (asynchronous)
             {
                 BackgroundWorker worker = new BackgroundWorker();
                 worker.DoWork += doWork;
+                worker.RunWorkerCompleted += SaveCompleted(Accessors[obj].GenericXmlDataFile);
                 // The accessor is read on the calling thread before the worker starts, so a later
                 // change to the association does not redirect this save.
                 worker.RunWorkerAsync(Accessors[obj]);
@@ -1081,7 +1082,7 @@ namespace Psspec.GlobalApp
             {
                 BackgroundWorker worker = new BackgroundWorker();
                 worker.DoWork += doWork;
-
+                worker.RunWorkerCompleted += SaveCompleted(filePath);
                 worker.RunWorkerAsync(args);
             }
             else
