@@ -501,9 +501,8 @@ namespace PsspecV3Interop
         }
 
         /// <summary>
-        /// Only closed, non-blank customers are copied. Each AddCustomer call saves to the new
-        /// object's FilePath, which this constructor leaves null, and the added customers are the
-        /// same objects as in this list.
+        /// Only closed, non-blank customers are listed. They are the same objects as in this list,
+        /// and nothing is saved, so their dirty flags stay as they are.
         /// </summary>
         public Customers GetAllClosedCustomersTable()
         {
@@ -511,13 +510,15 @@ namespace PsspecV3Interop
 
             if (this.CustomerList != null)
             {
+                System.Collections.ArrayList closedCustomers = new System.Collections.ArrayList();
                 foreach (Customer temp in this.CustomerList)
                 {
                     if ((temp.Identifier != this.BlankCustomerIdentifier) && (temp.CustomerState == SystemState.CustomerStateEnum.Closed))
                     {
-                        closedCustomerTable.AddCustomer(temp);
+                        closedCustomers.Add(temp);
                     }
                 }
+                closedCustomerTable.CustomerList = (Customer[])closedCustomers.ToArray(typeof(Customer));
             }
 
             return closedCustomerTable;

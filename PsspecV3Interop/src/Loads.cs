@@ -343,8 +343,8 @@ namespace PsspecV3Interop
         }
 
         /// <summary>
-        /// Overwrites the fixed workspace file with this instance. Any error is swallowed, so
-        /// callers cannot tell whether the write happened.
+        /// Overwrites the fixed workspace file with this instance. An error is passed on to the
+        /// caller.
         /// </summary>
         public void SaveLoads()
         {
@@ -360,11 +360,12 @@ namespace PsspecV3Interop
             }
             catch (Exception error)
             {
+                throw;
             }
         }
 
         /// <summary>
-        /// Writes the given workspace, not this one, to the same fixed file. Errors are swallowed
+        /// Writes the given workspace, not this one, to the same fixed file. Errors are passed on
         /// here as well.
         /// </summary>
         public void SaveLoads(PsspecV3Interop.Loads personalWorkspace)
@@ -380,6 +381,7 @@ namespace PsspecV3Interop
             }
             catch (Exception error)
             {
+                throw;
             }
         }
 

@@ -309,7 +309,7 @@ namespace PsspecV3Interop
 
         /// <summary>
         /// Makes an owned copy of a load for this step. Load types without a case here return null,
-        /// and CreateStepClone then passes that null on to AddLoad.
+        /// and CreateStepClone then leaves that load out.
         /// </summary>
         public PowerLoad CloneLoad(PowerLoad passedinLoad, SystemState.NodeOwnerEnum passedinNodeOwner)
         {
@@ -498,7 +498,8 @@ namespace PsspecV3Interop
                 clonedLoad = clonedStep.CloneLoad(load, SystemState.NodeOwnerEnum.Step);
 
                 // Add the load not as a copy
-                clonedStep.AddLoad(clonedLoad);
+                if (clonedLoad != null)
+                    clonedStep.AddLoad(clonedLoad);
             }
 
             return clonedStep;

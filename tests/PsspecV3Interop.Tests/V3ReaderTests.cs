@@ -45,6 +45,11 @@ namespace PsspecV3Interop.Tests
             motor.StartingMethod = MotorLoad.StartingMethodEnum.ReactorResistiveStarDelta33;
             motor.CalculateStartingAndRunningValues();
             Assert.Equal(fullVoltageKva * 0.33, motor.StartingKiloVoltAmperes, 2);
+
+            // A load type that CloneLoad has no case for is left out of a cloned step.
+            motor.LoadType = SystemState.LoadTypeEnum.ElevatorLoad;
+            var clone = new Step().CreateStepClone(steps[0], Guid.NewGuid());
+            Assert.Equal(new[] { typeof(ResistiveLoad) }, clone.LoadCollection.Select(load => load.GetType()));
         }
 
         [Fact]
@@ -66,6 +71,12 @@ namespace PsspecV3Interop.Tests
             var customer = customers.CustomerList.Single(c => c.Identifier != customers.BlankCustomerIdentifier);
             Assert.Equal("Acme Water", customer.CustomerName);
             Assert.Equal(new[] { "Ann Lee", "Bob Ray" }, customer.ContactList.ContactCollection.Select(contact => contact.FullName));
+
+            // Listing the closed customers saves nothing, so an unsaved edit stays marked.
+            customer.CustomerState = SystemState.CustomerStateEnum.Closed;
+            customer.IsDirty = true;
+            Assert.Same(customer, customers.GetAllClosedCustomersTable().CustomerList.Single());
+            Assert.True(customer.IsDirty);
         }
 
         /// <summary>
@@ -95,6 +106,10 @@ namespace PsspecV3Interop.Tests
                 // Deleting a load the workspace does not hold keeps every load.
                 workspace.DeleteLoad(Guid.NewGuid());
                 Assert.Equal(2, workspace.LoadCollection.Length);
+
+                // A workspace file that can't be written is reported.
+                Directory.Delete("C:", true);
+                Assert.ThrowsAny<IOException>(() => workspace.ClearLoads());
             }
             finally
             {
