@@ -98,6 +98,8 @@ namespace FennoRen.Tests
             Assert.InRange(site.EngineKWm, 170, 339);
             Assert.True(engine.Qht > 0);
             Assert.True(engine.Qht110 > engine.Qht);
+            // Pressures passed as doubles count as the same pressures passed as ints.
+            Assert.Equal(engine.GetHeatRejection(6000, 104, 250.0, 90, 190), engine.GetHeatRejection(6000, 104, 250.0, 90.0, 190.0));
 
             // 36 °F of intake preheat takes the engine past 55 °C, where its derate is extrapolated.
             var preheated = new ProjectGensetAssessment(project, 36);

@@ -232,12 +232,11 @@ namespace FennoRen.Sizing.Engines
             var exhaust = DefaultExhaustPressure;
             var hrt = 0d;
 
-            // A cast that fails leaves the default value in place, so arguments of the wrong type
-            // are ignored silently.
+            // An argument that can't be converted to a number leaves the default value in place.
             if (args.Length >= 1)
                 try
                 {
-                    hrt = (double)args[0];
+                    hrt = Convert.ToDouble(args[0]);
                 }
                 catch
                 {
@@ -246,9 +245,7 @@ namespace FennoRen.Sizing.Engines
             if (args.Length >= 2)
                 try
                 {
-                    // The cast requires a boxed int; a boxed double fails the cast and keeps the
-                    // default intake.
-                    intake = (int)args[1];
+                    intake = Convert.ToDouble(args[1]);
                 }
                 catch
                 {
@@ -257,7 +254,7 @@ namespace FennoRen.Sizing.Engines
             if (args.Length >= 3)
                 try
                 {
-                    exhaust = (int)args[2];
+                    exhaust = Convert.ToDouble(args[2]);
                 }
                 catch
                 {
@@ -284,7 +281,7 @@ namespace FennoRen.Sizing.Engines
             if (args.Length >= 1)
                 try
                 {
-                    intake = Convert.ToInt32(args[0]);
+                    intake = Convert.ToDouble(args[0]);
                 }
                 catch
                 {
@@ -293,7 +290,7 @@ namespace FennoRen.Sizing.Engines
             if (args.Length >= 2)
                 try
                 {
-                    exhaust = Convert.ToInt32(args[1]);
+                    exhaust = Convert.ToDouble(args[1]);
                 }
                 catch
                 {
