@@ -77,8 +77,7 @@ namespace Psspec.Windows.Loads
 
 		protected override string DefaultName
 		{
-			// Returns the battery charger default name, not a miscellaneous one.
-			get { return Psspec.App_xaml.DefaultBatteryChargerLoadName; }
+			get { return Psspec.App_xaml.DefaultMiscellaneousLoadName; }
 		}
 
 		protected override Type LoadType
