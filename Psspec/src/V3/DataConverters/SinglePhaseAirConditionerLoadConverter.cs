@@ -103,7 +103,7 @@ namespace Psspec.V3.DataConverters
                 if (type == typeof(PsspecV3Interop.AirConditioningLoad))
                 {
                     //Converting a single phase air conditioner load
-                    var load = App.PM.NewLoad<SinglePhaseAirConditionerLoad>(App.PM.DefaultThreePhaseVoltage);
+                    var load = App.PM.NewLoad<SinglePhaseAirConditionerLoad>(App.PM.DefaultSinglePhaseVoltage);
                     Convert(from, load);
                     return load;
                 }
