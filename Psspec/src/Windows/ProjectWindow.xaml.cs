@@ -1061,7 +1061,7 @@ namespace Psspec.Windows
 				var countryCode = proj.Country != null ? proj.Country.RegionCode : null;
 				var gensetType = proj.GensetType != null ? proj.GensetType.GensetTypeCode.ToString() : null;
 				var voltage = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
-				string fuelType = null;
+				var fuelType = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
 				var tempRiseCode = proj.TempRise != null && proj.TempRise.TempRiseCode != TempRiseCode.X
 					? proj.TempRise.TempRiseCode.ToString()
 					: null;

@@ -1052,10 +1052,9 @@ namespace Psspec.Windows
                 string regionCode = proj.Country != null ? proj.Country.RegionCode.ToString() : null;
                 string gensetTypeCode = proj.GensetType != null ? proj.GensetType.GensetTypeCode.ToString() : null;
                 string voltageCode = proj.Voltage != null ? proj.Voltage.VoltageCode.ToString() : null;
-                // The fuel type code is passed as null here, so the exhaust certification list is
-                // not narrowed by the current fuel selection. The group's own id, however, is
-                // still passed.
-                string fuelTypeCode = null;
+                // The list is narrowed by the current fuel selection. The group's own id is passed
+                // as well.
+                string fuelTypeCode = proj.FuelType != null ? proj.FuelType.FuelTypeCode.ToString() : null;
                 string tempRiseCode = proj.TempRise != null ? proj.TempRise.TempRiseCode == FennoRen.TempRiseCode.X ? null : proj.TempRise.TempRiseCode.ToString() : null;
                 string gensetRoleTypeCode = proj.GensetRoleType != null ? proj.GensetRoleType.GensetRoleTypeCode.ToString() : null;
                 int engineExhaustCertificationGroupId = proj.ExhaustCertificationGroup != null && proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId != AnyExhaustCertificationGroupId ? proj.ExhaustCertificationGroup.EngineExhaustCertificationGroupId : 0;
