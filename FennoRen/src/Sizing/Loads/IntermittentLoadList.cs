@@ -105,16 +105,15 @@ namespace FennoRen.Sizing.Loads
                 .Affects(() => StartingKvar)
                 .Affects(() => StartingKW);
 
-            // Changes to individual items are only tracked for IntermittentSelectableResistiveLoad
-            // entries. Changes inside other kinds of entries, such as welder wrappers, do not
-            // refresh these totals.
-            MapCollectionItem<IntermittentSelectableResistiveLoad, bool>(
+            // Changes inside any entry, whatever its load kind, refresh the selection state and
+            // the totals.
+            MapCollectionItem<IIntermittentSelectable, bool>(
                     (i) => i.IsIntermittentSelected)
                 .Affects(() => HasItemsToProcess);
-            MapCollectionItem<IntermittentSelectableResistiveLoad, double>(
+            MapCollectionItem<IIntermittentSelectable, double>(
                     (i) => i.TotalStartingKvar)
                 .Affects(() => StartingKvar);
-            MapCollectionItem<IntermittentSelectableResistiveLoad, double>(
+            MapCollectionItem<IIntermittentSelectable, double>(
                     (i) => i.TotalStartingKW)
                 .Affects(() => StartingKW);
         }
